@@ -1,0 +1,73 @@
+using tsf4g_tdr_csharp;
+
+namespace Protocol
+{
+    /// <summary>
+    /// Drift-car trigger notice with a single placeholder byte as its only field. Its value is not
+    /// inspected here.
+    /// </summary>
+    public class CSNtyTriggerGetDriftCarInfoPara
+    {
+        /// <summary>
+        /// Exists only at version 638. A cutVer below that, after clamping, returns
+        /// TDR_ERR_CUTVER_TOO_SMALL.
+        /// </summary>
+        public static readonly uint BASEVERSION = 638;
+        public static readonly uint CURRVERSION = 638;
+        public byte bDummyData;
+
+        public TdrError.ErrorType construct()
+        {
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            return ret;
+        }
+
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret=TdrError.ErrorType.TDR_NO_ERROR;
+            if (cutVer == 0 || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+            // The byte is written even though it carries no information, so both sides keep a
+            // fixed one-byte body.
+            ret = destBuf.writeUInt8(bDummyData);
+            if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+            {
+                return ret;
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Mirrors pack by consuming exactly one byte.
+        /// </summary>
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType ret=TdrError.ErrorType.TDR_NO_ERROR;
+            if (cutVer == 0 || CURRVERSION < cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+            ret = srcBuf.readUInt8(ref bDummyData);
+            if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+            {
+                return ret;
+            }
+
+            return ret;
+        }
+
+    }
+}

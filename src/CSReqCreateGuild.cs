@@ -1,0 +1,146 @@
+using tsf4g_tdr_csharp;
+
+namespace Protocol
+{
+    /// <summary>
+    /// Request to create a guild. The name goes on the wire as a length-prefixed C string: a 4-byte
+    /// length, then the bytes and a terminating zero.
+    /// </summary>
+    public class CSReqCreateGuild
+    {
+        public CSReqCreateGuild()
+        {
+            // Capacity 26 means at most 25 name bytes plus the terminator.
+            szGuildName = new byte[26];
+        }
+        public static readonly uint BASEVERSION = 500;
+        public static readonly uint CURRVERSION = 500;
+        public byte bIconID;
+        public ushort wTrophy;
+        public byte[] szGuildName; /* 帮会名称, matedata: desc="Guild Name"; rule=cstrlen(@szGuildName) < 26; */
+
+        public TdrError.ErrorType construct()
+        {
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+            return iRet;
+        }
+
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+            if (0==cutVer || CURRVERSION<cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION>cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+            iRet = destBuf.writeUInt8( bIconID );
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            iRet = destBuf.writeUInt16( wTrophy );
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            // Four bytes are reserved for the length and back-filled once the string has been
+            // written.
+            int begin_pos0 = destBuf.getUsedSize();
+            iRet = destBuf.reserve(sizeof(uint));
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            int size1 = destBuf.getUsedSize();
+            int iCstrLen1 = TdrTypeUtil.cstrlen(szGuildName);
+            // A name of 26 or more bytes without a zero within the buffer leaves no room for the
+            // terminator, so it is rejected.
+            if (26<=iCstrLen1)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            iRet = destBuf.writeCString( szGuildName, iCstrLen1 );
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            iRet = destBuf.writeUInt8( 0 );
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            // The length counts the terminator. For example, "abc" gives 3 + 1 = 4.
+            int all_count_info0 = destBuf.getUsedSize() - size1;
+            iRet = destBuf.writeUInt32((uint)(all_count_info0), begin_pos0);
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            return iRet;
+        }
+
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
+
+            if (0==cutVer || CURRVERSION<cutVer)
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION>cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+
+            iRet = srcBuf.readUInt8(ref bIconID);
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            iRet = srcBuf.readUInt16(ref wTrophy);
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+                return iRet;
+
+            uint szIndirectLen2 = 0;
+            iRet = srcBuf.readUInt32(ref szIndirectLen2);
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+            {
+                return iRet;
+            }
+            // The length is checked against the remaining input and the array capacity before
+            // reading, so neither can be overrun.
+            if ((int)szIndirectLen2 > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if ((int)szIndirectLen2 > szGuildName.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            // A length of zero cannot hold even the terminator.
+            if (1 > szIndirectLen2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            iRet = srcBuf.readCString(ref szGuildName, (int)szIndirectLen2);
+            if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
+            {
+                return iRet;
+            }
+            // The last byte read must be the zero terminator.
+            if (szGuildName[(int)szIndirectLen2 - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            // An embedded zero would make the real string shorter than the declared length. Only
+            // an exact match with strlen + 1 is accepted.
+            int iCstrLen2 = TdrTypeUtil.cstrlen(szGuildName) + 1;
+            if (szIndirectLen2 != iCstrLen2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+
+            return iRet;
+        }
+    }
+
+}

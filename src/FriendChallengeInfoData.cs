@@ -1,0 +1,227 @@
+namespace Protocol
+{
+    using tsf4g_tdr_csharp;
+
+    /// <summary>
+    /// Union of challenge payloads: only the member picked by the selector is built, packed or
+    /// read; the other two stay null or stale.
+    /// </summary>
+    public class FriendChallengeInfoData
+    {
+        public FriendChallengeData stMyData;
+        public FriendChallengeData stFriendData;
+        public FriendChallengeResultDisplayInfo stResult;
+        /// <summary>
+        /// Versions this type accepts; a cutVer of 0 or above CURRVERSION is clamped to
+        /// CURRVERSION, one below BASEVERSION is rejected.
+        /// </summary>
+        public static readonly uint BASEVERSION = 1;
+        public static readonly uint CURRVERSION = 5;
+
+        public FriendChallengeInfoData()
+        {
+            this.stMyData = null;
+            this.stFriendData = null;
+            this.stResult = null;
+        }
+
+        /// <summary>
+        /// Selector 0 builds stMyData, 1 builds stFriendData, 2 builds stResult; any other value
+        /// touches nothing and returns success.
+        /// </summary>
+        public TdrError.ErrorType construct(long selector)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if (selector == 0)
+            {
+                if (this.stMyData == null)
+                {
+                    this.stMyData = new FriendChallengeData();
+                }
+                tdr_NO_ERROR = this.stMyData.construct();
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 1)
+            {
+                if (this.stFriendData == null)
+                {
+                    this.stFriendData = new FriendChallengeData();
+                }
+                tdr_NO_ERROR = this.stFriendData.construct();
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 2)
+            {
+                if (this.stResult == null)
+                {
+                    this.stResult = new FriendChallengeResultDisplayInfo();
+                }
+                tdr_NO_ERROR = this.stResult.construct();
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            return tdr_NO_ERROR;
+        }
+
+        /// <summary>
+        /// Packs into a caller-owned array. The buffer and usedSize are updated only on success, so
+        /// a failed pack leaves usedSize as it was.
+        /// </summary>
+        public TdrError.ErrorType pack(long selector, ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            // An empty array or a size larger than the array is refused before any buffer is made.
+            if ((buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+            TdrError.ErrorType type = this.pack(selector, ref destBuf, cutVer);
+            if (type == TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                buffer = destBuf.getBeginPtr();
+                usedSize = destBuf.getUsedSize();
+            }
+            return type;
+        }
+
+        /// <summary>
+        /// The selector must match what the reader will use to unpack, since no tag is written
+        /// here; an unknown selector writes zero bytes and still succeeds.
+        /// </summary>
+        public TdrError.ErrorType pack(long selector, ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if (selector == 0)
+            {
+                // Packing a selected member that was never built is an error rather than writing
+                // an empty record.
+                if (this.stMyData == null)
+                {
+                    return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
+                }
+                tdr_NO_ERROR = this.stMyData.pack(ref destBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 1)
+            {
+                if (this.stFriendData == null)
+                {
+                    return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
+                }
+                tdr_NO_ERROR = this.stFriendData.pack(ref destBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 2)
+            {
+                if (this.stResult == null)
+                {
+                    return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
+                }
+                tdr_NO_ERROR = this.stResult.pack(ref destBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            return tdr_NO_ERROR;
+        }
+
+        /// <summary>
+        /// Unlike pack, usedSize is set even when unpacking fails, so it reports how far the read
+        /// got.
+        /// </summary>
+        public TdrError.ErrorType unpack(long selector, ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            if ((buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType type = this.unpack(selector, ref srcBuf, cutVer);
+            usedSize = srcBuf.getUsedSize();
+            return type;
+        }
+
+        /// <summary>
+        /// Unpacking creates the selected member on demand, so a freshly made instance can be read
+        /// without calling construct first.
+        /// </summary>
+        public TdrError.ErrorType unpack(long selector, ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if (selector == 0)
+            {
+                if (this.stMyData == null)
+                {
+                    this.stMyData = new FriendChallengeData();
+                }
+                tdr_NO_ERROR = this.stMyData.unpack(ref srcBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 1)
+            {
+                if (this.stFriendData == null)
+                {
+                    this.stFriendData = new FriendChallengeData();
+                }
+                tdr_NO_ERROR = this.stFriendData.unpack(ref srcBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+                return tdr_NO_ERROR;
+            }
+            if (selector == 2)
+            {
+                if (this.stResult == null)
+                {
+                    this.stResult = new FriendChallengeResultDisplayInfo();
+                }
+                tdr_NO_ERROR = this.stResult.unpack(ref srcBuf, cutVer);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            return tdr_NO_ERROR;
+        }
+    }
+}

@@ -1,0 +1,135 @@
+namespace Protocol
+{
+    using tsf4g_tdr_csharp;
+
+    /// <summary>
+    /// Stranger message: the sender's visible info, then a length-prefixed NUL-terminated text of
+    /// up to 1023 characters.
+    /// </summary>
+    public class STStrangerMsgInfo
+    {
+        public PlayerVisibleBaseInfoForLbsList stPlayerVisibleBaseInfoForLbsList;
+        public byte[] szContent;
+        public static readonly uint BASEVERSION = 1;
+        public static readonly uint CURRVERSION = 5;
+
+        public STStrangerMsgInfo()
+        {
+            this.stPlayerVisibleBaseInfoForLbsList = new PlayerVisibleBaseInfoForLbsList();
+            this.szContent = new byte[0x400];
+        }
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            // The sender info is packed first; the reader expects it before the text prefix, so
+            // the order must not change.
+            tdr_NO_ERROR = this.stPlayerVisibleBaseInfoForLbsList.pack(ref destBuf, cutVer);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The length prefix offset is taken after the sender info, so it lands right before
+            // the text.
+            int usedSize = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num2 = destBuf.getUsedSize();
+            int count = TdrTypeUtil.cstrlen(this.szContent);
+            if (count >= 0x400)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szContent, count);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Length stored counts the terminator: 20 characters store 21.
+            int num4 = destBuf.getUsedSize() - num2;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            // Reads the sender info first, matching the pack order.
+            tdr_NO_ERROR = this.stPlayerVisibleBaseInfoForLbsList.unpack(ref srcBuf, cutVer);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            uint num = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The declared length is bounded by remaining input and the 1024-byte array before
+            // reading.
+            if (((int) num) > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (((int) num) > this.szContent.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The text must end with its only NUL at the declared length, otherwise the record is
+            // rejected.
+            if (this.szContent[((int) num) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num2 = TdrTypeUtil.cstrlen(this.szContent) + 1;
+            if (num != num2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            return tdr_NO_ERROR;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+namespace Protocol
+{
+    using tsf4g_tdr_csharp;
+
+    /// <summary>
+    /// System message: a single NUL-terminated text of up to 1023 characters in a 1024-byte array,
+    /// with a 4-byte length prefix.
+    /// </summary>
+    public class STSystemMsgInfo
+    {
+        public byte[] szContent;
+        public STSystemMsgInfo()
+        {
+            this.szContent = new byte[0x400];
+        }
+
+        public static readonly uint BASEVERSION = 1;
+        public static readonly uint CURRVERSION = 1;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            // The prefix is reserved first and filled after the string is written, since its
+            // length includes the terminator.
+            int usedSize = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num2 = destBuf.getUsedSize();
+            int count = TdrTypeUtil.cstrlen(this.szContent);
+            // 1023 characters is the limit so the terminator still fits in 1024 bytes.
+            if (count >= 0x400)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szContent, count);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Bytes written after the prefix: text plus one terminator, e.g. 10 characters give
+            // 11.
+            int num4 = destBuf.getUsedSize() - num2;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            uint num = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Rejects prefixes longer than the remaining input or the 1024-byte array before any
+            // copy.
+            if (((int) num) > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (((int) num) > this.szContent.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The declared length must end exactly at the first NUL; both a missing terminator and
+            // an embedded NUL are rejected.
+            if (this.szContent[((int) num) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num2 = TdrTypeUtil.cstrlen(this.szContent) + 1;
+            if (num != num2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            return tdr_NO_ERROR;
+        }
+    }
+}

@@ -1,0 +1,200 @@
+namespace Protocol
+{
+    using tsf4g_tdr_csharp;
+
+    /// <summary>
+    /// Name and portrait are NUL-terminated strings in 128-byte arrays, each sent with a 4-byte
+    /// length prefix, followed by the UID.
+    /// </summary>
+    public class UserNamePortrait
+    {
+        public byte[] szName;
+        public byte[] szPortrait;
+        public uint dwUID;
+        public UserNamePortrait()
+        {
+            this.szName = new byte[0x80];
+            this.szPortrait = new byte[0x80];
+        }
+
+        /// <summary>
+        /// BASEVERSION and CURRVERSION are both 500, so any cutVer from 1 to 499 is rejected here.
+        /// </summary>
+        public static readonly uint BASEVERSION = 500;
+        public static readonly uint CURRVERSION = 500;
+
+        public TdrError.ErrorType construct()
+        {
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            // Remembers where the length prefix goes; four bytes are reserved now and back-filled
+            // once the string length is known.
+            int usedSize = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num2 = destBuf.getUsedSize();
+            int count = TdrTypeUtil.cstrlen(this.szName);
+            // At most 127 characters, leaving room for the terminator inside the 128-byte array.
+            if (count >= 0x80)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szName, count);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The stored length counts the terminator: a 5-character name stores 6.
+            int num4 = destBuf.getUsedSize() - num2;
+            // Writes the length into the reserved slot at its saved offset without moving the
+            // write position.
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num5 = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num6 = destBuf.getUsedSize();
+            int num7 = TdrTypeUtil.cstrlen(this.szPortrait);
+            if (num7 >= 0x80)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szPortrait, num7);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num8 = destBuf.getUsedSize() - num6;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num8, num5);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt32(this.dwUID);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            uint num = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The length is checked against the remaining input and the array size before reading,
+            // so a bad prefix cannot overrun either.
+            if (((int) num) > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (((int) num) > this.szName.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            // A length of 0 cannot hold even the terminator.
+            if (1 > num)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) num);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The last byte read must be the terminator, and no earlier NUL may appear: length 6
+            // with "ab\0de\0" fails because cstrlen gives 2, not 5.
+            if (this.szName[((int) num) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num2 = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (num != num2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            uint num3 = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num3);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (((int) num3) > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (((int) num3) > this.szPortrait.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num3)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szPortrait, (int) num3);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (this.szPortrait[((int) num3) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num4 = TdrTypeUtil.cstrlen(this.szPortrait) + 1;
+            if (num3 != num4)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUID);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+    }
+}
