@@ -1,4 +1,3 @@
-using UdpNetwork;
 
 namespace Protocol
 {

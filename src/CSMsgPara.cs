@@ -1,5 +1,3 @@
-using LitJson;
-using StreamIO;
 
 
 namespace Protocol

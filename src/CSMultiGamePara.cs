@@ -1,5 +1,4 @@
 using System;
-using ComponentAce.Compression.Libs.zlib;
 using System.Xml.Serialization;
 using tsf4g_tdr_csharp;
 

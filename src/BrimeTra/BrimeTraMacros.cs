@@ -1,4 +1,3 @@
-using Pol;
 namespace BrimeTra
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Pol;
 namespace BrimeTra
 {
 public class MetaLib {

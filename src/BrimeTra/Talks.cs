@@ -8,7 +8,7 @@ namespace BrimeTra
     /// put a 4-byte length before each string, while load reads fixed-width string slots with no
     /// length.
     /// </summary>
-    public class Talks : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class Talks : tsf4g_csharp_interface
     {
 
         /// <summary>

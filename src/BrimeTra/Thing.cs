@@ -8,7 +8,7 @@ namespace BrimeTra
     /// bytes) and a byte field. It has the same two wire layouts as Talks: length-prefixed strings
     /// for pack/unpack, and fixed slots for load.
     /// </summary>
-    public class Thing : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class Thing : tsf4g_csharp_interface
     {
 
         /// <summary>
