@@ -10,16 +10,16 @@ namespace Protocol
     { 
         public PromptInfo stResultInfo;
         public byte bTaskNum;
-        public MatchTaskInfoForClient[] astClientMatchTask;
+        public TaskInfoForClient[] astClientMatchTask;
         public CSResGetMatchTaskPackagesPara() 
         {	
             stResultInfo = new PromptInfo();
             // All 9 slots are created up front so unpack can fill them in place without checking
             // for null.
-            astClientMatchTask = new MatchTaskInfoForClient[9];
+            astClientMatchTask = new TaskInfoForClient[9];
             for ( int i=0; i<9; i++ )
             {
-                astClientMatchTask[i] = new MatchTaskInfoForClient();
+                astClientMatchTask[i] = new TaskInfoForClient();
             }
         }
         public static readonly uint BASEVERSION = 1;
