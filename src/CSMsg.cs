@@ -119,6 +119,13 @@ namespace Protocol
             // The wMsgID just read selects how the body is decoded.
             System.Int64 unionSelector = stHead.wMsgID;
             
+            // construct creates the body when it is null and resets it, so a body newer than
+            // cutVer, which unpack does not read, is left at its defaults.
+            iRet = stMsgPara.construct(unionSelector);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return iRet;
+            }
             iRet = stMsgPara.unpack(unionSelector, ref srcBuf, cutVer);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {

@@ -555,8 +555,8 @@ namespace Protocol
 		else
 		{
 			// When the body is newer than cutVer, nothing is consumed from srcBuf; the member is
-			// reset to its defaults instead. Unlike the read path, there is no lazy creation here,
-			// so this relies on the member already existing.
+			// reset to its defaults instead. There is no lazy creation here: CSMsg.unpack has
+			// already created the member through construct(selector).
 			iRet = this.stReqReportAntiDataPara.construct();
 			// An error from resetting to defaults is returned just as an error from reading would
 			// be.

@@ -169,6 +169,13 @@ namespace Protocol {
             // dwMsgID was read first, so the payload variant is chosen by the id from the buffer,
             // not by any earlier value in this object.
             long select = (long)  dwMsgID;
+            // construct creates the payload when it is null and resets it, so a payload newer
+            // than cutVer, which unpack does not read, is left at its defaults.
+            ret = stMsgPara.construct(select);
+            if (TdrError.ErrorType.TDR_NO_ERROR != ret)
+            {
+               return ret;
+            }
             ret = stMsgPara.unpack(select , ref srcBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret)
             {

@@ -1118,8 +1118,8 @@ namespace Protocol{
 				else
 				{
 				// When the negotiated version predates this message, nothing is read from the
-				// buffer for it. Instead the existing payload is reset to its defaults, so callers
-				// see the same initial state that construct would give.
+				// buffer for it. Instead the payload is reset to its defaults; it must exist, as
+				// CSMulMsgHolderPara.unpack makes sure by calling construct(selector) first.
 				iRet = stCSReqMulHelloCurRacerInfoPara.construct();
 				if(iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				    return iRet;

@@ -105,5 +105,32 @@ namespace Protocol.Tests
             Assert.Equal((ushort)HeadMainType.MULMSGHOLDER, back.stHead.wMsgID);
             CheckMulLogin(back.stMsgPara.stCSMulMsgHolderPara);
         }
+
+        // A body newer than cutVer goes out empty; unpacking it at that cutVer resets the body.
+        [Fact]
+        public void OlderCutVer_BodyNewerThanCutVer_UnpacksToDefaults()
+        {
+            CSMsg msg = NewMsg(HeadMainType.NTYSWEEPTICKETUPDATED);
+            byte[] bytes = new byte[256];
+            TdrWriteBuf wb = new TdrWriteBuf(ref bytes, bytes.Length);
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, msg.pack(ref wb, 300));
+            CSMsg back = new CSMsg();
+            TdrReadBuf rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, back.unpack(ref rb, 300));
+            Assert.Equal(msg.stHead.wMsgID, back.stHead.wMsgID);
+            Assert.Equal(msg.stHead.dwUID, back.stHead.dwUID);
+            Assert.NotNull(back.stMsgPara.stNtySweepTicketUpdatedPara);
+
+            CSMulMsgHolderPara holder = new CSMulMsgHolderPara();
+            holder.dwMsgID = 603;
+            holder.dwAccessCode = 42;
+            wb = new TdrWriteBuf(ref bytes, bytes.Length);
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, holder.pack(ref wb, 270));
+            CSMulMsgHolderPara room = new CSMulMsgHolderPara();
+            rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, room.unpack(ref rb, 270));
+            Assert.Equal(42u, room.dwAccessCode);
+            Assert.NotNull(room.stMsgPara.stCSReqMulHelloCurRacerInfoPara);
+        }
     }
 }
