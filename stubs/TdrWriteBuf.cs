@@ -68,9 +68,13 @@ namespace tsf4g_tdr_csharp
 
         public TdrError.ErrorType writeCString(byte[] src, int count)
         {
-            if (src == null || count < 0 || count > src.Length)
+            if (src == null)
             {
                 return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
+            }
+            if (count < 0 || count > src.Length)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             if (count > length - position)
             {
