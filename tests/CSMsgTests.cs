@@ -19,19 +19,33 @@ namespace Protocol.Tests
             return msg;
         }
 
-        private static byte[] Pack(CSMsg msg, out int used)
+        private static byte[] Pack(CSMsg msg, out int used, uint cutVer = 0)
         {
             byte[] bytes = new byte[4096];
             TdrWriteBuf wb = new TdrWriteBuf(ref bytes, bytes.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, msg.pack(ref wb, 0));
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, msg.pack(ref wb, cutVer));
             used = wb.getUsedSize();
             return bytes;
         }
 
-        private static TdrError.ErrorType Unpack(CSMsg msg, byte[] bytes, int size)
+        private static TdrError.ErrorType Unpack(CSMsg msg, byte[] bytes, int size, uint cutVer = 0)
         {
             TdrReadBuf rb = new TdrReadBuf(ref bytes, size);
-            return msg.unpack(ref rb, 0);
+            return msg.unpack(ref rb, cutVer);
+        }
+
+        // Packs the holder, unpacks the bytes into a fresh one at the same cutVer, and returns it.
+        private static CSMulMsgHolderPara RoundTrip(CSMulMsgHolderPara holder, uint cutVer)
+        {
+            byte[] bytes = new byte[1024];
+            TdrWriteBuf wb = new TdrWriteBuf(ref bytes, bytes.Length);
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, holder.pack(ref wb, cutVer));
+
+            CSMulMsgHolderPara back = new CSMulMsgHolderPara();
+            TdrReadBuf rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, back.unpack(ref rb, cutVer));
+            Assert.Equal(wb.getUsedSize(), rb.getUsedSize());
+            return back;
         }
 
         private static void SetMulLogin(CSMulMsgHolderPara holder)
@@ -82,15 +96,7 @@ namespace Protocol.Tests
         {
             CSMulMsgHolderPara holder = new CSMulMsgHolderPara();
             SetMulLogin(holder);
-            byte[] bytes = new byte[1024];
-            TdrWriteBuf wb = new TdrWriteBuf(ref bytes, bytes.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, holder.pack(ref wb, 0));
-
-            CSMulMsgHolderPara back = new CSMulMsgHolderPara();
-            TdrReadBuf rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, back.unpack(ref rb, 0));
-            Assert.Equal(wb.getUsedSize(), rb.getUsedSize());
-            CheckMulLogin(back);
+            CheckMulLogin(RoundTrip(holder, 0));
         }
 
         [Fact]
@@ -111,12 +117,9 @@ namespace Protocol.Tests
         public void OlderCutVer_BodyNewerThanCutVer_UnpacksToDefaults()
         {
             CSMsg msg = NewMsg(HeadMainType.NTYSWEEPTICKETUPDATED);
-            byte[] bytes = new byte[256];
-            TdrWriteBuf wb = new TdrWriteBuf(ref bytes, bytes.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, msg.pack(ref wb, 300));
+            byte[] bytes = Pack(msg, out int used, 300);
             CSMsg back = new CSMsg();
-            TdrReadBuf rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, back.unpack(ref rb, 300));
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, Unpack(back, bytes, used, 300));
             Assert.Equal(msg.stHead.wMsgID, back.stHead.wMsgID);
             Assert.Equal(msg.stHead.dwUID, back.stHead.dwUID);
             Assert.NotNull(back.stMsgPara.stNtySweepTicketUpdatedPara);
@@ -124,11 +127,7 @@ namespace Protocol.Tests
             CSMulMsgHolderPara holder = new CSMulMsgHolderPara();
             holder.dwMsgID = 603;
             holder.dwAccessCode = 42;
-            wb = new TdrWriteBuf(ref bytes, bytes.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, holder.pack(ref wb, 270));
-            CSMulMsgHolderPara room = new CSMulMsgHolderPara();
-            rb = new TdrReadBuf(ref bytes, wb.getUsedSize());
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, room.unpack(ref rb, 270));
+            CSMulMsgHolderPara room = RoundTrip(holder, 270);
             Assert.Equal(42u, room.dwAccessCode);
             Assert.NotNull(room.stMsgPara.stCSReqMulHelloCurRacerInfoPara);
         }
