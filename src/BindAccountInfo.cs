@@ -272,9 +272,9 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         return nRet_;
     }
-    // The declared length must fit in what is left of the buffer. The int cast turns a huge uint
-    // into a negative value, which passes here but is caught by the lower bound below.
-    if ((int)Cnt_Ref32 > srcBuf.getLeftSize())
+    // The declared length must fit in what is left of the buffer. It is compared without a
+    // signed cast, so a huge uint is caught here.
+    if (Cnt_Ref32 > srcBuf.getLeftSize())
     {
         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
@@ -317,7 +317,7 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         return nRet_;
     }
-    if ((int)Cnt_Ref32_2 > srcBuf.getLeftSize())
+    if (Cnt_Ref32_2 > srcBuf.getLeftSize())
     {
         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
@@ -353,7 +353,7 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         return nRet_;
     }
-    if ((int)Cnt_Ref32_3 > srcBuf.getLeftSize())
+    if (Cnt_Ref32_3 > srcBuf.getLeftSize())
     {
         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
@@ -395,7 +395,7 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         return nRet_;
     }
-    if ((int)Cnt_Ref32_4 > srcBuf.getLeftSize())
+    if (Cnt_Ref32_4 > srcBuf.getLeftSize())
     {
         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
@@ -431,7 +431,7 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     {
         return nRet_;
     }
-    if ((int)Cnt_Ref32_5 > srcBuf.getLeftSize())
+    if (Cnt_Ref32_5 > srcBuf.getLeftSize())
     {
         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
