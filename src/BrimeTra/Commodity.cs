@@ -379,7 +379,7 @@ namespace BrimeTra
                 // The size on the wire is untrusted. Here it is checked against the bytes left in
                 // the buffer before it is used. The next check compares it with the capacity of
                 // the array.
-                if ((int)szName_size > srcBuf.getLeftSize())
+                if ((long)szName_size > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -423,7 +423,7 @@ namespace BrimeTra
                 {
                     return iRet;
                 }
-                if ((int)szDesc_size > srcBuf.getLeftSize())
+                if ((long)szDesc_size > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -459,7 +459,7 @@ namespace BrimeTra
                 {
                     return iRet;
                 }
-                if ((int)szName_EN_size > srcBuf.getLeftSize())
+                if ((long)szName_EN_size > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -495,7 +495,7 @@ namespace BrimeTra
                 {
                     return iRet;
                 }
-                if ((int)szDesc_EN_size > srcBuf.getLeftSize())
+                if ((long)szDesc_EN_size > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
