@@ -57,7 +57,7 @@ namespace tsf4g_tdr_csharp
         // The label and count of an array; the caller prints the values and the separator.
         public static TdrError.ErrorType printArray(ref TdrVisualBuf buf, int indent, char separator, string name, long count)
         {
-            return printName(ref buf, indent, name + "[" + count + "]: ");
+            return printName(ref buf, indent, name + "[" + count + "]:");
         }
 
         public static TdrError.ErrorType printString(ref TdrVisualBuf buf, int indent, char separator, string name, byte[] str)

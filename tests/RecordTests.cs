@@ -102,6 +102,20 @@ namespace RecordTests
         }
     }
 
+    public class FlightModeEventTests
+    {
+        [Fact]
+        public void Visualize_SeparatesArrayValues()
+        {
+            var e = new BrimeTra.FlightModeEvent();
+            e.MechaID[0] = 12;
+            e.MechaID[1] = 3;
+            string text = null;
+            Assert.Equal(E.TDR_NO_ERROR, e.visualize(ref text, 0, '\n'));
+            Assert.Contains("[MechaID][10]: 12 3 0 0 0 0 0 0 0 0\n", text);
+        }
+    }
+
     public class PlayerUDPInfoTests
     {
         private static Protocol.PlayerUDPInfo WithIp(string ip)

@@ -537,7 +537,7 @@ namespace BrimeTra
 			
 	        for (int i = 0; i < 10; i++)
 	        {
-		        _error = destBuf.sprintf("{0:d}", MechaID[i]);
+		        _error = destBuf.sprintf(" {0:d}", MechaID[i]);
 		        if (_error != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		        {   
 			        return _error;
@@ -561,7 +561,7 @@ namespace BrimeTra
 			
 	        for (int i = 0; i < 10; i++)
 	        {
-		        _error = destBuf.sprintf("{0:d}", MechaTime[i]);
+		        _error = destBuf.sprintf(" {0:d}", MechaTime[i]);
 		        if (_error != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		        {   
 			        return _error;
