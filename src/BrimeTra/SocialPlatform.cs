@@ -277,14 +277,13 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            // The uint prefix is cast to int. A prefix of 0x80000000 or more becomes negative, so
-            // this check and the capacity check do not catch it. The minimum check below rejects
-            // it only because it compares the unsigned value.
-            if (((int)(szNameSize) > srcBuf.getLeftSize()))
+            // The uint prefix is widened to long, so a prefix of 0x80000000 or more stays
+            // positive and is caught by this check and the capacity check.
+            if (((long)(szNameSize) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int)(szNameSize) > szName.GetLength(0)))
+            if (((long)(szNameSize) > szName.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -316,11 +315,11 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            if (((int)(szIconSize) > srcBuf.getLeftSize()))
+            if (((long)(szIconSize) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int)(szIconSize) > szIcon.GetLength(0)))
+            if (((long)(szIconSize) > szIcon.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -348,11 +347,11 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            if (((int)(szDescSize) > srcBuf.getLeftSize()))
+            if (((long)(szDescSize) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int)(szDescSize) > szDesc.GetLength(0)))
+            if (((long)(szDescSize) > szDesc.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -380,11 +379,11 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            if (((int)(szURLSize) > srcBuf.getLeftSize()))
+            if (((long)(szURLSize) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int)(szURLSize) > szURL.GetLength(0)))
+            if (((long)(szURLSize) > szURL.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
