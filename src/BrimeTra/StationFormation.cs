@@ -212,13 +212,13 @@ namespace BrimeTra
                 return iRet;
             }
             // Prefix checks run before the copy. The prefix must fit in the remaining buffer and
-            // in szItemRes, and must be at least 1. A prefix of 0x80000000 or more turns negative
-            // in the int cast and is stopped only by the minimum check.
-            if (((int)(szItemResSize) > srcBuf.getLeftSize()))
+            // in szItemRes, and must be at least 1. The size checks compare as long, so a prefix
+            // of 0x80000000 or more is never treated as negative.
+            if (((long)(szItemResSize) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int)(szItemResSize) > szItemRes.GetLength(0)))
+            if (((long)(szItemResSize) > szItemRes.GetLength(0)))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
