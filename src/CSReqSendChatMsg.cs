@@ -105,11 +105,11 @@ namespace Protocol
 	        }
 	        // The length is checked against the bytes remaining and the buffer capacity before
 	        // copying.
-	        if ((int)iStrLen > srcBuf.getLeftSize())
+	        if ((long)iStrLen > srcBuf.getLeftSize())
 	        {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	        }
-	        if ((int)iStrLen > szChatMsg.GetLength(0))
+	        if ((long)iStrLen > szChatMsg.GetLength(0))
 	        {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	        }
