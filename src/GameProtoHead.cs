@@ -260,9 +260,9 @@ namespace Protocol
             }
             
             // Checking the declared length against the bytes left stops a corrupt prefix from
-            // reading past the buffer; the cast to int means a prefix above int range turns
-            // negative and passes this test, so the array-size check at 244 must stay.
-            if ((int)szNameLen1 > srcBuf.getLeftSize())
+            // reading past the buffer; the comparison is done as long so a prefix above int range
+            // cannot turn negative and pass this test.
+            if ((long)szNameLen1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -316,7 +316,7 @@ namespace Protocol
                 return iRet;
             }
             
-            if ((int)szPlayerPotraitURLLen1 > srcBuf.getLeftSize())
+            if ((long)szPlayerPotraitURLLen1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
