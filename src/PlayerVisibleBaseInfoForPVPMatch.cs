@@ -204,9 +204,9 @@ public class PlayerVisibleBaseInfoForPVPMatch
             return iRet;
         }
 
-        // The signed casts compare the prefix with the remaining bytes and with the array
+        // The prefix is compared with the remaining bytes and with the array
         // capacity. A prefix of 0 is refused after these two checks.
-        if ( (int)nCount0 > srcBuf.getLeftSize() )
+        if ( nCount0 > (uint)srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -249,7 +249,7 @@ public class PlayerVisibleBaseInfoForPVPMatch
             return iRet;
         }
 
-        if ( (int)nCount1 > srcBuf.getLeftSize() )
+        if ( nCount1 > (uint)srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -311,7 +311,7 @@ public class PlayerVisibleBaseInfoForPVPMatch
 
             // These are the same checks as for the name: the prefix must fit the buffer and the
             // 64-byte array, be at least 1, end in zero, and match cstrlen+1.
-            if ( (int)nCount2 > srcBuf.getLeftSize() )
+            if ( nCount2 > (uint)srcBuf.getLeftSize() )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
