@@ -176,7 +176,7 @@ namespace Protocol
 			}
 			// Check the claimed length against both the remaining input and the field capacity
 			// before reading. That way a corrupt prefix cannot overrun either buffer.
-			if ((int)(count_szName) > srcBuf.getLeftSize())
+			if ((Int64)(count_szName) > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -212,7 +212,7 @@ namespace Protocol
 			{
 				return iRet;
 			}
-			if ((int)(count_szPotraitURL) > srcBuf.getLeftSize())
+			if ((Int64)(count_szPotraitURL) > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -244,7 +244,7 @@ namespace Protocol
 			{
 				return iRet;
 			}
-			if ((int)(count_szSlogan) > srcBuf.getLeftSize())
+			if ((Int64)(count_szSlogan) > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

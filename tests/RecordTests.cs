@@ -192,8 +192,7 @@ namespace RecordTests
 
     public class STClientTeamInfoTests
     {
-        // The record casts the uint prefix to int: 0xFFFFFFFF and 0x80000000 become negative and
-        // pass both size checks, so the read must still refuse them rather than throw.
+        // 0xFFFFFFFF and 0x80000000 lie above int range; the read must refuse them, not throw.
         [Theory]
         [InlineData(0xFFFFFFFFu)]
         [InlineData(0x80000000u)]
@@ -204,6 +203,16 @@ namespace RecordTests
             BinaryPrimitives.WriteUInt32BigEndian(bytes.AsSpan(2), prefix);
             var r = new TdrReadBuf(ref bytes, bytes.Length);
             Assert.NotEqual(E.TDR_NO_ERROR, new Protocol.STClientTeamInfo().unpack(ref r, 0));
+        }
+
+        // The size check compares the prefix as long, so one above int range is a short buffer.
+        [Fact]
+        public void Unpack_NamePrefixAboveIntRange_ReturnsShortBuf()
+        {
+            byte[] bytes = new byte[2 + 4 + 70];
+            BinaryPrimitives.WriteUInt32BigEndian(bytes.AsSpan(2), 0x80000000u);
+            var r = new TdrReadBuf(ref bytes, bytes.Length);
+            Assert.Equal(E.TDR_ERR_SHORT_BUF_FOR_READ, new Protocol.STClientTeamInfo().unpack(ref r, 0));
         }
     }
 
