@@ -128,11 +128,11 @@ namespace Protocol
             }
             // The length is checked against the remaining input and the array size before reading,
             // so a bad prefix cannot overrun either.
-            if (((int) num) > srcBuf.getLeftSize())
+            if (num > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num) > this.szName.GetLength(0))
+            if (num > this.szName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -163,11 +163,11 @@ namespace Protocol
             {
                 return tdr_NO_ERROR;
             }
-            if (((int) num3) > srcBuf.getLeftSize())
+            if (num3 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num3) > this.szPortrait.GetLength(0))
+            if (num3 > this.szPortrait.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
