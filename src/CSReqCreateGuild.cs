@@ -108,7 +108,7 @@ namespace Protocol
             }
             // The length is checked against the remaining input and the array capacity before
             // reading, so neither can be overrun.
-            if ((int)szIndirectLen2 > srcBuf.getLeftSize())
+            if ((long)szIndirectLen2 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -98,7 +98,7 @@ namespace Protocol
             }
             // These checks compare the untrusted length with the remaining input and the 26-byte
             // buffer before anything is copied.
-            if ((int)szIndirectLen1 > srcBuf.getLeftSize())
+            if ((long)szIndirectLen1 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

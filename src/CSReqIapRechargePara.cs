@@ -130,7 +130,7 @@ namespace Protocol
             }
 			// The length from the wire is checked against the bytes left and against the buffer
 			// size before any copy.
-			if ((int)packFlag_szTransaction > srcBuf.getLeftSize())
+			if ((long)packFlag_szTransaction > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -170,7 +170,7 @@ namespace Protocol
             {
                 return iRet;
             }
-			if ((int)packFlag_szReceipt > srcBuf.getLeftSize())
+			if ((long)packFlag_szReceipt > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

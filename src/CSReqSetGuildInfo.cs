@@ -163,7 +163,7 @@ namespace Protocol
 	        {
                 return ret;
 	        }
-	        if ((int)iStrLen > srcBuf.getLeftSize())
+	        if ((long)iStrLen > srcBuf.getLeftSize())
 	        {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 	        }

@@ -138,7 +138,7 @@ namespace Protocol
 			}
 			// The declared length must fit both the remaining input and the 128-byte buffer before
 			// any bytes are copied.
-			if((int)iTitleUsedSize > srcBuf.getLeftSize())
+			if((long)iTitleUsedSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -174,7 +174,7 @@ namespace Protocol
 			}
 			// The URL gets the same checks as the title: it must fit the input and the 128-byte
 			// buffer, be at least 1 byte, and have exactly one terminating NUL.
-			if((int)iURLUsedSize > srcBuf.getLeftSize())
+			if((long)iURLUsedSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -114,7 +114,7 @@ namespace Protocol
             {
                 return iRet;
             }
-			if ((int)packFlag_szTransaction > srcBuf.getLeftSize())
+			if ((long)packFlag_szTransaction > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

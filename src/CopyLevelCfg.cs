@@ -209,7 +209,7 @@ namespace Protocol
                 }
                 // The prefix must fit both the remaining input and the 32-byte array, and must be
                 // at least 1 for the terminator.
-                if ((int)uiUnpackLen > srcBuf.getLeftSize())
+                if ((long)uiUnpackLen > srcBuf.getLeftSize())
                 {
                     return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -275,7 +275,7 @@ namespace Protocol
                     return iRet;
                 }
                 // The same bounds as the title, with the 96-byte description capacity.
-                if ((int)uiUnpackLen > srcBuf.getLeftSize())
+                if ((long)uiUnpackLen > srcBuf.getLeftSize())
                 {
                     return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }

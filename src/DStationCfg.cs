@@ -293,7 +293,7 @@ namespace Protocol
                 }
                 // The length prefix is checked against the unread bytes, the array capacity and a
                 // minimum of 1 before any string bytes are read.
-                if ((int)uiUnpackLen > srcBuf.getLeftSize())
+                if ((long)uiUnpackLen > srcBuf.getLeftSize())
                 {
                     return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -333,7 +333,7 @@ namespace Protocol
                 {
                     return iRet;
                 }
-                if ((int)uiUnpackLen > srcBuf.getLeftSize())
+                if ((long)uiUnpackLen > srcBuf.getLeftSize())
                 {
                     return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
@@ -635,7 +635,7 @@ namespace Protocol
                 {
                     return iRet;
                 }
-                if ((int)uiUnpackLen > srcBuf.getLeftSize())
+                if ((long)uiUnpackLen > srcBuf.getLeftSize())
                 {
                     return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }

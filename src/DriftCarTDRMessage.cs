@@ -986,7 +986,7 @@ namespace Protocol {
             // The length prefix comes from the wire, so it is checked against the bytes left
             // before anything is copied; a truncated or corrupt buffer fails here rather than
             // inside readCString.
-            if ((int)szOpenId_usedsize > srcBuf.getLeftSize()) {
+            if ((long)szOpenId_usedsize > srcBuf.getLeftSize()) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 

@@ -158,7 +158,7 @@ namespace Protocol
 			}
 			// The declared length is checked against the bytes left and the buffer size before
 			// reading, so a bad prefix cannot read past either.
-			if( (int)nUsedSize_1 > srcBuf.getLeftSize())
+			if( (long)nUsedSize_1 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -286,10 +286,9 @@ public class MatchInfo
         {
             return iRet;
         }
-        // The length is checked against the remaining input before anything is read. A huge uint
-        // becomes negative when cast to int and passes this check, but the size check still
-        // applies to it.
-        if((int)strbuf_len_szName > srcBuf.getLeftSize())
+        // The length is checked against the remaining input before anything is read, compared as
+        // long so that a huge uint is caught here.
+        if((long)strbuf_len_szName > srcBuf.getLeftSize())
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -328,7 +327,7 @@ public class MatchInfo
         {
             return iRet;
         }
-        if((int)strbuf_len_szDesc > srcBuf.getLeftSize())
+        if((long)strbuf_len_szDesc > srcBuf.getLeftSize())
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -415,7 +414,7 @@ public class MatchInfo
             {
                 return iRet;
             }
-            if((int)strbuf_len_szConditionDesc > srcBuf.getLeftSize())
+            if((long)strbuf_len_szConditionDesc > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -253,7 +253,7 @@ public class MatchResultInfo
             return iRet;
         }
         // A declared length that runs past the end of the input is refused before any copy.
-        if((int)strbuf_len_szName > srcBuf.getLeftSize())
+        if((long)strbuf_len_szName > srcBuf.getLeftSize())
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -290,7 +290,7 @@ public class MatchResultInfo
         {
             return iRet;
         }
-        if((int)strbuf_len_szDesc > srcBuf.getLeftSize())
+        if((long)strbuf_len_szDesc > srcBuf.getLeftSize())
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

@@ -102,7 +102,7 @@ namespace Protocol
 			}
 			// The declared length must fit both the remaining input and the 26-byte buffer, and be
 			// at least 1 for the terminator.
-			if( (int)nUsedSize_1 > srcBuf.getLeftSize())
+			if( (long)nUsedSize_1 > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

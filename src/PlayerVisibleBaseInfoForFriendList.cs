@@ -352,7 +352,7 @@ public class PlayerVisibleBaseInfoForFriendList {
 		if(TdrError.ErrorType.TDR_NO_ERROR != ret) {
 			return ret;
 		}
-		if((int)iCutOffSize_szName > srcBuf.getLeftSize())	{
+		if((long)iCutOffSize_szName > srcBuf.getLeftSize())	{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
 		// The length prefix counts the terminating zero byte, so it must fit the fixed 128-byte
@@ -383,7 +383,7 @@ public class PlayerVisibleBaseInfoForFriendList {
 		if(TdrError.ErrorType.TDR_NO_ERROR != ret) {
 			return ret;
 		}
-		if((int)iCutOffSize_szPlayerPotraitURL > srcBuf.getLeftSize())	{
+		if((long)iCutOffSize_szPlayerPotraitURL > srcBuf.getLeftSize())	{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
 		if((int)iCutOffSize_szPlayerPotraitURL > (int)szPlayerPotraitURL.GetLength(0)) {

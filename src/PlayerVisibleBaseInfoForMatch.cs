@@ -209,7 +209,7 @@ public class PlayerVisibleBaseInfoForMatch
 
         // The prefix is checked against the unread bytes and the array capacity before any copy is
         // made. A prefix of 0 is rejected, because even an empty string carries its terminator.
-        if ( (int)nCount0 > srcBuf.getLeftSize() )
+        if ( (long)nCount0 > srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -254,7 +254,7 @@ public class PlayerVisibleBaseInfoForMatch
             return iRet;
         }
 
-        if ( (int)nCount1 > srcBuf.getLeftSize() )
+        if ( (long)nCount1 > srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

@@ -225,7 +225,7 @@ namespace Protocol
         }
         // The length prefix is checked against the bytes remaining before anything is read. A
         // prefix larger than the buffer fails here, not partway through the string.
-        if ((int)uiSize1_szName > srcBuf.getLeftSize())
+        if ((long)uiSize1_szName > srcBuf.getLeftSize())
         {
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -306,7 +306,7 @@ namespace Protocol
             {
                 return _error;
             }
-            if ((int)uiSize1_szCategory > srcBuf.getLeftSize())
+            if ((long)uiSize1_szCategory > srcBuf.getLeftSize())
             {
                 return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

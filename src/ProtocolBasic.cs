@@ -145,7 +145,7 @@ namespace Protocol
             }
             // The declared length is checked against the unread bytes before anything is copied,
             // so a corrupt prefix cannot read past the message.
-            if ((int)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)szStrCount1 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -485,7 +485,7 @@ namespace Protocol
             }
             // The length prefix is checked against the bytes left before the copy. It must then be
             // between 1 and 64.
-            if ((int)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)szStrCount1 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1155,7 +1155,7 @@ namespace Protocol
             }
             // The prefix must fit in the bytes left and in the 64-byte field, and must be at least
             // 1.
-            if ((int)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)szStrCount1 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

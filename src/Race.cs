@@ -1243,7 +1243,7 @@ public class CSResMulTestPara
         // The declared size is checked against the bytes left in the buffer before anything is
         // copied. A truncated message then fails with a short-buffer error instead of reading past
         // the end.
-        if ((int)szInfoSize > srcBuf.getLeftSize())
+        if ((long)szInfoSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

@@ -150,7 +150,7 @@ namespace Protocol
 					return iRet;
 			    }
 			    // Checked before the copy so a bad length cannot read past the buffer's end.
-			    if ((int)curVer > srcBuf.getLeftSize())
+			    if ((long)curVer > srcBuf.getLeftSize())
 			    {
 					return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			    }
@@ -190,7 +190,7 @@ namespace Protocol
 			    {
 					return iRet;
 			    }
-			    if ((int)curVer > srcBuf.getLeftSize())
+			    if ((long)curVer > srcBuf.getLeftSize())
 			    {
 					return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			    }

@@ -101,7 +101,7 @@ namespace Protocol
             }
             // The declared length is bounded by remaining input and the 1024-byte array before
             // reading.
-            if (((int) num) > srcBuf.getLeftSize())
+            if (((long) num) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

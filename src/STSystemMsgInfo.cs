@@ -88,7 +88,7 @@ namespace Protocol
             }
             // Rejects prefixes longer than the remaining input or the 1024-byte array before any
             // copy.
-            if (((int) num) > srcBuf.getLeftSize())
+            if (((long) num) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -1085,7 +1085,7 @@ namespace Protocol
 			// The prefix is checked against the bytes left in the buffer before anything is read.
 			// A truncated message then fails with a short-buffer error instead of reading past its
 			// end.
-			if ((int)sizeSzGradeName > srcBuf.getLeftSize())
+			if ((long)sizeSzGradeName > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1127,7 +1127,7 @@ namespace Protocol
 			{
 				return ret;
 			}
-			if ((int)sizeSzGradeTips > srcBuf.getLeftSize())
+			if ((long)sizeSzGradeTips > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1238,7 +1238,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_ZH > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_ZH > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1276,7 +1276,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_EN > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_EN > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1314,7 +1314,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_RU > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_RU > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1352,7 +1352,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_TR > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_TR > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1390,7 +1390,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_ES > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_ES > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1428,7 +1428,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_PT > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_PT > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1466,7 +1466,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_FR > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_FR > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1504,7 +1504,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_DE > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_DE > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1542,7 +1542,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_IT > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_IT > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1580,7 +1580,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_NL > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_NL > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1618,7 +1618,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeName_VI > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeName_VI > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1656,7 +1656,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_ZH > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_ZH > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1694,7 +1694,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_EN > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_EN > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1732,7 +1732,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_RU > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_RU > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1770,7 +1770,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_TR > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_TR > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1808,7 +1808,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_ES > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_ES > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1846,7 +1846,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_PT > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_PT > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1884,7 +1884,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_FR > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_FR > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1922,7 +1922,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_DE > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_DE > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1960,7 +1960,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_IT > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_IT > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -1998,7 +1998,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_NL > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_NL > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -2036,7 +2036,7 @@ namespace Protocol
 				{
 					return ret;
 				}
-				if ((int)sizeSzGradeTips_VI > srcBuf.getLeftSize())
+				if ((long)sizeSzGradeTips_VI > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}

@@ -124,7 +124,7 @@ namespace Protocol
             {
                 return iRet;
             }
-            if ((int)var_length_0 > srcBuf.getLeftSize())
+            if ((long)var_length_0 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -300,7 +300,7 @@ namespace Protocol
             }
             // Rejects a prefix larger than what remains in the buffer before any bytes are copied,
             // so a truncated message fails cleanly.
-            if ((int)var_length_0 > srcBuf.getLeftSize())
+            if ((long)var_length_0 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -339,7 +339,7 @@ namespace Protocol
             {
                 return iRet;
             }
-            if ((int)var_length_1 > srcBuf.getLeftSize())
+            if ((long)var_length_1 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -395,7 +395,7 @@ namespace Protocol
             {
                 return iRet;
             }
-            if ((int)var_length_2 > srcBuf.getLeftSize())
+            if ((long)var_length_2 > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -1068,7 +1068,7 @@ if (VERSION_szPvpGamesvrUDPIP <= cutVer)
 		// The length prefix is checked against the bytes left in the buffer before reading, so a
 		// prefix larger than the remaining message fails with a short-buffer error instead of
 		// reading past the end.
-		if ((int)tdr_tmp_szPvpGamesvrIP > srcBuf.getLeftSize())
+		if ((long)tdr_tmp_szPvpGamesvrIP > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
@@ -1151,7 +1151,7 @@ if (VERSION_szPvpGamesvrUDPIP <= cutVer)
 			return iRet;
 		}
 		
-		if ((int)tdr_tmp_szPvpGamesvrUDPIP > srcBuf.getLeftSize())
+		if ((long)tdr_tmp_szPvpGamesvrUDPIP > srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

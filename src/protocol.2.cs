@@ -1075,7 +1075,7 @@ namespace Protocol
 
             // The length is checked against the remaining input before any copy. A prefix claiming
             // more bytes than were received fails cleanly instead of reading past the message.
-            if ((Int32)szName_Len > srcBuf.getLeftSize())
+            if ((Int64)szName_Len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -1122,7 +1122,7 @@ namespace Protocol
                     return ret;
                 }
 
-                if ((Int32)szPlayerPotraitURL_Len > srcBuf.getLeftSize())
+                if ((Int64)szPlayerPotraitURL_Len > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }

@@ -208,7 +208,7 @@ namespace BrimeTra
                 return ret;
             }
 
-            if ((int)szhVarLen_0 > srcBuf.getLeftSize())
+            if ((long)szhVarLen_0 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -222,7 +222,7 @@ namespace BrimeTra {
                 return iRet;
             }
             // Reject the prefix before copying if it claims more bytes than remain in the input.
-            if ((int)iCpsz_szName > srcBuf.getLeftSize()) {
+            if ((long)iCpsz_szName > srcBuf.getLeftSize()) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // The prefix may not exceed the field's capacity. A 64-byte name allows a prefix of up
@@ -277,7 +277,7 @@ namespace BrimeTra {
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
-            if ((int)iCpsz_szIcon > srcBuf.getLeftSize()) {
+            if ((long)iCpsz_szIcon > srcBuf.getLeftSize()) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if ((int)iCpsz_szIcon > szIcon.GetLength(0)) {
@@ -303,7 +303,7 @@ namespace BrimeTra {
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
-            if ((int)iCpsz_szDesc > srcBuf.getLeftSize()) {
+            if ((long)iCpsz_szDesc > srcBuf.getLeftSize()) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if ((int)iCpsz_szDesc > szDesc.GetLength(0)) {

@@ -268,9 +268,8 @@ namespace BrimeTra
 				return ret;
 			}
 
-			// The cast to int turns a prefix of 2^31 or more into a negative number, which passes
-			// this check and the next; only the later checks then apply.
-			if ((int)iNameBodyLen > srcBuf.getLeftSize())
+			// The prefix is compared as long, so a prefix of 2^31 or more is caught here.
+			if ((long)iNameBodyLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -323,7 +322,7 @@ namespace BrimeTra
 				return ret;
 			}
 
-			if ((int)iResNameBodyLen > srcBuf.getLeftSize())
+			if ((long)iResNameBodyLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -357,7 +356,7 @@ namespace BrimeTra
 				return ret;
 			}
 
-			if ((int)iDescBodyLen > srcBuf.getLeftSize())
+			if ((long)iDescBodyLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

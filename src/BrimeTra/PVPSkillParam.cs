@@ -253,7 +253,7 @@ namespace BrimeTra
 			
 			// The prefix is checked against the remaining input and the array capacity before any
 			// copy, so a corrupt length cannot read past the buffer or overflow szPVPSkillName.
-			if((int)szPVPSkillNameUsedCount > srcBuf.getLeftSize())
+			if((long)szPVPSkillNameUsedCount > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -348,7 +348,7 @@ namespace BrimeTra
 				return iRet;
 			}
 			
-			if((int)szDescUsedCount > srcBuf.getLeftSize())
+			if((long)szDescUsedCount > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -207,7 +207,7 @@ public class RedPointCfg : tsf4g_csharp_interface
   
     // The declared length is checked against the bytes left before reading, so a corrupt prefix
     // gives a short-buffer error instead of a read past the data.
-    if ((int)szNameSizeInfo > srcBuf.getLeftSize())
+    if ((long)szNameSizeInfo > srcBuf.getLeftSize())
     {
       return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
@@ -250,7 +250,7 @@ public class RedPointCfg : tsf4g_csharp_interface
     }
 
   
-    if ((int)szParentNameSizeInfo > srcBuf.getLeftSize())
+    if ((long)szParentNameSizeInfo > srcBuf.getLeftSize())
     {
       return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }

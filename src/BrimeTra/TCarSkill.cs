@@ -343,7 +343,7 @@ namespace BrimeTra
     	        // The length prefix is checked against the bytes still left before any string
     	        // bytes are read, so a bad prefix fails with a short-buffer error instead of a
     	        // read past the end.
-    	        if( (int)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)i_tmp > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
@@ -398,7 +398,7 @@ namespace BrimeTra
 
     	        // Same bounds and terminator checks as szUnit, here against the 64-byte szName
     	        // array.
-    	        if( (int)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)i_tmp > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
@@ -438,7 +438,7 @@ namespace BrimeTra
 
     	        // Same bounds and terminator checks, here against the 256-byte szDescription
     	        // array.
-    	        if( (int)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)i_tmp > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
