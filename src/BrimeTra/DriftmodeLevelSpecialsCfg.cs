@@ -600,7 +600,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 20; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.N2oID[i]
 				});
@@ -624,7 +624,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 20; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.N2oAdd[i]
 				});
@@ -656,7 +656,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 8; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.DynamicCollisions[i]
 				});
@@ -680,7 +680,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 8; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.TriggerRound[i]
 				});
@@ -712,7 +712,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.StaticCollisions[i]
 				});
@@ -744,7 +744,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.NpcIndex[i]
 				});
@@ -768,7 +768,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.NpcCarID[i]
 				});
@@ -794,7 +794,7 @@ namespace BrimeTra
 			{
 				// Distances use the general float format rather than the decimal integer one used
 				// for the other arrays.
-				errorType = destBuf.sprintf("{0:g}", new object[]
+				errorType = destBuf.sprintf(" {0:g}", new object[]
 				{
 					this.NpcInitDistance[i]
 				});
@@ -818,7 +818,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.NpcInitChannel[i]
 				});
@@ -842,7 +842,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.NpcTriggerRound[i]
 				});
@@ -866,7 +866,7 @@ namespace BrimeTra
 			}
 			for (int i = 0; i < 10; i++)
 			{
-				errorType = destBuf.sprintf("{0:d}", new object[]
+				errorType = destBuf.sprintf(" {0:d}", new object[]
 				{
 					this.NpcType[i]
 				});

@@ -457,7 +457,7 @@ namespace BrimeTra {
                 return iRet;
             }
             for (int i3 = 0; i3 < 4; i3++) {
-                iRet = destBuf.sprintf("{0:d}", StationID[i3]);
+                iRet = destBuf.sprintf(" {0:d}", StationID[i3]);
                 if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                     return iRet;
                 }

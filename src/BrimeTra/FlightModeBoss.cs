@@ -855,7 +855,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<3; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{Score[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{Score[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -877,7 +877,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<2; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{AssessTime[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{AssessTime[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -898,7 +898,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<10; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{Weapon[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{Weapon[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -985,7 +985,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<2; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{BossBattleItem[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{BossBattleItem[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -1006,7 +1006,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<2; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{BossBattleItemFlushTime[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{BossBattleItemFlushTime[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -1029,7 +1029,7 @@ namespace BrimeTra
             {
                 // "{0:g}" is used for the float probabilities. The integer fields use "{0:d}",
                 // which formats only integral types.
-                ret = destBuf.sprintf("{0:g}", new Object[]{BossBattleItemProbability[i0]});
+                ret = destBuf.sprintf(" {0:g}", new Object[]{BossBattleItemProbability[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -1050,7 +1050,7 @@ namespace BrimeTra
 
             for (int i0=0; i0<2; ++i0)
             {
-                ret = destBuf.sprintf("{0:d}", new Object[]{BossBattleItemMaxCount[i0]});
+                ret = destBuf.sprintf(" {0:d}", new Object[]{BossBattleItemMaxCount[i0]});
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;

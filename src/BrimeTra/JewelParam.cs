@@ -536,7 +536,7 @@ namespace BrimeTra
             {
                 // No separator is printed between elements here. Any spacing between the four
                 // values must come from TdrVisualBuf.
-                iRet = destBuf.sprintf("{0:d}", NeedItemID[i] );
+                iRet = destBuf.sprintf(" {0:d}", NeedItemID[i] );
 
                 if( iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR )
                 {
@@ -568,7 +568,7 @@ namespace BrimeTra
             {
                 // The counts are bytes, so they print as two hex digits. A count of 12, for
                 // example, prints as 0x0c.
-                iRet = destBuf.sprintf("0x{0:x2}", szNeedItemValue[i] );
+                iRet = destBuf.sprintf(" 0x{0:x2}", szNeedItemValue[i] );
 
                 if( iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR )
                 {

@@ -429,7 +429,7 @@ namespace BrimeTra
             }
             for (int i0 = 0; (i0 < 10); i0 = (i0 + 1))
             {
-                iRet = destBuf.sprintf("{0:d}", FormGroupID[i0]);
+                iRet = destBuf.sprintf(" {0:d}", FormGroupID[i0]);
                 if ((iRet != TdrError.ErrorType.TDR_NO_ERROR))
                 {
                     return iRet;
