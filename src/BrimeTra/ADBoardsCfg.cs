@@ -102,7 +102,7 @@ namespace BrimeTra
                     
                 // Remember where the prefix goes; reserve leaves room for it and it is filled in
                 // once the string length is known.
-                int szhItmeVarOff_0 = destBuf.getUsedSize();
+                int iSizePos = destBuf.getUsedSize();
                 ret = destBuf.reserve(4);
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -110,15 +110,15 @@ namespace BrimeTra
                 }
 
             
-                int iStringOff0 = destBuf.getUsedSize();
-                int iStringBuffSize = TdrTypeUtil.cstrlen(this.aszADBoardResName[i]);
+                int iStringOff = destBuf.getUsedSize();
+                int iStringLen = TdrTypeUtil.cstrlen(this.aszADBoardResName[i]);
                 // The ending zero takes one byte, so at most 31 characters fit in a 32-byte slot;
                 // 32 or more is rejected.
-                if (32 <= iStringBuffSize)
+                if (32 <= iStringLen)
                 {
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 }
-                ret = destBuf.writeCString (this.aszADBoardResName[i],iStringBuffSize); 
+                ret = destBuf.writeCString (this.aszADBoardResName[i],iStringLen); 
                 if(TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -132,10 +132,10 @@ namespace BrimeTra
                 }
 
                 //var size
-                int szhTotalLen_1 = destBuf.getUsedSize() - iStringOff0;
+                int iStringSize = destBuf.getUsedSize() - iStringOff;
                 // The length counts the ending zero: "ab" gives 3. This overwrites the reserved
                 // slot instead of appending.
-                ret = destBuf.writeUInt32((uint)szhTotalLen_1, szhItmeVarOff_0);
+                ret = destBuf.writeUInt32((uint)iStringSize, iSizePos);
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -201,47 +201,47 @@ namespace BrimeTra
         for(int i=0;i<6;i++)
         {
                         
-            uint szhVarLen_0 = 0;
-            ret = srcBuf.readUInt32(ref szhVarLen_0);
+            uint uStringSize = 0;
+            ret = srcBuf.readUInt32(ref uStringSize);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret)
             {
                 return ret;
             }
 
-            if ((long)szhVarLen_0 > srcBuf.getLeftSize())
+            if ((long)uStringSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
             int iStringBuffLen = this.aszADBoardResName[i].GetLength(0);
-            if ((int)szhVarLen_0 > iStringBuffLen)
+            if ((int)uStringSize > iStringBuffLen)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
             // A length of 0 could not hold the ending zero and would index element -1 in the check
             // below.
-            if (1 > szhVarLen_0)
+            if (1 > uStringSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             
-            ret = srcBuf.readCString(ref this.aszADBoardResName[i], (int)szhVarLen_0);
+            ret = srcBuf.readCString(ref this.aszADBoardResName[i], (int)uStringSize);
             if(TdrError.ErrorType.TDR_NO_ERROR != ret)
             {
                 return ret;
             }
 
             //check the read delimiter 
-            if (0!= this.aszADBoardResName[i][(int)szhVarLen_0 - 1])
+            if (0!= this.aszADBoardResName[i][(int)uStringSize - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             // Rejects an early zero inside the string: "a\0b\0" with prefix 4 gives cstrlen 1 + 1
             // = 2, not 4.
-            int szhStrLen_1 = TdrTypeUtil.cstrlen(this.aszADBoardResName[i]) + 1;
-            if (szhVarLen_0 != szhStrLen_1)
+            int iRealStrSize = TdrTypeUtil.cstrlen(this.aszADBoardResName[i]) + 1;
+            if (uStringSize != iRealStrSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
