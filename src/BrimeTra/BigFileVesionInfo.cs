@@ -86,17 +86,17 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            int sizeInfoPos5 = 0;
-            int preUsedSize5 = 0;
+            int sizeInfoPos_szConfig = 0;
+            int preUsedSize_szConfig = 0;
 
-            int sizeInfoPos6 = 0;
-            int preUsedSize6 = 0;
+            int sizeInfoPos_szRegionHead = 0;
+            int preUsedSize_szRegionHead = 0;
 
-            int sizeInfoPos7 = 0;
-            int preUsedSize7 = 0;
+            int sizeInfoPos_szRegionEnd = 0;
+            int preUsedSize_szRegionEnd = 0;
 
-            int sizeInfoPos8 = 0;
-            int preUsedSize8 = 0;
+            int sizeInfoPos_szConfigName = 0;
+            int preUsedSize_szConfigName = 0;
 
             // A cutVer of 0 means "current version", and a cutVer above the current version is
             // also treated as current.
@@ -110,7 +110,7 @@ namespace BrimeTra
             }
 
             /**********************size info******************************/
-            sizeInfoPos5 = destBuf.getUsedSize();
+            sizeInfoPos_szConfig = destBuf.getUsedSize();
             // Four bytes are reserved for the length before the length is known. They are filled
             // in once the string is written.
             iRet = destBuf.reserve(4);
@@ -118,15 +118,15 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            preUsedSize5 = destBuf.getUsedSize();
+            preUsedSize_szConfig = destBuf.getUsedSize();
             // A string must leave room for its terminator. For example, 99 characters plus the NUL
             // fill all 100 bytes, while 100 characters are rejected.
-            int iLen5 = TdrTypeUtil.cstrlen(szConfig);
-            if (iLen5 >= 100)
+            int iLen_szConfig = TdrTypeUtil.cstrlen(szConfig);
+            if (iLen_szConfig >= 100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szConfig, iLen5);
+            iRet = destBuf.writeCString(szConfig, iLen_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -139,10 +139,10 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength5 = (uint)(destBuf.getUsedSize() - preUsedSize5);
+            uint unLength_szConfig = (uint)(destBuf.getUsedSize() - preUsedSize_szConfig);
             // Patches the reserved slot in place, using the length measured from after the slot to
             // the current end.
-            iRet = destBuf.writeUInt32(unLength5, sizeInfoPos5);
+            iRet = destBuf.writeUInt32(unLength_szConfig, sizeInfoPos_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -151,19 +151,19 @@ namespace BrimeTra
 
 
             /**********************size info******************************/
-            sizeInfoPos6 = destBuf.getUsedSize();
+            sizeInfoPos_szRegionHead = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            preUsedSize6 = destBuf.getUsedSize();
-            int iLen6 = TdrTypeUtil.cstrlen(szRegionHead);
-            if (iLen6 >= 100)
+            preUsedSize_szRegionHead = destBuf.getUsedSize();
+            int iLen_szRegionHead = TdrTypeUtil.cstrlen(szRegionHead);
+            if (iLen_szRegionHead >= 100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szRegionHead, iLen6);
+            iRet = destBuf.writeCString(szRegionHead, iLen_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -174,8 +174,8 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength6 = (uint)(destBuf.getUsedSize() - preUsedSize6);
-            iRet = destBuf.writeUInt32(unLength6, sizeInfoPos6);
+            uint unLength_szRegionHead = (uint)(destBuf.getUsedSize() - preUsedSize_szRegionHead);
+            iRet = destBuf.writeUInt32(unLength_szRegionHead, sizeInfoPos_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -183,19 +183,19 @@ namespace BrimeTra
 
 
             /**********************size info******************************/
-            sizeInfoPos7 = destBuf.getUsedSize();
+            sizeInfoPos_szRegionEnd = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            preUsedSize7 = destBuf.getUsedSize();
-            int iLen7 = TdrTypeUtil.cstrlen(szRegionEnd);
-            if (iLen7 >= 100)
+            preUsedSize_szRegionEnd = destBuf.getUsedSize();
+            int iLen_szRegionEnd = TdrTypeUtil.cstrlen(szRegionEnd);
+            if (iLen_szRegionEnd >= 100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szRegionEnd, iLen7);
+            iRet = destBuf.writeCString(szRegionEnd, iLen_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -206,8 +206,8 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength7 = (uint)(destBuf.getUsedSize() - preUsedSize7);
-            iRet = destBuf.writeUInt32(unLength7, sizeInfoPos7);
+            uint unLength_szRegionEnd = (uint)(destBuf.getUsedSize() - preUsedSize_szRegionEnd);
+            iRet = destBuf.writeUInt32(unLength_szRegionEnd, sizeInfoPos_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -216,19 +216,19 @@ namespace BrimeTra
 
 
             /**********************size info******************************/
-            sizeInfoPos8 = destBuf.getUsedSize();
+            sizeInfoPos_szConfigName = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            preUsedSize8 = destBuf.getUsedSize();
-            int iLen8 = TdrTypeUtil.cstrlen(szConfigName);
-            if (iLen8 >= 100)
+            preUsedSize_szConfigName = destBuf.getUsedSize();
+            int iLen_szConfigName = TdrTypeUtil.cstrlen(szConfigName);
+            if (iLen_szConfigName >= 100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szConfigName, iLen8);
+            iRet = destBuf.writeCString(szConfigName, iLen_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -239,8 +239,8 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength8 = (uint)(destBuf.getUsedSize() - preUsedSize8);
-            iRet = destBuf.writeUInt32(unLength8, sizeInfoPos8);
+            uint unLength_szConfigName = (uint)(destBuf.getUsedSize() - preUsedSize_szConfigName);
+            iRet = destBuf.writeUInt32(unLength_szConfigName, sizeInfoPos_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -290,10 +290,10 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            uint unSizeInfo5;
-            uint unSizeInfo6;
-            uint unSizeInfo7;
-            uint unSizeInfo8;
+            uint unSizeInfo_szConfig;
+            uint unSizeInfo_szRegionHead;
+            uint unSizeInfo_szRegionEnd;
+            uint unSizeInfo_szConfigName;
             if (cutVer == 0 || CURRVERSION < cutVer)
             {
                 cutVer = CURRVERSION;
@@ -304,142 +304,142 @@ namespace BrimeTra
             }
 
             /**********************size info******************************/
-            unSizeInfo5 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo5);
+            unSizeInfo_szConfig = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The length is checked against the remaining input and against the field capacity
             // before any bytes are copied.
-            if (unSizeInfo5 > srcBuf.getLeftSize())
+            if (unSizeInfo_szConfig > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo5 > szConfig.GetLength(0))
+            if (unSizeInfo_szConfig > szConfig.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo5)
+            if (1 > unSizeInfo_szConfig)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szConfig, (int)unSizeInfo5);
+            iRet = srcBuf.readCString(ref szConfig, (int)unSizeInfo_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The last byte covered by the prefix must be the terminator.
-            if (szConfig[unSizeInfo5 - 1] != 0)
+            if (szConfig[unSizeInfo_szConfig - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // An earlier NUL would make the real length shorter than the prefix. That mismatch is
             // rejected, so an embedded NUL is an error.
-            int iLen5 = TdrTypeUtil.cstrlen(szConfig) + 1;
-            if (unSizeInfo5 != iLen5)
+            int iLen_szConfig = TdrTypeUtil.cstrlen(szConfig) + 1;
+            if (unSizeInfo_szConfig != iLen_szConfig)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             /**********************size info******************************/
-            unSizeInfo6 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo6);
+            unSizeInfo_szRegionHead = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (unSizeInfo6 > srcBuf.getLeftSize())
+            if (unSizeInfo_szRegionHead > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo6 > szRegionHead.GetLength(0))
+            if (unSizeInfo_szRegionHead > szRegionHead.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo6)
+            if (1 > unSizeInfo_szRegionHead)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szRegionHead, (int)unSizeInfo6);
+            iRet = srcBuf.readCString(ref szRegionHead, (int)unSizeInfo_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szRegionHead[unSizeInfo6 - 1] != 0)
+            if (szRegionHead[unSizeInfo_szRegionHead - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iLen6 = TdrTypeUtil.cstrlen(szRegionHead) + 1;
-            if (unSizeInfo6 != iLen6)
+            int iLen_szRegionHead = TdrTypeUtil.cstrlen(szRegionHead) + 1;
+            if (unSizeInfo_szRegionHead != iLen_szRegionHead)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             /**********************size info******************************/
-            unSizeInfo7 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo7);
+            unSizeInfo_szRegionEnd = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (unSizeInfo7 > srcBuf.getLeftSize())
+            if (unSizeInfo_szRegionEnd > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo7 > szRegionEnd.GetLength(0))
+            if (unSizeInfo_szRegionEnd > szRegionEnd.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo7)
+            if (1 > unSizeInfo_szRegionEnd)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szRegionEnd, (int)unSizeInfo7);
+            iRet = srcBuf.readCString(ref szRegionEnd, (int)unSizeInfo_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szRegionEnd[unSizeInfo7 - 1] != 0)
+            if (szRegionEnd[unSizeInfo_szRegionEnd - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iLen7 = TdrTypeUtil.cstrlen(szRegionEnd) + 1;
-            if (unSizeInfo7 != iLen7)
+            int iLen_szRegionEnd = TdrTypeUtil.cstrlen(szRegionEnd) + 1;
+            if (unSizeInfo_szRegionEnd != iLen_szRegionEnd)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             /**********************size info******************************/
-            unSizeInfo8 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo8);
+            unSizeInfo_szConfigName = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (unSizeInfo8 > srcBuf.getLeftSize())
+            if (unSizeInfo_szConfigName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo8 > szConfigName.GetLength(0))
+            if (unSizeInfo_szConfigName > szConfigName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo8)
+            if (1 > unSizeInfo_szConfigName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szConfigName, (int)unSizeInfo8);
+            iRet = srcBuf.readCString(ref szConfigName, (int)unSizeInfo_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szConfigName[unSizeInfo8 - 1] != 0)
+            if (szConfigName[unSizeInfo_szConfigName - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iLen8 = TdrTypeUtil.cstrlen(szConfigName) + 1;
-            if (unSizeInfo8 != iLen8)
+            int iLen_szConfigName = TdrTypeUtil.cstrlen(szConfigName) + 1;
+            if (unSizeInfo_szConfigName != iLen_szConfigName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -484,7 +484,7 @@ namespace BrimeTra
 
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            Int32 iSizeInfo5;
+            Int32 iSizeInfo_szConfig;
             if (cutVer == 0 || CURRVERSION < cutVer)
             {
                 cutVer = CURRVERSION;
@@ -496,32 +496,32 @@ namespace BrimeTra
 
             // The whole 100-byte slot is consumed whatever the string length is, which keeps the
             // next field aligned.
-            iSizeInfo5 = 100;
-            iRet = srcBuf.readCString(ref szConfig, (int)iSizeInfo5);
+            iSizeInfo_szConfig = 100;
+            iRet = srcBuf.readCString(ref szConfig, (int)iSizeInfo_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            Int32 iSizeInfo6;
-            iSizeInfo6 = 100;
-            iRet = srcBuf.readCString(ref szRegionHead, (int)iSizeInfo6);
+            Int32 iSizeInfo_szRegionHead;
+            iSizeInfo_szRegionHead = 100;
+            iRet = srcBuf.readCString(ref szRegionHead, (int)iSizeInfo_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            Int32 iSizeInfo7;
-            iSizeInfo7 = 100;
-            iRet = srcBuf.readCString(ref szRegionEnd, (int)iSizeInfo7);
+            Int32 iSizeInfo_szRegionEnd;
+            iSizeInfo_szRegionEnd = 100;
+            iRet = srcBuf.readCString(ref szRegionEnd, (int)iSizeInfo_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            Int32 iSizeInfo8;
-            iSizeInfo8 = 100;
-            iRet = srcBuf.readCString(ref szConfigName, (int)iSizeInfo8);
+            Int32 iSizeInfo_szConfigName;
+            iSizeInfo_szConfigName = 100;
+            iRet = srcBuf.readCString(ref szConfigName, (int)iSizeInfo_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
