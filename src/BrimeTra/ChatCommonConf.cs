@@ -78,11 +78,11 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            int sizeInfoPos6 = 0;
-            int preUsedSize6 = 0;
+            int sizeInfoPos_szStrVal = 0;
+            int preUsedSize_szStrVal = 0;
 
-            int sizeInfoPos7 = 0;
-            int preUsedSize7 = 0;
+            int sizeInfoPos_szDesc = 0;
+            int preUsedSize_szDesc = 0;
 
             if (cutVer == 0 || CURRVERSION < cutVer)
             {
@@ -115,7 +115,7 @@ namespace BrimeTra
 
 
             /**********************size info******************************/
-            sizeInfoPos6 = destBuf.getUsedSize();
+            sizeInfoPos_szStrVal = destBuf.getUsedSize();
             // Placeholder for the length of szStrVal, which is filled in after the string and its
             // NUL are written.
             iRet = destBuf.reserve(4);
@@ -123,15 +123,15 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            preUsedSize6 = destBuf.getUsedSize();
-            int iLen6 = TdrTypeUtil.cstrlen(szStrVal);
+            preUsedSize_szStrVal = destBuf.getUsedSize();
+            int iLen_szStrVal = TdrTypeUtil.cstrlen(szStrVal);
             // At most 15 characters are allowed, so that the terminator still fits in the 16-byte
             // array.
-            if (iLen6 >= 16)
+            if (iLen_szStrVal >= 16)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szStrVal, iLen6);
+            iRet = destBuf.writeCString(szStrVal, iLen_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -142,9 +142,9 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength6 = (uint)(destBuf.getUsedSize() - preUsedSize6);
+            uint unLength_szStrVal = (uint)(destBuf.getUsedSize() - preUsedSize_szStrVal);
             // An empty string is stored as prefix 1 followed by a single NUL.
-            iRet = destBuf.writeUInt32(unLength6, sizeInfoPos6);
+            iRet = destBuf.writeUInt32(unLength_szStrVal, sizeInfoPos_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -153,21 +153,21 @@ namespace BrimeTra
 
 
             /**********************size info******************************/
-            sizeInfoPos7 = destBuf.getUsedSize();
+            sizeInfoPos_szDesc = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            preUsedSize7 = destBuf.getUsedSize();
-            int iLen7 = TdrTypeUtil.cstrlen(szDesc);
+            preUsedSize_szDesc = destBuf.getUsedSize();
+            int iLen_szDesc = TdrTypeUtil.cstrlen(szDesc);
             // At most 63 characters are allowed, so that the NUL still fits in the 64-byte
             // description.
-            if (iLen7 >= 64)
+            if (iLen_szDesc >= 64)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szDesc, iLen7);
+            iRet = destBuf.writeCString(szDesc, iLen_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -178,8 +178,8 @@ namespace BrimeTra
                 return iRet;
             }
             /**********************size info******************************/
-            uint unLength7 = (uint)(destBuf.getUsedSize() - preUsedSize7);
-            iRet = destBuf.writeUInt32(unLength7, sizeInfoPos7);
+            uint unLength_szDesc = (uint)(destBuf.getUsedSize() - preUsedSize_szDesc);
+            iRet = destBuf.writeUInt32(unLength_szDesc, sizeInfoPos_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -227,8 +227,8 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            uint unSizeInfo6;
-            uint unSizeInfo7;
+            uint unSizeInfo_szStrVal;
+            uint unSizeInfo_szDesc;
             if (cutVer == 0 || CURRVERSION < cutVer)
             {
                 cutVer = CURRVERSION;
@@ -257,73 +257,73 @@ namespace BrimeTra
             }
 
             /**********************size info******************************/
-            unSizeInfo6 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo6);
+            unSizeInfo_szStrVal = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The prefix must fit both the remaining input and the target array, and must be at
             // least 1 for the NUL.
-            if (unSizeInfo6 > srcBuf.getLeftSize())
+            if (unSizeInfo_szStrVal > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo6 > szStrVal.GetLength(0))
+            if (unSizeInfo_szStrVal > szStrVal.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo6)
+            if (1 > unSizeInfo_szStrVal)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szStrVal, (int)unSizeInfo6);
+            iRet = srcBuf.readCString(ref szStrVal, (int)unSizeInfo_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The prefix has to end exactly on the terminator. A missing NUL or an earlier NUL
             // both count as a length conflict.
-            if (szStrVal[unSizeInfo6 - 1] != 0)
+            if (szStrVal[unSizeInfo_szStrVal - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iLen6 = TdrTypeUtil.cstrlen(szStrVal) + 1;
-            if (unSizeInfo6 != iLen6)
+            int iLen_szStrVal = TdrTypeUtil.cstrlen(szStrVal) + 1;
+            if (unSizeInfo_szStrVal != iLen_szStrVal)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             /**********************size info******************************/
-            unSizeInfo7 = 0;
-            iRet = srcBuf.readUInt32(ref unSizeInfo7);
+            unSizeInfo_szDesc = 0;
+            iRet = srcBuf.readUInt32(ref unSizeInfo_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (unSizeInfo7 > srcBuf.getLeftSize())
+            if (unSizeInfo_szDesc > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (unSizeInfo7 > szDesc.GetLength(0))
+            if (unSizeInfo_szDesc > szDesc.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > unSizeInfo7)
+            if (1 > unSizeInfo_szDesc)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szDesc, (int)unSizeInfo7);
+            iRet = srcBuf.readCString(ref szDesc, (int)unSizeInfo_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szDesc[unSizeInfo7 - 1] != 0)
+            if (szDesc[unSizeInfo_szDesc - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iLen7 = TdrTypeUtil.cstrlen(szDesc) + 1;
-            if (unSizeInfo7 != iLen7)
+            int iLen_szDesc = TdrTypeUtil.cstrlen(szDesc) + 1;
+            if (unSizeInfo_szDesc != iLen_szDesc)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -368,8 +368,8 @@ namespace BrimeTra
 
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            Int32 iSizeInfo6;
-            Int32 iSizeInfo7;
+            Int32 iSizeInfo_szStrVal;
+            Int32 iSizeInfo_szDesc;
             if (cutVer == 0 || CURRVERSION < cutVer)
             {
                 cutVer = CURRVERSION;
@@ -396,15 +396,15 @@ namespace BrimeTra
 
             // A fixed 16-byte slot is read whatever the text length is, so that szDesc starts at a
             // fixed offset.
-            iSizeInfo6 = 16;
-            iRet = srcBuf.readCString(ref szStrVal, (int)iSizeInfo6);
+            iSizeInfo_szStrVal = 16;
+            iRet = srcBuf.readCString(ref szStrVal, (int)iSizeInfo_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            iSizeInfo7 = 64;
-            iRet = srcBuf.readCString(ref szDesc, (int)iSizeInfo7);
+            iSizeInfo_szDesc = 64;
+            iRet = srcBuf.readCString(ref szDesc, (int)iSizeInfo_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
