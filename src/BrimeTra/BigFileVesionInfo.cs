@@ -497,7 +497,7 @@ namespace BrimeTra
             // The whole 100-byte slot is consumed whatever the string length is, which keeps the
             // next field aligned.
             iSizeInfo_szConfig = 100;
-            iRet = srcBuf.readCString(ref szConfig, (int)iSizeInfo_szConfig);
+            iRet = srcBuf.readCString(ref szConfig, iSizeInfo_szConfig);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -505,7 +505,7 @@ namespace BrimeTra
 
             Int32 iSizeInfo_szRegionHead;
             iSizeInfo_szRegionHead = 100;
-            iRet = srcBuf.readCString(ref szRegionHead, (int)iSizeInfo_szRegionHead);
+            iRet = srcBuf.readCString(ref szRegionHead, iSizeInfo_szRegionHead);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -513,7 +513,7 @@ namespace BrimeTra
 
             Int32 iSizeInfo_szRegionEnd;
             iSizeInfo_szRegionEnd = 100;
-            iRet = srcBuf.readCString(ref szRegionEnd, (int)iSizeInfo_szRegionEnd);
+            iRet = srcBuf.readCString(ref szRegionEnd, iSizeInfo_szRegionEnd);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -521,7 +521,7 @@ namespace BrimeTra
 
             Int32 iSizeInfo_szConfigName;
             iSizeInfo_szConfigName = 100;
-            iRet = srcBuf.readCString(ref szConfigName, (int)iSizeInfo_szConfigName);
+            iRet = srcBuf.readCString(ref szConfigName, iSizeInfo_szConfigName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -397,14 +397,14 @@ namespace BrimeTra
             // A fixed 16-byte slot is read whatever the text length is, so that szDesc starts at a
             // fixed offset.
             iSizeInfo_szStrVal = 16;
-            iRet = srcBuf.readCString(ref szStrVal, (int)iSizeInfo_szStrVal);
+            iRet = srcBuf.readCString(ref szStrVal, iSizeInfo_szStrVal);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
             iSizeInfo_szDesc = 64;
-            iRet = srcBuf.readCString(ref szDesc, (int)iSizeInfo_szDesc);
+            iRet = srcBuf.readCString(ref szDesc, iSizeInfo_szDesc);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
