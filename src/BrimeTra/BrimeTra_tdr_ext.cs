@@ -92,22 +92,22 @@ public class JewelList : tsf4g_csharp_interface
 		
 		// The length prefix is not known yet, so four bytes are reserved here and filled in once
 		// the string has been written.
-		int unpackSizuPos = destBuf.getUsedSize();
+		int sizeInfoPos = destBuf.getUsedSize();
 
 		iRet = destBuf.reserve(4);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
 		}
-		int attrubePos = destBuf.getUsedSize();
-		int iTempLen_4 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelName);
+		int strBeginPos = destBuf.getUsedSize();
+		int iJewelNameLen = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelName);
 		// At least one byte must stay free for the terminator, so the longest name accepted is 31
 		// bytes.
-		if (iTempLen_4 >= 32)
+		if (iJewelNameLen >= 32)
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		}
-		iRet = destBuf.writeCString(this.szJewelName, iTempLen_4);
+		iRet = destBuf.writeCString(this.szJewelName, iJewelNameLen);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
@@ -122,11 +122,11 @@ public class JewelList : tsf4g_csharp_interface
 		
 		// Bytes written since the reserved slot, that is the string length plus one. For "Ruby"
 		// this is 5.
-		int iTemp1_3 = destBuf.getUsedSize() - attrubePos;
+		int iJewelNameSize = destBuf.getUsedSize() - strBeginPos;
 		
 		// Writes at the saved position rather than appending, so the cursor stays after the
 		// string.
-		iRet = destBuf.writeUInt32((uint)(iTemp1_3), unpackSizuPos);
+		iRet = destBuf.writeUInt32((uint)(iJewelNameSize), sizeInfoPos);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
@@ -134,21 +134,21 @@ public class JewelList : tsf4g_csharp_interface
 		
 
 		// Same reserve-then-backfill sequence for the icon, reusing both position variables.
-		unpackSizuPos = destBuf.getUsedSize();
+		sizeInfoPos = destBuf.getUsedSize();
 
 		iRet = destBuf.reserve(4);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
 		}
-		attrubePos = destBuf.getUsedSize();
-		int iTempLen_5 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelIcon);
+		strBeginPos = destBuf.getUsedSize();
+		int iJewelIconLen = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelIcon);
 		// Same rule for the icon: at most 63 bytes, so the terminator still fits in 64.
-		if (iTempLen_5 >= 64)
+		if (iJewelIconLen >= 64)
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		}
-		iRet = destBuf.writeCString(this.szJewelIcon, iTempLen_5);
+		iRet = destBuf.writeCString(this.szJewelIcon, iJewelIconLen);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
@@ -159,9 +159,9 @@ public class JewelList : tsf4g_csharp_interface
 			return iRet;
 		}
 		
-		int iTemp2_3 = destBuf.getUsedSize() - attrubePos;
+		int iJewelIconSize = destBuf.getUsedSize() - strBeginPos;
 		
-		iRet = destBuf.writeUInt32((uint)(iTemp2_3), unpackSizuPos);
+		iRet = destBuf.writeUInt32((uint)(iJewelIconSize), sizeInfoPos);
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
@@ -265,8 +265,8 @@ public class JewelList : tsf4g_csharp_interface
 		}
 		// Rejects a zero byte inside the counted range. For example, a prefix of 5 with "Ru\0by\0"
 		// gives a string length of 2, so 3 does not equal 5.
-		int iTemp_14 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelName) + 1;
-		if (unpackLen != iTemp_14)
+		int iJewelNameSize = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelName) + 1;
+		if (unpackLen != iJewelNameSize)
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		}
@@ -303,8 +303,8 @@ public class JewelList : tsf4g_csharp_interface
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		}
-		int iTemp_15 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelIcon) + 1;
-		if (unpackLen != iTemp_15)
+		int iJewelIconSize = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szJewelIcon) + 1;
+		if (unpackLen != iJewelIconSize)
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		}
@@ -373,16 +373,16 @@ public class JewelList : tsf4g_csharp_interface
 		
 		// The full fixed width is read regardless of where the terminator falls, so the next field
 		// starts at a fixed offset.
-		int iTempLen_10 = 32;
-		iRet = srcBuf.readCString(ref this.szJewelName, iTempLen_10);
+		int iJewelNameSize = 32;
+		iRet = srcBuf.readCString(ref this.szJewelName, iJewelNameSize);
 
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
 			return iRet;
 		}
 
-		int iTempLen_11 = 64;
-		iRet = srcBuf.readCString(ref this.szJewelIcon, iTempLen_11);
+		int iJewelIconSize = 64;
+		iRet = srcBuf.readCString(ref this.szJewelIcon, iJewelIconSize);
 
 		if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 		{
