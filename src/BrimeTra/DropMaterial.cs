@@ -365,8 +365,8 @@ namespace BrimeTra {
             }
             // In resource data each string occupies its full field width with no length prefix: 64
             // bytes for the name, 64 for the icon, 256 for the description.
-            int i1 = 64;
-            iRet = srcBuf.readCString(ref szName, i1) ;
+            int iSize_szName = 64;
+            iRet = srcBuf.readCString(ref szName, iSize_szName) ;
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
@@ -390,15 +390,15 @@ namespace BrimeTra {
                     return iRet;
                 }
             }
-            int i4 = 64;
-            iRet = srcBuf.readCString(ref szIcon, i4) ;
+            int iSize_szIcon = 64;
+            iRet = srcBuf.readCString(ref szIcon, iSize_szIcon) ;
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
             // After the 256-byte description, a record of this type has consumed
             // 4+64+4+4+1+16+64+256 = 413 bytes.
-            int i5 = 256;
-            iRet = srcBuf.readCString(ref szDesc, i5) ;
+            int iSize_szDesc = 256;
+            iRet = srcBuf.readCString(ref szDesc, iSize_szDesc) ;
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
