@@ -288,17 +288,17 @@ namespace BrimeTra
             int iBossNameBegin = destBuf.getUsedSize();
 	
 	            {
-                int i0_max = TdrTypeUtil.cstrlen(szBossName);
+                int iBossNameLen = TdrTypeUtil.cstrlen(szBossName);
                 // The 16-byte array must hold the characters plus a terminator, so at most 15
                 // characters can be packed. A name with no 0 byte inside the array reports a
                 // length of 16 or more and is rejected here, before anything of the name is
                 // written.
-                if (i0_max >= 16)
+                if (iBossNameLen >= 16)
                 {
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 }
 
-                ret = destBuf.writeCString( szBossName, i0_max);
+                ret = destBuf.writeCString( szBossName, iBossNameLen);
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
@@ -789,8 +789,8 @@ namespace BrimeTra
                 // Always 16 bytes, the full array, whatever the name's real length is. The load
                 // layout is thus fixed at 160 bytes: 144 for the numeric fields plus 16 for the
                 // name.
-                int i0_max = 16;
-                ret = srcBuf.readCString( ref szBossName, i0_max);
+                int iBossNameSize = 16;
+                ret = srcBuf.readCString( ref szBossName, iBossNameSize);
                 if (TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return ret;
