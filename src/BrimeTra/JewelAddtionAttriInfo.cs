@@ -114,8 +114,8 @@ namespace BrimeTra
 			
 			
 			// Four bytes are reserved here for the description length, which is only known after
-			// the string is written and is then patched in at pos4.
-			int pos4 = destBuf.getUsedSize();
+			// the string is written and is then patched in at sizePos.
+			int sizePos = destBuf.getUsedSize();
 			iRet = destBuf.reserve(4);
 			if( ErrorType.TDR_NO_ERROR != iRet)
 			{
@@ -123,7 +123,7 @@ namespace BrimeTra
 			}
 			
 			int iCstrlen;
-			int pos5 = destBuf.getUsedSize();
+			int dataPos = destBuf.getUsedSize();
 			iCstrlen = TdrTypeUtil.cstrlen(szDesc);
 			// 128 or more non-zero bytes would leave no room for the terminator, so the string is
 			// refused before anything is written for it.
@@ -148,8 +148,8 @@ namespace BrimeTra
 			}
 			
 			// The stored length counts the terminating zero, e.g. "abc" gives 3 + 1 = 4.
-			int dataLen = destBuf.getUsedSize() - pos5;
-			iRet = destBuf.writeUInt32((uint)dataLen, pos4);
+			int dataLen = destBuf.getUsedSize() - dataPos;
+			iRet = destBuf.writeUInt32((uint)dataLen, sizePos);
 			if(ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -223,44 +223,44 @@ namespace BrimeTra
 				return iRet;
 			}
 					
-			uint dataLen4 = 0;
-			iRet = srcBuf.readUInt32(ref dataLen4);
+			uint dataLen = 0;
+			iRet = srcBuf.readUInt32(ref dataLen);
 			if( ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 			// The declared length must fit both in the remaining input and in the 128-byte field,
 			// and must be at least 1 for the terminator.
-			if( dataLen4 > srcBuf.getLeftSize() )
+			if( dataLen > srcBuf.getLeftSize() )
 			{
 				return ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			int cstrLen5 = 0;
+			int cstrLen = 0;
 			
-			if( dataLen4 > szDesc.GetLength(0) )
+			if( dataLen > szDesc.GetLength(0) )
 			{
 				return ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if( 1 > dataLen4 )
+			if( 1 > dataLen )
 			{
 				return ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
 
 			// szDesc
-			iRet = srcBuf.readCString(ref szDesc, (int)dataLen4);
+			iRet = srcBuf.readCString(ref szDesc, (int)dataLen);
 			if (ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 			// The last byte counted by the length must be the zero terminator.
-			if (0 != szDesc[((int)dataLen4 -1)])
+			if (0 != szDesc[((int)dataLen -1)])
 			{
 				return ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
 			// An embedded zero earlier in the string makes cstrlen + 1 smaller than the declared
 			// length, which is treated as a conflict.
-			cstrLen5 = TdrTypeUtil.cstrlen(szDesc) + 1;
-			if (dataLen4 != cstrLen5)
+			cstrLen = TdrTypeUtil.cstrlen(szDesc) + 1;
+			if (dataLen != cstrLen)
 			{
 				return ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
@@ -338,10 +338,10 @@ namespace BrimeTra
 					
 			// Resource data has no length prefix; the description always occupies the full 128
 			// bytes.
-			int strLen4 =128;
+			int strLen =128;
 
 			// szDesc
-			iRet = srcBuf.readCString(ref szDesc, strLen4);
+			iRet = srcBuf.readCString(ref szDesc, strLen);
 			if (ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

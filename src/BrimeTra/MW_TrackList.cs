@@ -80,8 +80,8 @@ namespace BrimeTra
 			
 			
 			// Four bytes are reserved here for the name length, which is only known after the
-			// string is written and is then patched in at pos4.
-			int pos4 = destBuf.getUsedSize();
+			// string is written and is then patched in at sizePos.
+			int sizePos = destBuf.getUsedSize();
 			iRet = destBuf.reserve(4);
 			if( ErrorType.TDR_NO_ERROR != iRet)
 			{
@@ -89,7 +89,7 @@ namespace BrimeTra
 			}
 			
 			int iCstrlen;
-			int pos5 = destBuf.getUsedSize();
+			int dataPos = destBuf.getUsedSize();
 			iCstrlen = TdrTypeUtil.cstrlen(szTrackName);
 			// 32 or more non-zero bytes would leave no room for the terminator, so the name is
 			// refused before anything is written for it.
@@ -114,8 +114,8 @@ namespace BrimeTra
 			}
 			
 			// The stored length counts the terminating zero, e.g. a 5-character name gives 6.
-			int dataLen = destBuf.getUsedSize() - pos5;
-			iRet = destBuf.writeUInt32((uint)dataLen, pos4);
+			int dataLen = destBuf.getUsedSize() - dataPos;
+			iRet = destBuf.writeUInt32((uint)dataLen, sizePos);
 			if(ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -169,41 +169,41 @@ namespace BrimeTra
 			}
 						
 			// szTrackName
-			uint dataLen2 = 0;
-			iRet = srcBuf.readUInt32(ref dataLen2);
+			uint dataLen = 0;
+			iRet = srcBuf.readUInt32(ref dataLen);
 			if (ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 			// The declared length must fit both in the remaining input and in the 32-byte field,
 			// and must be at least 1 for the terminator.
-			if( dataLen2 > srcBuf.getLeftSize() )
+			if( dataLen > srcBuf.getLeftSize() )
 			{
 				return ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			int cstrLen3 = 0;
+			int cstrLen = 0;
 			
-			if( dataLen2 > szTrackName.GetLength(0) )
+			if( dataLen > szTrackName.GetLength(0) )
 			{
 				return ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-			if( 1 > dataLen2 )
+			if( 1 > dataLen )
 			{
 				return ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			}
-			iRet = srcBuf.readCString(ref szTrackName, (int)dataLen2);
+			iRet = srcBuf.readCString(ref szTrackName, (int)dataLen);
 			if (ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 			// The last byte must be the terminator, and an earlier zero byte makes cstrlen + 1
 			// disagree with the declared length.
-			if (0 != szTrackName[((int)dataLen2 -1)])
+			if (0 != szTrackName[((int)dataLen -1)])
 			{
 				return ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			cstrLen3 = TdrTypeUtil.cstrlen(szTrackName) + 1;
-			if (dataLen2 != cstrLen3)
+			cstrLen = TdrTypeUtil.cstrlen(szTrackName) + 1;
+			if (dataLen != cstrLen)
 			{
 				return ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
@@ -259,10 +259,10 @@ namespace BrimeTra
 			}
 						
 			// Resource data has no length prefix; the name always occupies the full 32 bytes.
-			int strLen2 =32;
+			int strLen =32;
 
 			// szTrackName
-			iRet = srcBuf.readCString(ref szTrackName, strLen2);
+			iRet = srcBuf.readCString(ref szTrackName, strLen);
 			if (ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
