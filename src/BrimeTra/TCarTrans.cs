@@ -991,85 +991,85 @@ public class TCarTrans : tsf4g_csharp_interface
             return led_ret;
         }
         /* unpack szHead */
-        int tempMaxSize = 32;
-        led_ret = srcBuf.readCString(ref szHead, tempMaxSize);
+        int tempMaxSize_szHead = 32;
+        led_ret = srcBuf.readCString(ref szHead, tempMaxSize_szHead);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szLeftShoulder */
-        int tempMaxSize1 = 32;
-        led_ret = srcBuf.readCString(ref szLeftShoulder, tempMaxSize1);
+        int tempMaxSize_szLeftShoulder = 32;
+        led_ret = srcBuf.readCString(ref szLeftShoulder, tempMaxSize_szLeftShoulder);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szRightShoulder */
-        int tempMaxSize2 = 32;
-        led_ret = srcBuf.readCString(ref szRightShoulder, tempMaxSize2);
+        int tempMaxSize_szRightShoulder = 32;
+        led_ret = srcBuf.readCString(ref szRightShoulder, tempMaxSize_szRightShoulder);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szLeftElbow */
-        int tempMaxSize3 = 32;
-        led_ret = srcBuf.readCString(ref szLeftElbow, tempMaxSize3);
+        int tempMaxSize_szLeftElbow = 32;
+        led_ret = srcBuf.readCString(ref szLeftElbow, tempMaxSize_szLeftElbow);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szRightElbow */
-        int tempMaxSize4 = 32;
-        led_ret = srcBuf.readCString(ref szRightElbow, tempMaxSize4);
+        int tempMaxSize_szRightElbow = 32;
+        led_ret = srcBuf.readCString(ref szRightElbow, tempMaxSize_szRightElbow);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szLeftHand */
-        int tempMaxSize5 = 32;
-        led_ret = srcBuf.readCString(ref szLeftHand, tempMaxSize5);
+        int tempMaxSize_szLeftHand = 32;
+        led_ret = srcBuf.readCString(ref szLeftHand, tempMaxSize_szLeftHand);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szRightHand */
-        int tempMaxSize6 = 32;
-        led_ret = srcBuf.readCString(ref szRightHand, tempMaxSize6);
+        int tempMaxSize_szRightHand = 32;
+        led_ret = srcBuf.readCString(ref szRightHand, tempMaxSize_szRightHand);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szBack */
-        int tempMaxSize7 = 32;
-        led_ret = srcBuf.readCString(ref szBack, tempMaxSize7);
+        int tempMaxSize_szBack = 32;
+        led_ret = srcBuf.readCString(ref szBack, tempMaxSize_szBack);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szLeftCalf */
-        int tempMaxSize8 = 32;
-        led_ret = srcBuf.readCString(ref szLeftCalf, tempMaxSize8);
+        int tempMaxSize_szLeftCalf = 32;
+        led_ret = srcBuf.readCString(ref szLeftCalf, tempMaxSize_szLeftCalf);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szRightCalf */
-        int tempMaxSize9 = 32;
-        led_ret = srcBuf.readCString(ref szRightCalf, tempMaxSize9);
+        int tempMaxSize_szRightCalf = 32;
+        led_ret = srcBuf.readCString(ref szRightCalf, tempMaxSize_szRightCalf);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szHip */
-        int tempMaxSize10 = 32;
-        led_ret = srcBuf.readCString(ref szHip, tempMaxSize10);
+        int tempMaxSize_szHip = 32;
+        led_ret = srcBuf.readCString(ref szHip, tempMaxSize_szHip);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
         }
         /* unpack szTailWeapon */
-        int tempMaxSize11 = 32;
-        led_ret = srcBuf.readCString(ref szTailWeapon, tempMaxSize11);
+        int tempMaxSize_szTailWeapon = 32;
+        led_ret = srcBuf.readCString(ref szTailWeapon, tempMaxSize_szTailWeapon);
         if (TdrError.ErrorType.TDR_NO_ERROR != led_ret)
         {
             return led_ret;
