@@ -173,7 +173,7 @@ namespace BrimeTra
             }
             // The declared length is checked against the remaining input before reading, so a
             // corrupt length yields an error rather than reading past the buffer.
-            if ((long)((long)(iSize)) > srcBuf.getLeftSize())
+            if ((long)(iSize) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
