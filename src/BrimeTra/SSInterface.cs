@@ -13,7 +13,7 @@ namespace BrimeTra
         /// </summary>
         public FlightModeMechaPetList()
         {
-            szPrefab = new byte[(int)(64)]; 
+            szPrefab = new byte[64]; 
         }
         public uint dwPetID;	//!<ID
         public byte[] szPrefab;	//!<资源索引(可直接转换为字符串)
@@ -37,7 +37,7 @@ namespace BrimeTra
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
 
-            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)(size));
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
@@ -45,7 +45,7 @@ namespace BrimeTra
                 // buffer and usedSize are updated only on success; on failure the caller's
                 // usedSize is left as it was.
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)(destBuf.getUsedSize());
+                usedSize = destBuf.getUsedSize();
             }
 
             return iRet;
@@ -57,14 +57,14 @@ namespace BrimeTra
 
             // A cutVer of 0 or one above CURRVERSION is treated as CURRVERSION, so callers may
             // pass 0 to mean the newest layout.
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModeMechaPetList.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModeMechaPetList.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMechaPetList.CURRVERSION));
+                cutVer = FlightModeMechaPetList.CURRVERSION;
             }
 
             // With BASEVERSION and CURRVERSION both 1, this check cannot fail after the clamp
             // above; it only matters if BASEVERSION is raised later.
-            if ((uint)((FlightModeMechaPetList.BASEVERSION)) > cutVer)
+            if (FlightModeMechaPetList.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -141,7 +141,7 @@ namespace BrimeTra
             TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
             // usedSize is set even when unpacking fails, so it then tells how far the read got
             // before the error.
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -150,12 +150,12 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModeMechaPetList.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModeMechaPetList.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMechaPetList.CURRVERSION));
+                cutVer = FlightModeMechaPetList.CURRVERSION;
             }
 
-            if ((uint)((FlightModeMechaPetList.BASEVERSION)) > cutVer)
+            if (FlightModeMechaPetList.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -184,7 +184,7 @@ namespace BrimeTra
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A length of 0 is rejected because even an empty string carries its terminating zero.
-            if ((int)(1) > (int)(iSize))
+            if (1 > (int)(iSize))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
@@ -229,7 +229,7 @@ namespace BrimeTra
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -245,12 +245,12 @@ namespace BrimeTra
             srcBuf.disableEndian();
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if (cutVer == (uint)(0) || cutVer > (uint)((FlightModeMechaPetList.CURRVERSION)) )
+            if (cutVer == (uint)(0) || cutVer > FlightModeMechaPetList.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMechaPetList.CURRVERSION));
+                cutVer = FlightModeMechaPetList.CURRVERSION;
             }
 
-            if ((uint)((FlightModeMechaPetList.BASEVERSION)) > cutVer)
+            if (FlightModeMechaPetList.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -383,13 +383,13 @@ namespace BrimeTra
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
 
-            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)(size));
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
             {
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)(destBuf.getUsedSize());
+                usedSize = destBuf.getUsedSize();
             }
 
             return iRet;
@@ -403,12 +403,12 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModeMobFormation.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModeMobFormation.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMobFormation.CURRVERSION));
+                cutVer = FlightModeMobFormation.CURRVERSION;
             }
 
-            if ((uint)((FlightModeMobFormation.BASEVERSION)) > cutVer)
+            if (FlightModeMobFormation.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -465,7 +465,7 @@ namespace BrimeTra
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -474,12 +474,12 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModeMobFormation.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModeMobFormation.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMobFormation.CURRVERSION));
+                cutVer = FlightModeMobFormation.CURRVERSION;
             }
 
-            if ((uint)((FlightModeMobFormation.BASEVERSION)) > cutVer)
+            if (FlightModeMobFormation.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -536,7 +536,7 @@ namespace BrimeTra
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -550,12 +550,12 @@ namespace BrimeTra
             srcBuf.disableEndian();
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if (cutVer == (uint)(0) || cutVer > (uint)((FlightModeMobFormation.CURRVERSION)) )
+            if (cutVer == (uint)(0) || cutVer > FlightModeMobFormation.CURRVERSION )
             {
-                cutVer = (uint)((FlightModeMobFormation.CURRVERSION));
+                cutVer = FlightModeMobFormation.CURRVERSION;
             }
 
-            if ((uint)((FlightModeMobFormation.BASEVERSION)) > cutVer)
+            if (FlightModeMobFormation.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -711,13 +711,13 @@ namespace BrimeTra
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
 
-            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, (int)(size));
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.pack(ref destBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR == iRet)
             {
                 buffer = destBuf.getBeginPtr();
-                usedSize = (int)(destBuf.getUsedSize());
+                usedSize = destBuf.getUsedSize();
             }
 
             return iRet;
@@ -731,12 +731,12 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModePickItem.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModePickItem.CURRVERSION )
             {
-                cutVer = (uint)((FlightModePickItem.CURRVERSION));
+                cutVer = FlightModePickItem.CURRVERSION;
             }
 
-            if ((uint)((FlightModePickItem.BASEVERSION)) > cutVer)
+            if (FlightModePickItem.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -773,7 +773,7 @@ namespace BrimeTra
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.unpack(ref srcBuf, cutVer);
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -782,12 +782,12 @@ namespace BrimeTra
         {
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if ((cutVer == (uint)(0)) || cutVer > (uint)((FlightModePickItem.CURRVERSION)) )
+            if ((cutVer == (uint)(0)) || cutVer > FlightModePickItem.CURRVERSION )
             {
-                cutVer = (uint)((FlightModePickItem.CURRVERSION));
+                cutVer = FlightModePickItem.CURRVERSION;
             }
 
-            if ((uint)((FlightModePickItem.BASEVERSION)) > cutVer)
+            if (FlightModePickItem.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
@@ -824,7 +824,7 @@ namespace BrimeTra
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
 
             TdrError.ErrorType iRet = this.load(ref srcBuf, cutVer);
-            usedSize = (int)(srcBuf.getUsedSize());
+            usedSize = srcBuf.getUsedSize();
 
             return iRet;
         }
@@ -836,12 +836,12 @@ namespace BrimeTra
             srcBuf.disableEndian();
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
-            if (cutVer == (uint)(0) || cutVer > (uint)((FlightModePickItem.CURRVERSION)) )
+            if (cutVer == (uint)(0) || cutVer > FlightModePickItem.CURRVERSION )
             {
-                cutVer = (uint)((FlightModePickItem.CURRVERSION));
+                cutVer = FlightModePickItem.CURRVERSION;
             }
 
-            if ((uint)((FlightModePickItem.BASEVERSION)) > cutVer)
+            if (FlightModePickItem.BASEVERSION > cutVer)
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
