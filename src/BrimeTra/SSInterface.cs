@@ -84,7 +84,7 @@ namespace BrimeTra
                 return iRet;
             }
             // Everything written from here until the back-patch counts toward the length prefix.
-            int usedSizePos = destBuf.getUsedSize();
+            int strBeginPos = destBuf.getUsedSize();
             int szPrefabStrLen = TdrTypeUtil.cstrlen(this.szPrefab);
             // The terminator must fit in the 64-byte field, so at most 63 characters are accepted;
             // a 63-character prefab packs as a length of 64.
@@ -104,10 +104,10 @@ namespace BrimeTra
             {
                 return iRet;
             }
-            int originPos = destBuf.getUsedSize();
-            // Worked example: the prefab string "abc" gives originPos - usedSizePos = 3 + 1 = 4,
+            int strEndPos = destBuf.getUsedSize();
+            // Worked example: the prefab string "abc" gives strEndPos - strBeginPos = 3 + 1 = 4,
             // which is written into the reserved slot.
-            uint iUsedSize = (uint)(originPos - usedSizePos);
+            uint iUsedSize = (uint)(strEndPos - strBeginPos);
             // This overwrites the reserved slot at iTotalSizePos without moving the write
             // position, so the fields that follow continue right after the string.
             iRet = destBuf.writeUInt32(iUsedSize, iTotalSizePos);
@@ -261,8 +261,8 @@ namespace BrimeTra
                 return iRet;
             }
             //strVar hand write
-            int iCountnum64 = 64;
-            iRet = srcBuf.readCString(ref this.szPrefab, iCountnum64);
+            int iPrefabSize = 64;
+            iRet = srcBuf.readCString(ref this.szPrefab, iPrefabSize);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
