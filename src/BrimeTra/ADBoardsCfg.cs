@@ -76,19 +76,19 @@ namespace BrimeTra
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-                    ret = destBuf.writeUInt8((byte)this.bGameMode);
+                    ret = destBuf.writeUInt8(this.bGameMode);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwAdditionPara);
+                    ret = destBuf.writeUInt32(this.dwAdditionPara);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt8((byte)this.bADBoardNum);
+                    ret = destBuf.writeUInt8(this.bADBoardNum);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;

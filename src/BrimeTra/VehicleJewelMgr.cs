@@ -62,19 +62,19 @@ public class VehicleJewelParam : tsf4g_csharp_interface
 		// The write order here is the wire layout: bCarRate, bOwnHoleFlag, bCanPunchFlag, one byte
 		// each, 3 bytes in total. unpack and load read in this same order, so reordering or
 		// inserting a field must change all three together.
-		terrno = destBuf.writeUInt8((byte)(bCarRate));
+		terrno = destBuf.writeUInt8(bCarRate);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bOwnHoleFlag));
+		terrno = destBuf.writeUInt8(bOwnHoleFlag);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bCanPunchFlag));
+		terrno = destBuf.writeUInt8(bCanPunchFlag);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
@@ -310,31 +310,31 @@ public class VehicleJewelLevelLimit : tsf4g_csharp_interface
 
 		// The write order here is the wire layout: bCarRate, then the C, B, A and S limits, one
 		// byte each. unpack and load must read in this same order.
-		terrno = destBuf.writeUInt8((byte)(bCarRate));
+		terrno = destBuf.writeUInt8(bCarRate);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bRateCLvl));
+		terrno = destBuf.writeUInt8(bRateCLvl);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bRateBLvl));
+		terrno = destBuf.writeUInt8(bRateBLvl);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bRateALvl));
+		terrno = destBuf.writeUInt8(bRateALvl);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
 		}
 
-		terrno = destBuf.writeUInt8((byte)(bRateSLvl));
+		terrno = destBuf.writeUInt8(bRateSLvl);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
 		{
 			return terrno;
