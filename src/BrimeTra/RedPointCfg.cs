@@ -79,13 +79,13 @@ public class RedPointCfg : tsf4g_csharp_interface
 
     // Each string is written as a 4-byte length followed by its bytes and a trailing zero; the
     // length slot is reserved first and filled in after the string is written.
-    int iUsedSizeSzName = destBuf.getUsedSize();
+    int iSizePosSzName = destBuf.getUsedSize();
     iRet = destBuf.reserve(4);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
     }
-    int iAddLenSzName = destBuf.getUsedSize(); 
+    int iBeginPosSzName = destBuf.getUsedSize(); 
 
     // A string of 64 or more bytes would leave no room for the terminator inside the array, so it
     // is refused before anything is written.
@@ -106,22 +106,22 @@ public class RedPointCfg : tsf4g_csharp_interface
     }
     // The stored length counts the terminator, so "abc" is written as length 4 followed by 61 62
     // 63 00, 8 bytes in all.
-    int iLenSzName = destBuf.getUsedSize() - iAddLenSzName;
+    int iLenSzName = destBuf.getUsedSize() - iBeginPosSzName;
 
     // This overwrites the reserved slot at its earlier offset rather than appending, so usedSize
     // does not move back.
-    iRet = destBuf.writeUInt32((uint)iLenSzName, iUsedSizeSzName);
+    iRet = destBuf.writeUInt32((uint)iLenSzName, iSizePosSzName);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
     }
-    int iUsedSizeSzParentName = destBuf.getUsedSize();
+    int iSizePosSzParentName = destBuf.getUsedSize();
     iRet = destBuf.reserve(4);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
     }
-    int iAddLenSzParentName = destBuf.getUsedSize(); 
+    int iBeginPosSzParentName = destBuf.getUsedSize(); 
 
     int iCurStrLenSzParentName = TdrTypeUtil.cstrlen(this.szParentName);
     if (iCurStrLenSzParentName >= 64)
@@ -138,9 +138,9 @@ public class RedPointCfg : tsf4g_csharp_interface
     {
       return iRet;
     }
-    int iLenSzParentName = destBuf.getUsedSize() - iAddLenSzParentName;
+    int iLenSzParentName = destBuf.getUsedSize() - iBeginPosSzParentName;
 
-    iRet = destBuf.writeUInt32((uint)iLenSzParentName, iUsedSizeSzParentName);
+    iRet = destBuf.writeUInt32((uint)iLenSzParentName, iSizePosSzParentName);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
@@ -338,16 +338,16 @@ public class RedPointCfg : tsf4g_csharp_interface
     // Resource data stores each string as a fixed 64-byte field with no length prefix, so both
     // strings are always read in full regardless of where the terminator falls, and no terminator
     // check is made.
-    int iCurCountIndexSzName = 64;
+    int iFieldSizeSzName = 64;
 
-    iRet = srcBuf.readCString(ref this.szName, iCurCountIndexSzName);
+    iRet = srcBuf.readCString(ref this.szName, iFieldSizeSzName);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
     }
-    int iCurCountIndexSzParentName = 64;
+    int iFieldSizeSzParentName = 64;
 
-    iRet = srcBuf.readCString(ref this.szParentName, iCurCountIndexSzParentName);
+    iRet = srcBuf.readCString(ref this.szParentName, iFieldSizeSzParentName);
     if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
     {
       return iRet;
