@@ -127,7 +127,7 @@ namespace BrimeTra
             {
                  return iRet;
             }
-            { int iBegin = destBuf.getUsedSize(); int iCurrent; int i_tmp;            
+            { int iBegin = destBuf.getUsedSize(); int iCurrent; int iStrLen;            
 	            // Each string is written as a 4-byte length slot, then the bytes, then a
 	            // terminating zero; the slot is reserved here and filled in at iBegin once the
 	            // real length is known.
@@ -138,14 +138,14 @@ namespace BrimeTra
 	            }
 
 	            iCurrent = destBuf.getUsedSize();            
-	            i_tmp = TdrTypeUtil.cstrlen( this.szUnit );
+	            iStrLen = TdrTypeUtil.cstrlen( this.szUnit );
 	            // Rejects a length of 32 or more because the terminator must still fit in the
 	            // 32-byte array, so at most 31 characters are packed.
-	            if( 32 <= i_tmp )
+	            if( 32 <= iStrLen )
 	            {
 	                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	            }
-	            iRet = destBuf.writeCString(this.szUnit, i_tmp);
+	            iRet = destBuf.writeCString(this.szUnit, iStrLen);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
@@ -175,7 +175,7 @@ namespace BrimeTra
             {
                  return iRet;
             }
-            { int iBegin = destBuf.getUsedSize(); int iCurrent; int i_tmp;            
+            { int iBegin = destBuf.getUsedSize(); int iCurrent; int iStrLen;            
 	            iRet = destBuf.reserve( 4 );
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
@@ -183,14 +183,14 @@ namespace BrimeTra
 	            }
 
 	            iCurrent = destBuf.getUsedSize();            
-	            i_tmp = TdrTypeUtil.cstrlen( this.szName );
+	            iStrLen = TdrTypeUtil.cstrlen( this.szName );
 	            // Same rule as szUnit with a 64-byte array: at most 63 characters plus the
 	            // terminator.
-	            if( 64 <= i_tmp )
+	            if( 64 <= iStrLen )
 	            {
 	                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	            }
-	            iRet = destBuf.writeCString(this.szName, i_tmp);
+	            iRet = destBuf.writeCString(this.szName, iStrLen);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
@@ -208,7 +208,7 @@ namespace BrimeTra
 	                return iRet;
 	            }
             }
-            { int iBegin = destBuf.getUsedSize(); int iCurrent; int i_tmp;            
+            { int iBegin = destBuf.getUsedSize(); int iCurrent; int iStrLen;            
 	            iRet = destBuf.reserve( 4 );
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
@@ -216,13 +216,13 @@ namespace BrimeTra
 	            }
 
 	            iCurrent = destBuf.getUsedSize();            
-	            i_tmp = TdrTypeUtil.cstrlen( this.szDescription );
+	            iStrLen = TdrTypeUtil.cstrlen( this.szDescription );
 	            // Same rule with a 256-byte array: at most 255 characters plus the terminator.
-	            if( 256 <= i_tmp )
+	            if( 256 <= iStrLen )
 	            {
 	                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	            }
-	            iRet = destBuf.writeCString(this.szDescription, i_tmp);
+	            iRet = destBuf.writeCString(this.szDescription, iStrLen);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
@@ -332,9 +332,9 @@ namespace BrimeTra
                 return iRet;
             }
 
-            { UInt32 i_tmp = 0;
+            { UInt32 uStrSize = 0;
 
-            	iRet = srcBuf.readUInt32(ref i_tmp);
+            	iRet = srcBuf.readUInt32(ref uStrSize);
             	if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
             	{
                 	return iRet;
@@ -343,40 +343,40 @@ namespace BrimeTra
     	        // The length prefix is checked against the bytes still left before any string
     	        // bytes are read, so a bad prefix fails with a short-buffer error instead of a
     	        // read past the end.
-    	        if( (long)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)uStrSize > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
 
 		        // A prefix equal to the array size (32) is still accepted, because it counts the
 		        // terminator.
-		        if((int)(i_tmp) > this.szUnit.GetLength(0)) 
+		        if((int)(uStrSize) > this.szUnit.GetLength(0)) 
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		        }
 
 		        // A zero length is rejected because even an empty string carries its terminator,
-		        // so the smallest valid length is 1; this also keeps i_tmp - 1 below from going
+		        // so the smallest valid length is 1; this also keeps uStrSize - 1 below from going
 		        // negative.
-		        if( 1 > i_tmp )
+		        if( 1 > uStrSize )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 		        }            
 
-	            iRet = srcBuf.readCString(ref this.szUnit, (int)i_tmp);
+	            iRet = srcBuf.readCString(ref this.szUnit, (int)uStrSize);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
 	            }
 
 		        // The last counted byte must be the terminator written by pack.
-		        if( 0 != this.szUnit[i_tmp - 1] )
+		        if( 0 != this.szUnit[uStrSize - 1] )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
 		        // Rejects a zero inside the counted bytes: for "km" with length 3, cstrlen is 2
 		        // and 2 + 1 matches, but "k\0m\0" with length 4 would give 1 + 1 and fail.
-		        if( i_tmp != (TdrTypeUtil.cstrlen(this.szUnit) + 1) )
+		        if( uStrSize != (TdrTypeUtil.cstrlen(this.szUnit) + 1) )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
@@ -388,9 +388,9 @@ namespace BrimeTra
                 return iRet;
             }
 
-            { UInt32 i_tmp = 0;
+            { UInt32 uStrSize = 0;
 
-            	iRet = srcBuf.readUInt32(ref i_tmp);
+            	iRet = srcBuf.readUInt32(ref uStrSize);
             	if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
             	{
                 	return iRet;
@@ -398,39 +398,39 @@ namespace BrimeTra
 
     	        // Same bounds and terminator checks as szUnit, here against the 64-byte szName
     	        // array.
-    	        if( (long)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)uStrSize > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
 
-		        if((int)(i_tmp) > this.szName.GetLength(0)) 
+		        if((int)(uStrSize) > this.szName.GetLength(0)) 
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		        }
 
-		        if( 1 > i_tmp )
+		        if( 1 > uStrSize )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 		        }            
 
-	            iRet = srcBuf.readCString(ref this.szName, (int)i_tmp);
+	            iRet = srcBuf.readCString(ref this.szName, (int)uStrSize);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
 	            }
 
-		        if( 0 != this.szName[i_tmp - 1] )
+		        if( 0 != this.szName[uStrSize - 1] )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
-		        if( i_tmp != (TdrTypeUtil.cstrlen(this.szName) + 1) )
+		        if( uStrSize != (TdrTypeUtil.cstrlen(this.szName) + 1) )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
             }
-            { UInt32 i_tmp = 0;
+            { UInt32 uStrSize = 0;
 
-            	iRet = srcBuf.readUInt32(ref i_tmp);
+            	iRet = srcBuf.readUInt32(ref uStrSize);
             	if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
             	{
                 	return iRet;
@@ -438,32 +438,32 @@ namespace BrimeTra
 
     	        // Same bounds and terminator checks, here against the 256-byte szDescription
     	        // array.
-    	        if( (long)i_tmp > srcBuf.getLeftSize())
+    	        if( (long)uStrSize > srcBuf.getLeftSize())
     	        {
     	            return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     	        }
 
-		        if((int)(i_tmp) > this.szDescription.GetLength(0)) 
+		        if((int)(uStrSize) > this.szDescription.GetLength(0)) 
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		        }
 
-		        if( 1 > i_tmp )
+		        if( 1 > uStrSize )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 		        }            
 
-	            iRet = srcBuf.readCString(ref this.szDescription, (int)i_tmp);
+	            iRet = srcBuf.readCString(ref this.szDescription, (int)uStrSize);
 	            if( TdrError.ErrorType.TDR_NO_ERROR != iRet )
 	            {
 	                 return iRet;
 	            }
 
-		        if( 0 != this.szDescription[i_tmp - 1] )
+		        if( 0 != this.szDescription[uStrSize - 1] )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
-		        if( i_tmp != (TdrTypeUtil.cstrlen(this.szDescription) + 1) )
+		        if( uStrSize != (TdrTypeUtil.cstrlen(this.szDescription) + 1) )
 		        {
 		            return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 		        }
