@@ -208,27 +208,27 @@ namespace Protocol
 		public tsf4g_tdr_csharp.TdrError.ErrorType unpack(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
 		{
 			tsf4g_tdr_csharp.TdrError.ErrorType result = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
-			uint num = 0u;
+			uint netCutVer = 0u;
 			// Reads the version word at the current position without consuming it. The next read
 			// then stores the same word into dwVersion.
-			result = srcBuf.readUInt32(ref num, srcBuf.getUsedSize());
+			result = srcBuf.readUInt32(ref netCutVer, srcBuf.getUsedSize());
 			if (result != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
 			}
 			// The stream version must lie between BASEVERSION and CURRVERSION. The cutVer passed
 			// in by the caller is ignored and replaced by that stream version.
-			if (CSReqEndGamePara.BASEVERSION > num || num > CSReqEndGamePara.CURRVERSION)
+			if (CSReqEndGamePara.BASEVERSION > netCutVer || netCutVer > CSReqEndGamePara.CURRVERSION)
 			{
 				result = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_NET_CUTVER_INVALID;
 				return result;
 			}
-			if (CSReqEndGamePara.BASEVERSION > num)
+			if (CSReqEndGamePara.BASEVERSION > netCutVer)
 			{
 				result = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_CONFILICT;
 				return result;
 			}
-			cutVer = num;
+			cutVer = netCutVer;
 			result = srcBuf.readUInt32(ref this.dwVersion);
 			if (result != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 			{
