@@ -49,20 +49,20 @@ namespace Protocol
 
             // Four bytes are reserved for the length and back-filled once the string has been
             // written.
-            int begin_pos0 = destBuf.getUsedSize();
+            int sizePos_szGuildName = destBuf.getUsedSize();
             iRet = destBuf.reserve(sizeof(uint));
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
-            int size1 = destBuf.getUsedSize();
-            int iCstrLen1 = TdrTypeUtil.cstrlen(szGuildName);
+            int strBegin_szGuildName = destBuf.getUsedSize();
+            int strLen_szGuildName = TdrTypeUtil.cstrlen(szGuildName);
             // A name of 26 or more bytes without a zero within the buffer leaves no room for the
             // terminator, so it is rejected.
-            if (26<=iCstrLen1)
+            if (26<=strLen_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString( szGuildName, iCstrLen1 );
+            iRet = destBuf.writeCString( szGuildName, strLen_szGuildName );
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
@@ -71,8 +71,8 @@ namespace Protocol
                 return iRet;
 
             // The length counts the terminator. For example, "abc" gives 3 + 1 = 4.
-            int all_count_info0 = destBuf.getUsedSize() - size1;
-            iRet = destBuf.writeUInt32((uint)(all_count_info0), begin_pos0);
+            int size_szGuildName = destBuf.getUsedSize() - strBegin_szGuildName;
+            iRet = destBuf.writeUInt32((uint)(size_szGuildName), sizePos_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
@@ -100,41 +100,41 @@ namespace Protocol
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
-            uint szIndirectLen2 = 0;
-            iRet = srcBuf.readUInt32(ref szIndirectLen2);
+            uint size_szGuildName = 0;
+            iRet = srcBuf.readUInt32(ref size_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The length is checked against the remaining input and the array capacity before
             // reading, so neither can be overrun.
-            if ((long)szIndirectLen2 > srcBuf.getLeftSize())
+            if ((long)size_szGuildName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if ((int)szIndirectLen2 > szGuildName.GetLength(0))
+            if ((int)size_szGuildName > szGuildName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A length of zero cannot hold even the terminator.
-            if (1 > szIndirectLen2)
+            if (1 > size_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szGuildName, (int)szIndirectLen2);
+            iRet = srcBuf.readCString(ref szGuildName, (int)size_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The last byte read must be the zero terminator.
-            if (szGuildName[(int)szIndirectLen2 - 1] != 0)
+            if (szGuildName[(int)size_szGuildName - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // An embedded zero would make the real string shorter than the declared length. Only
             // an exact match with strlen + 1 is accepted.
-            int iCstrLen2 = TdrTypeUtil.cstrlen(szGuildName) + 1;
-            if (szIndirectLen2 != iCstrLen2)
+            int realSize_szGuildName = TdrTypeUtil.cstrlen(szGuildName) + 1;
+            if (size_szGuildName != realSize_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }

@@ -43,20 +43,20 @@ namespace Protocol
 
             // The length slot is reserved first and patched after the string, because the length
             // is only known after writing.
-            int begin_pos0 = destBuf.getUsedSize();
+            int sizePos_szGuildName = destBuf.getUsedSize();
             iRet = destBuf.reserve(sizeof(uint));
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
-            int size1 = destBuf.getUsedSize();
-            int iCstrLen1 = TdrTypeUtil.cstrlen(szGuildName);
+            int strBegin_szGuildName = destBuf.getUsedSize();
+            int strLen_szGuildName = TdrTypeUtil.cstrlen(szGuildName);
             // This enforces the field rule cstrlen < 26, leaving room for the terminator in the
             // 26-byte buffer.
-            if (26<=iCstrLen1)
+            if (26<=strLen_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString( szGuildName, iCstrLen1 );
+            iRet = destBuf.writeCString( szGuildName, strLen_szGuildName );
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
@@ -65,8 +65,8 @@ namespace Protocol
                 return iRet;
 
             // For example, a 5-byte name records 6 in the length slot.
-            int all_count_info0 = destBuf.getUsedSize() - size1;
-            iRet = destBuf.writeUInt32((uint)(all_count_info0), begin_pos0);
+            int size_szGuildName = destBuf.getUsedSize() - strBegin_szGuildName;
+            iRet = destBuf.writeUInt32((uint)(size_szGuildName), sizePos_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
@@ -90,39 +90,39 @@ namespace Protocol
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 return iRet;
 
-            uint szIndirectLen1 = 0;
-            iRet = srcBuf.readUInt32(ref szIndirectLen1);
+            uint size_szGuildName = 0;
+            iRet = srcBuf.readUInt32(ref size_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // These checks compare the untrusted length with the remaining input and the 26-byte
             // buffer before anything is copied.
-            if ((long)szIndirectLen1 > srcBuf.getLeftSize())
+            if ((long)size_szGuildName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if ((int)szIndirectLen1 > szGuildName.GetLength(0))
+            if ((int)size_szGuildName > szGuildName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > szIndirectLen1)
+            if (1 > size_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szGuildName, (int)szIndirectLen1);
+            iRet = srcBuf.readCString(ref szGuildName, (int)size_szGuildName);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The byte at length - 1 must be the terminator, and strlen + 1 must equal the length.
             // This rejects missing or embedded zeros.
-            if (szGuildName[(int)szIndirectLen1 - 1] != 0)
+            if (szGuildName[(int)size_szGuildName - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iCstrLen1 = TdrTypeUtil.cstrlen(szGuildName) + 1;
-            if (szIndirectLen1 != iCstrLen1)
+            int realSize_szGuildName = TdrTypeUtil.cstrlen(szGuildName) + 1;
+            if (size_szGuildName != realSize_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
