@@ -122,35 +122,35 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            uint packFlag_szTransaction = 0;
-            iRet = srcBuf.readUInt32(ref packFlag_szTransaction);
+            uint nCost_szTransaction = 0;
+            iRet = srcBuf.readUInt32(ref nCost_szTransaction);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
 			// The length from the wire is checked against the bytes left and against the buffer
 			// size before any copy.
-			if ((long)packFlag_szTransaction > srcBuf.getLeftSize())
+			if ((long)nCost_szTransaction > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
-			if ((int)packFlag_szTransaction > szTransaction.GetLength(0))
+			if ((int)nCost_szTransaction > szTransaction.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
             // A zero length is rejected because even an empty string carries its terminator.
-            if (1 > packFlag_szTransaction)
+            if (1 > nCost_szTransaction)
             { 
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; 
             } 
             
-            iRet = srcBuf.readCString(ref szTransaction, (int)(packFlag_szTransaction));
+            iRet = srcBuf.readCString(ref szTransaction, (int)(nCost_szTransaction));
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
             // The last byte read must be the terminator.
-            if (0 != szTransaction[packFlag_szTransaction - 1])
+            if (0 != szTransaction[nCost_szTransaction - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -159,45 +159,45 @@ namespace Protocol
                 // A zero byte earlier in the data would shorten cstrlen, so the length must match
                 // the string exactly. For example, "ab\0c\0" with length 5 is refused.
                 int len_r = TdrTypeUtil.cstrlen(szTransaction) + 1;
-                if (packFlag_szTransaction != len_r)
+                if (nCost_szTransaction != len_r)
                 {
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                 }
             }
-            uint packFlag_szReceipt = 0;
-            iRet = srcBuf.readUInt32(ref packFlag_szReceipt);
+            uint nCost_szReceipt = 0;
+            iRet = srcBuf.readUInt32(ref nCost_szReceipt);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
-			if ((long)packFlag_szReceipt > srcBuf.getLeftSize())
+			if ((long)nCost_szReceipt > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
 			// A receipt longer than 4096 bytes, terminator included, is refused before it is read
 			// into szReceipt.
-			if ((int)packFlag_szReceipt > szReceipt.GetLength(0))
+			if ((int)nCost_szReceipt > szReceipt.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-            if (1 > packFlag_szReceipt)
+            if (1 > nCost_szReceipt)
             { 
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; 
             } 
             
-            iRet = srcBuf.readCString(ref szReceipt, (int)(packFlag_szReceipt));
+            iRet = srcBuf.readCString(ref szReceipt, (int)(nCost_szReceipt));
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
-            if (0 != szReceipt[packFlag_szReceipt - 1])
+            if (0 != szReceipt[nCost_szReceipt - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             else
             {
                 int len_r = TdrTypeUtil.cstrlen(szReceipt) + 1;
-                if (packFlag_szReceipt != len_r)
+                if (nCost_szReceipt != len_r)
                 {
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                 }
