@@ -36,8 +36,8 @@ public class CSReqSetOptionFlagPara {
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
-		for (int i0=0; i0 < this.bOptionFlagLen;i0++) {
-			iRet = destBuf.writeUInt8(this.szOptionFlag[i0]);
+		for (int i=0; i < this.bOptionFlagLen;i++) {
+			iRet = destBuf.writeUInt8(this.szOptionFlag[i]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
 				return iRet;
 			}
@@ -61,8 +61,8 @@ public class CSReqSetOptionFlagPara {
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
-		for (int i0=0; i0 < this.bOptionFlagLen;i0++) {
-			iRet = srcBuf.readUInt8(ref this.szOptionFlag[i0]);
+		for (int i=0; i < this.bOptionFlagLen;i++) {
+			iRet = srcBuf.readUInt8(ref this.szOptionFlag[i]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
 				return iRet;
 			}

@@ -37,8 +37,8 @@ public class CSReqSetPrivacyFlagPara {
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
-		for (int i0=0; i0 < this.bPrivacyFlagLen;i0++) {
-			iRet = destBuf.writeUInt8(this.szPrivacyFlag[i0]);
+		for (int i=0; i < this.bPrivacyFlagLen;i++) {
+			iRet = destBuf.writeUInt8(this.szPrivacyFlag[i]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
 				return iRet;
 			}
@@ -62,8 +62,8 @@ public class CSReqSetPrivacyFlagPara {
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
-		for (int i0=0; i0 < this.bPrivacyFlagLen;i0++) {
-			iRet = srcBuf.readUInt8(ref this.szPrivacyFlag[i0]);
+		for (int i=0; i < this.bPrivacyFlagLen;i++) {
+			iRet = srcBuf.readUInt8(ref this.szPrivacyFlag[i]);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
 				return iRet;
 			}
