@@ -44,18 +44,18 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            terrRet = destBuf.writeUInt32( (uint)dwVersion);
+            terrRet = destBuf.writeUInt32( dwVersion);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt64( (ulong)ullInstID);
+            terrRet = destBuf.writeUInt64( ullInstID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwCarID);
+            terrRet = destBuf.writeUInt32( dwCarID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             // wToQuality is the last field. unpack must stop reading after the same field for the
             // next message to stay aligned.
-            terrRet = destBuf.writeUInt16( (ushort)wToQuality);
+            terrRet = destBuf.writeUInt16( wToQuality);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             return terrRet;

@@ -68,23 +68,23 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            terrRet = destBuf.writeUInt32( (uint)dwVersion);
+            terrRet = destBuf.writeUInt32( dwVersion);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt64( (ulong)ullInstID);
+            terrRet = destBuf.writeUInt64( ullInstID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwCarID);
+            terrRet = destBuf.writeUInt32( dwCarID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             // bPartIdx goes out as a single byte, so part indices are limited to 0 to 255.
-            terrRet = destBuf.writeUInt8( (byte)bPartIdx);
+            terrRet = destBuf.writeUInt8( bPartIdx);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToQuality);
+            terrRet = destBuf.writeUInt16( wToQuality);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwUseSilverCoin);
+            terrRet = destBuf.writeUInt32( dwUseSilverCoin);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             // The item use array goes last, after the fixed-size fields. The same cutVer is passed

@@ -47,10 +47,10 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            terrRet = destBuf.writeUInt32( (uint)dwVersion);
+            terrRet = destBuf.writeUInt32( dwVersion);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwCarID);
+            terrRet = destBuf.writeUInt32( dwCarID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             return terrRet;

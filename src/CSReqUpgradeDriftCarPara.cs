@@ -62,19 +62,19 @@ namespace Protocol
             
             // The fields are written in declaration order. unpack reads them in the same order, so
             // a field added, removed or reordered here must be changed in unpack as well.
-            terrRet = destBuf.writeUInt32( (uint)dwVersion);
+            terrRet = destBuf.writeUInt32( dwVersion);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt64( (ulong)ullInstID);
+            terrRet = destBuf.writeUInt64( ullInstID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwCarID);
+            terrRet = destBuf.writeUInt32( dwCarID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToLv);
+            terrRet = destBuf.writeUInt16( wToLv);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwUsePoolExp);
+            terrRet = destBuf.writeUInt32( dwUsePoolExp);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             // If a write fails partway, the fields before it are already in destBuf. The caller

@@ -63,24 +63,24 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            terrRet = destBuf.writeUInt32( (uint)dwVersion);
+            terrRet = destBuf.writeUInt32( dwVersion);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt64( (ulong)ullInstID);
+            terrRet = destBuf.writeUInt64( ullInstID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwCarID);
+            terrRet = destBuf.writeUInt32( dwCarID);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             // The order is car ID, then part index as one byte, then the target level as two
             // bytes. The width of each field is part of the wire format.
-            terrRet = destBuf.writeUInt8( (byte)bPartIdx);
+            terrRet = destBuf.writeUInt8( bPartIdx);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToLv);
+            terrRet = destBuf.writeUInt16( wToLv);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt32( (uint)dwUseSilverCoin);
+            terrRet = destBuf.writeUInt32( dwUseSilverCoin);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             return terrRet;
