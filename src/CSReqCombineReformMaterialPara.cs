@@ -45,19 +45,19 @@ namespace Protocol
             
                     // dwVersion is payload data written as a plain 32-bit field and is separate
                     // from cutVer, which only selects the layout.
-                    ret = destBuf.writeUInt32((uint)this.dwVersion);
+                    ret = destBuf.writeUInt32(this.dwVersion);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwReformMaterialID);
+                    ret = destBuf.writeUInt32(this.dwReformMaterialID);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwUseSilverCoin);
+                    ret = destBuf.writeUInt32(this.dwUseSilverCoin);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;

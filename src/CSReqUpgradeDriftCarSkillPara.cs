@@ -41,7 +41,7 @@ namespace Protocol
             
                     // Fixed layout: 4 + 8 + 4 + 4 + 2 + 4 = 26 bytes, written with no padding
                     // between fields.
-                    ret = destBuf.writeUInt32((uint)this.dwVersion);
+                    ret = destBuf.writeUInt32(this.dwVersion);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
@@ -49,32 +49,32 @@ namespace Protocol
                     
                     // The instance ID is 64-bit while the car ID is 32-bit; both must keep these
                     // widths on the wire.
-                    ret = destBuf.writeUInt64((ulong)this.ullInstID);
+                    ret = destBuf.writeUInt64(this.ullInstID);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwCarID);
+                    ret = destBuf.writeUInt32(this.dwCarID);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwSkillID);
+                    ret = destBuf.writeUInt32(this.dwSkillID);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
                     // wToLv is 16-bit, so target levels above 65535 cannot be sent.
-                    ret = destBuf.writeUInt16((ushort)this.wToLv);
+                    ret = destBuf.writeUInt16(this.wToLv);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt32((uint)this.dwUseSilverCoin);
+                    ret = destBuf.writeUInt32(this.dwUseSilverCoin);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
