@@ -50,7 +50,7 @@ namespace Protocol
 	        int iCur = destBuf.getUsedSize();
 		        
 	        int iStrLen = 0;
-	        iStrLen = (int)TdrTypeUtil.cstrlen(szChatMsg);
+	        iStrLen = TdrTypeUtil.cstrlen(szChatMsg);
 	        // At least one byte is kept for the NUL, so a 128-byte string with no terminator fails
 	        // here.
 	        if (iStrLen >= 128 )

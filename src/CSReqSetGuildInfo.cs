@@ -79,7 +79,7 @@ namespace Protocol
 	        int iCur = destBuf.getUsedSize();
 		        
 	        int iStrLen = 0;
-	        iStrLen = (int)TdrTypeUtil.cstrlen(szNotice);
+	        iStrLen = TdrTypeUtil.cstrlen(szNotice);
 	        // cstrlen counts bytes up to the first NUL. At least one byte is kept for the
 	        // terminator, so 256 or more fails, and 255 is the longest notice accepted.
 	        if (iStrLen >= 256 )
