@@ -10,8 +10,8 @@ public class CSReqGetVehicleCombatInfo
     {
     }
 
-    public static readonly uint BASEVERSION = ((uint)(237u));
-    public static readonly uint CURRVERSION = ((uint)(237u));
+    public static readonly uint BASEVERSION = 237u;
+    public static readonly uint CURRVERSION = 237u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
