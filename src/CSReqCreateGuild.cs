@@ -11,7 +11,7 @@ namespace Protocol
         public CSReqCreateGuild()
         {
             // Capacity 26 means at most 25 name bytes plus the terminator.
-            szGuildName = new byte[26];
+            szGuildName = new byte[ProtocolMacros.MAX_GUILDNAME_LEN];
         }
         public static readonly uint BASEVERSION = 500;
         public static readonly uint CURRVERSION = 500;
@@ -58,7 +58,7 @@ namespace Protocol
             int strLen_szGuildName = TdrTypeUtil.cstrlen(szGuildName);
             // A name of 26 or more bytes without a zero within the buffer leaves no room for the
             // terminator, so it is rejected.
-            if (26<=strLen_szGuildName)
+            if (ProtocolMacros.MAX_GUILDNAME_LEN<=strLen_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }

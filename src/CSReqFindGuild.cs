@@ -10,7 +10,7 @@ namespace Protocol
     {
         public CSReqFindGuild()
         {
-            szGuildName = new byte[26];
+            szGuildName = new byte[ProtocolMacros.MAX_GUILDNAME_LEN];
         }
         public static readonly uint BASEVERSION = 500;
         public static readonly uint CURRVERSION = 500;
@@ -52,7 +52,7 @@ namespace Protocol
             int strLen_szGuildName = TdrTypeUtil.cstrlen(szGuildName);
             // This enforces the field rule cstrlen < 26, leaving room for the terminator in the
             // 26-byte buffer.
-            if (26<=strLen_szGuildName)
+            if (ProtocolMacros.MAX_GUILDNAME_LEN<=strLen_szGuildName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
