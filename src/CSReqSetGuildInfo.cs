@@ -19,7 +19,7 @@ namespace Protocol
         {
             // The fixed 256-byte buffer bounds the notice. Both the pack limit and the unpack
             // length check depend on this size.
-            szNotice = new byte[256];
+            szNotice = new byte[ProtocolMacros.MAX_GUILDNOTICE_LEN];
         }
         public static readonly uint BASEVERSION = 500;
         public static readonly uint CURRVERSION = 500;
@@ -82,7 +82,7 @@ namespace Protocol
 	        iStrLen = TdrTypeUtil.cstrlen(szNotice);
 	        // cstrlen counts bytes up to the first NUL. At least one byte is kept for the
 	        // terminator, so 256 or more fails, and 255 is the longest notice accepted.
-	        if (iStrLen >= 256 )
+	        if (iStrLen >= ProtocolMacros.MAX_GUILDNOTICE_LEN )
 	        {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	        }
