@@ -14,7 +14,7 @@ namespace Protocol
         public CSReqSendChatMsg()
         {
             // The 128-byte buffer caps the message. pack and unpack both check against this size.
-            szChatMsg = new byte[128];
+            szChatMsg = new byte[ProtocolMacros.MAX_CHATMSG_LEN];
         }
         public static readonly uint BASEVERSION = 500;
         public static readonly uint CURRVERSION = 500;
@@ -53,7 +53,7 @@ namespace Protocol
 	        iStrLen = TdrTypeUtil.cstrlen(szChatMsg);
 	        // At least one byte is kept for the NUL, so a 128-byte string with no terminator fails
 	        // here.
-	        if (iStrLen >= 128 )
+	        if (iStrLen >= ProtocolMacros.MAX_CHATMSG_LEN )
 	        {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 	        }
