@@ -14,7 +14,7 @@ namespace Protocol
 
   public  CSReqSendZippedMsgPara()
  {
-  szMsgData = new byte[(int)(262144)];
+  szMsgData = new byte[ProtocolMacros.MAX_ZIPPED_MSG_SIZE];
  }
 
  public static readonly uint BASEVERSION = 53;
@@ -45,7 +45,7 @@ namespace Protocol
 
     // The size was already written before this check. Sizes above the buffer length would index
     // past szMsgData.
-    if (262144 < dwMsgSize)
+    if (ProtocolMacros.MAX_ZIPPED_MSG_SIZE < dwMsgSize)
     {
         return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
     }
@@ -82,7 +82,7 @@ public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
     }
 
     // The wire size is checked before reading. Bytes past dwMsgSize keep their earlier contents.
-    if (262144 < dwMsgSize)
+    if (ProtocolMacros.MAX_ZIPPED_MSG_SIZE < dwMsgSize)
     {
         return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
     }
