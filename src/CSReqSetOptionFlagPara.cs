@@ -6,11 +6,11 @@ namespace Protocol {
 /// </summary>
 public class CSReqSetOptionFlagPara {
 	public byte bOptionFlagLen;/* [0,6] */
-	public byte[] szOptionFlag = new byte [6];
+	public byte[] szOptionFlag = new byte [ProtocolMacros.MAX_PLAYER_OPTION_FLAG_SIZE];
 	public static readonly uint BASEVERSION = 1;
 	public static readonly uint CURRVERSION = 1;
 	public CSReqSetOptionFlagPara () {
-		this.szOptionFlag = new byte[6];
+		this.szOptionFlag = new byte[ProtocolMacros.MAX_PLAYER_OPTION_FLAG_SIZE];
 	}
 	public TdrError.ErrorType construct() {
 		TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
@@ -32,7 +32,7 @@ public class CSReqSetOptionFlagPara {
 		}
 		// The length byte is already written here. A value above 6 fails before any flag bytes are
 		// written.
-		if (6 < this.bOptionFlagLen)
+		if (ProtocolMacros.MAX_PLAYER_OPTION_FLAG_SIZE < this.bOptionFlagLen)
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
@@ -57,7 +57,7 @@ public class CSReqSetOptionFlagPara {
 			return iRet;
 		}
 		// This check guards the 6-byte szOptionFlag array against a larger count on the wire.
-		if (6 < this.bOptionFlagLen)
+		if (ProtocolMacros.MAX_PLAYER_OPTION_FLAG_SIZE < this.bOptionFlagLen)
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}

@@ -7,11 +7,11 @@ namespace Protocol {
 /// </summary>
 public class CSReqSetPrivacyFlagPara {
 	public byte bPrivacyFlagLen;/* [0,2] */
-	public byte[] szPrivacyFlag = new byte [2];
+	public byte[] szPrivacyFlag = new byte [ProtocolMacros.MAX_PLAYER_PRIVACY_FLAG_SIZE];
 	public static readonly uint BASEVERSION = 1;
 	public static readonly uint CURRVERSION = 1;
 	public CSReqSetPrivacyFlagPara () {
-		this.szPrivacyFlag = new byte[2];
+		this.szPrivacyFlag = new byte[ProtocolMacros.MAX_PLAYER_PRIVACY_FLAG_SIZE];
 	}
 	public TdrError.ErrorType construct() {
 		TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
@@ -33,7 +33,7 @@ public class CSReqSetPrivacyFlagPara {
 		}
 		// The length byte is written first. A value above 2 fails before any flag bytes are
 		// written.
-		if (2 < this.bPrivacyFlagLen)
+		if (ProtocolMacros.MAX_PLAYER_PRIVACY_FLAG_SIZE < this.bPrivacyFlagLen)
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
@@ -58,7 +58,7 @@ public class CSReqSetPrivacyFlagPara {
 			return iRet;
 		}
 		// This check guards the 2-byte szPrivacyFlag array against a longer count on the wire.
-		if (2 < this.bPrivacyFlagLen)
+		if (ProtocolMacros.MAX_PLAYER_PRIVACY_FLAG_SIZE < this.bPrivacyFlagLen)
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
