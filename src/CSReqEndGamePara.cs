@@ -92,7 +92,7 @@ namespace Protocol
 			}
 			// This remembers where the version word starts. The first write puts dwVersion there,
 			// and the final write at this offset replaces it with cutVer.
-			int usedSize = destBuf.getUsedSize();
+			int versionPos = destBuf.getUsedSize();
 			result = destBuf.writeUInt32(this.dwVersion);
 			if (result != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 			{
@@ -198,7 +198,7 @@ namespace Protocol
 			}
 			// The version word at the start of the record is overwritten with the version that was
 			// actually written, so the reader sees which fields are present.
-			result = destBuf.writeUInt32(cutVer, usedSize);
+			result = destBuf.writeUInt32(cutVer, versionPos);
 			if (result != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return result;
