@@ -45,7 +45,7 @@ namespace Protocol
             
             // Uses the same length-prefixed string encoding as the request, placed between the
             // result block and the balance.
-            int backUpCost_szTransaction = destBuf.getUsedSize();
+            int sizePos_szTransaction = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -72,7 +72,7 @@ namespace Protocol
             }
             
             int nCost_szTransaction = destBuf.getUsedSize() - oldUsed_szTransaction;
-            iRet = destBuf.writeUInt32((uint)(nCost_szTransaction),backUpCost_szTransaction);
+            iRet = destBuf.writeUInt32((uint)(nCost_szTransaction),sizePos_szTransaction);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -108,41 +108,41 @@ namespace Protocol
                 }
             }
             
-            uint packFlag_szTransaction = 0;
-            iRet = srcBuf.readUInt32(ref packFlag_szTransaction);
+            uint size_szTransaction = 0;
+            iRet = srcBuf.readUInt32(ref size_szTransaction);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
-			if ((long)packFlag_szTransaction > srcBuf.getLeftSize())
+			if ((long)size_szTransaction > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
 			// The received length may be at most 64, the allocated size of szTransaction.
-			if ((int)packFlag_szTransaction > szTransaction.GetLength(0))
+			if ((int)size_szTransaction > szTransaction.GetLength(0))
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}
-            if (1 > packFlag_szTransaction)
+            if (1 > size_szTransaction)
             { 
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL; 
             } 
             
-            iRet = srcBuf.readCString(ref szTransaction, (int)(packFlag_szTransaction));
+            iRet = srcBuf.readCString(ref szTransaction, (int)(size_szTransaction));
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
             }
             // The string must end in a zero byte and contain no earlier one; otherwise the length
             // and content disagree.
-            if (0 != szTransaction[packFlag_szTransaction - 1])
+            if (0 != szTransaction[size_szTransaction - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             else
             {
                 int len_r = TdrTypeUtil.cstrlen(szTransaction) + 1;
-                if (packFlag_szTransaction != len_r)
+                if (size_szTransaction != len_r)
                 {
                     return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                 }
