@@ -65,7 +65,7 @@ namespace Protocol {
 				if (TdrError.ErrorType.TDR_NO_ERROR != eTdrRet) {
 					return eTdrRet;
 				}
-				int iAddLen = destBuf.getUsedSize();
+				int iValuePos = destBuf.getUsedSize();
 				int cszStringKeylen = TdrTypeUtil.cstrlen(szStringKey);
 				if (cszStringKeylen >= 64) {
 					return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -80,7 +80,7 @@ namespace Protocol {
 				}
 				// The prefix includes the NUL. An empty key encodes as prefix 1 followed by a
 				// single zero byte.
-				uint u4TempLen = (uint)(destBuf.getUsedSize() - iAddLen);
+				uint u4TempLen = (uint)(destBuf.getUsedSize() - iValuePos);
 				eTdrRet = destBuf.writeUInt32(u4TempLen, iOldPos);
 				if (TdrError.ErrorType.TDR_NO_ERROR != eTdrRet) {
 					return eTdrRet;
