@@ -53,7 +53,7 @@ namespace Protocol
                         return ret;
                     }
                 
-                    ret = destBuf.writeUInt16((ushort)this.wToQuality);
+                    ret = destBuf.writeUInt16(this.wToQuality);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;

@@ -69,10 +69,10 @@ namespace Protocol
             terrRet = stResultInfo.pack(ref destBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt8( (byte)bPartIdx);
+            terrRet = destBuf.writeUInt8( bPartIdx);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToQuality);
+            terrRet = destBuf.writeUInt16( wToQuality);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             terrRet = stSliverCoinUseInfo.pack(ref destBuf, cutVer);

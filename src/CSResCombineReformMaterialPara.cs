@@ -66,7 +66,7 @@ namespace Protocol
                         return ret;
                     }
                 
-                    ret = destBuf.writeUInt8((byte)this.bHasCombine);
+                    ret = destBuf.writeUInt8(this.bHasCombine);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;

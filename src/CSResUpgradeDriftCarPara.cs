@@ -51,7 +51,7 @@ namespace Protocol
             terrRet = stResultInfo.pack(ref destBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToLv);
+            terrRet = destBuf.writeUInt16( wToLv);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             terrRet = stPoolExpUseInfo.pack(ref destBuf, cutVer);

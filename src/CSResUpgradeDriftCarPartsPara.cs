@@ -69,10 +69,10 @@ namespace Protocol
                 return terrRet;
             // This is a one-byte index followed by a two-byte level. The pair has to keep this
             // order to match unpack.
-            terrRet = destBuf.writeUInt8( (byte)bPartIdx);
+            terrRet = destBuf.writeUInt8( bPartIdx);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
-            terrRet = destBuf.writeUInt16( (ushort)wToLv);
+            terrRet = destBuf.writeUInt16( wToLv);
             if (TdrError.ErrorType.TDR_NO_ERROR != terrRet)
                 return terrRet;
             terrRet = stSliverCoinUseInfo.pack(ref destBuf, cutVer);

@@ -60,13 +60,13 @@ namespace Protocol
                         return ret;
                     }
                 
-                    ret = destBuf.writeUInt32((uint)this.dwSkillID);
+                    ret = destBuf.writeUInt32(this.dwSkillID);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
                     }
                     
-                    ret = destBuf.writeUInt16((ushort)this.wToLv);
+                    ret = destBuf.writeUInt16(this.wToLv);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
@@ -89,7 +89,7 @@ namespace Protocol
         // cutVer 650 writes the tech points but not the charge time.
         if (VERSION_dwCurTechPoint <= cutVer)
         {
-                    ret = destBuf.writeUInt32((uint)this.dwCurTechPoint);
+                    ret = destBuf.writeUInt32(this.dwCurTechPoint);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
@@ -101,7 +101,7 @@ namespace Protocol
         // Only layouts 652 and up carry this 64-bit field; with cutVer 647 to 651 it is left out.
         if (VERSION_ullNextTechPointChargeTime <= cutVer)
         {
-                    ret = destBuf.writeUInt64((ulong)this.ullNextTechPointChargeTime);
+                    ret = destBuf.writeUInt64(this.ullNextTechPointChargeTime);
                     if ( TdrError.ErrorType.TDR_NO_ERROR != ret)
                     {
                         return ret;
