@@ -47,7 +47,7 @@ public tsf4g_tdr_csharp.TdrError.ErrorType pack(ref tsf4g_tdr_csharp.TdrWriteBuf
       iRet = stResultInfo.pack(ref destBuf, cutVer);
       if (iRet != 0) { break; }
             
-      iRet = destBuf.writeUInt8((Byte)(bUIDNum));
+      iRet = destBuf.writeUInt8(bUIDNum);
       if (iRet != 0) { break; }
       // The count is written before this check, so a count over 60 fails with bytes already in
       // destBuf.

@@ -38,11 +38,11 @@ public tsf4g_tdr_csharp.TdrError.ErrorType pack(ref tsf4g_tdr_csharp.TdrWriteBuf
       iRet = stResultInfo.pack(ref destBuf, cutVer);
       if (iRet != 0) { break; }
             
-      iRet = destBuf.writeUInt32((UInt32)(dwClientTime));
+      iRet = destBuf.writeUInt32(dwClientTime);
       if (iRet != 0) { break; }
        
       // The interval is only 16 bits, so it ranges from 0 to 65535.
-      iRet = destBuf.writeUInt16((UInt16)(wNextHelloInterval));
+      iRet = destBuf.writeUInt16(wNextHelloInterval);
       if (iRet != 0) { break; }
    } while (false);
 
