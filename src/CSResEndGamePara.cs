@@ -775,7 +775,7 @@ namespace Protocol
 			}
 			else
 			{
-				iRet=(TdrError.ErrorType)stPVPMatchVersion.construct();
+				iRet=stPVPMatchVersion.construct();
 				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -808,7 +808,7 @@ namespace Protocol
 			{
 				if (1==bHasTreasureBoxAward)
 				{
-					iRet=(TdrError.ErrorType)stTreasureBoxAward.construct();
+					iRet=stTreasureBoxAward.construct();
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;
@@ -886,7 +886,7 @@ namespace Protocol
 				}
 				for (int i=0;i<bJewelStoneBoxNum;++i)
 				{
-					iRet=(TdrError.ErrorType)astJewelStoneBoxAward[i].construct();
+					iRet=astJewelStoneBoxAward[i].construct();
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;
@@ -940,7 +940,7 @@ namespace Protocol
 				}
 				for (int i=0;i<bRMVehicleNum;++i)
 				{
-					iRet=(TdrError.ErrorType)astRMEachVehicleResInfo[i].construct();
+					iRet=astRMEachVehicleResInfo[i].construct();
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;
@@ -982,7 +982,7 @@ namespace Protocol
 				}
 				for (int i=0;i<bSweepTicketBoxNum;++i)
 				{
-					iRet=(TdrError.ErrorType)astSweepTicketBoxAward[i].construct();
+					iRet=astSweepTicketBoxAward[i].construct();
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;
@@ -1024,7 +1024,7 @@ namespace Protocol
 				}
 				for (int i=0;i<bVehicleFragBoxNum;++i)
 				{
-					iRet=(TdrError.ErrorType)astVehicleFragBoxAward[i].construct();
+					iRet=astVehicleFragBoxAward[i].construct();
 					if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 					{
 						return iRet;
