@@ -28,19 +28,19 @@ namespace Protocol {
                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
            }
            // Reserve the 4-byte length slot, then fill it once the string size is known.
-           int refer46847814 = destBuf.getUsedSize();
+           int sizePos_szStrURL = destBuf.getUsedSize();
            iRet = destBuf.reserve(4);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           int refer35687868 = destBuf.getUsedSize();
-           int rstrlen67358348=TdrTypeUtil.cstrlen(this.szStrURL);
+           int dataPos_szStrURL = destBuf.getUsedSize();
+           int len_szStrURL=TdrTypeUtil.cstrlen(this.szStrURL);
            // Length 2048 is refused so the terminator still fits the 2048-byte array on the
            // reading side.
-           if (rstrlen67358348 >= 2048) {
+           if (len_szStrURL >= 2048) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
-           iRet = destBuf.writeCString(this.szStrURL, rstrlen67358348);
+           iRet = destBuf.writeCString(this.szStrURL, len_szStrURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
@@ -50,8 +50,8 @@ namespace Protocol {
            }
            // Stored length includes the terminator: an empty URL is sent as prefix 1 and one zero
            // byte.
-           int stringofflen77747035 = destBuf.getUsedSize() - refer35687868;
-           iRet = destBuf.writeUInt32(  (uint) stringofflen77747035, refer46847814);
+           int size_szStrURL = destBuf.getUsedSize() - dataPos_szStrURL;
+           iRet = destBuf.writeUInt32(  (uint) size_szStrURL, sizePos_szStrURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
@@ -67,33 +67,33 @@ namespace Protocol {
            if ( cutVer < BASEVERSION) {
                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
            }
-           uint rstrlen67487634 = 0;
-           iRet = srcBuf.readUInt32( ref rstrlen67487634);
+           uint size_szStrURL = 0;
+           iRet = srcBuf.readUInt32( ref size_szStrURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
            // Prefix is checked against the remaining input before any bytes are copied.
-           if (rstrlen67487634 > srcBuf.getLeftSize()) {
+           if (size_szStrURL > srcBuf.getLeftSize()) {
                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
            }
-           if (rstrlen67487634 > this.szStrURL.GetLength(0)) {
+           if (size_szStrURL > this.szStrURL.GetLength(0)) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
            // Zero is impossible for a valid string because the terminator alone counts as 1.
-           if (rstrlen67487634 < 1) {
+           if (size_szStrURL < 1) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
            }
-           iRet = srcBuf.readCString(ref this.szStrURL, (int)rstrlen67487634);
+           iRet = srcBuf.readCString(ref this.szStrURL, (int)size_szStrURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           if (this.szStrURL[rstrlen67487634-1] != 0) {
+           if (this.szStrURL[size_szStrURL-1] != 0) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
            // Refuses bytes with a zero before the end, so the prefix and the string length always
            // agree.
-           int strlen67487634 = TdrTypeUtil.cstrlen(this.szStrURL) + 1;
-           if (rstrlen67487634 != strlen67487634) {
+           int realSize_szStrURL = TdrTypeUtil.cstrlen(this.szStrURL) + 1;
+           if (size_szStrURL != realSize_szStrURL) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
 
@@ -140,17 +140,17 @@ namespace Protocol {
            if ( cutVer < BASEVERSION) {
                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
            }
-           int refer24289275 = destBuf.getUsedSize();
+           int sizePos_szStrContent = destBuf.getUsedSize();
            iRet = destBuf.reserve(4);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           int refer45771522 = destBuf.getUsedSize();
-           int rstrlen52138724=TdrTypeUtil.cstrlen(this.szStrContent);
-           if (rstrlen52138724 >= 2048) {
+           int dataPos_szStrContent = destBuf.getUsedSize();
+           int len_szStrContent=TdrTypeUtil.cstrlen(this.szStrContent);
+           if (len_szStrContent >= 2048) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
-           iRet = destBuf.writeCString(this.szStrContent, rstrlen52138724);
+           iRet = destBuf.writeCString(this.szStrContent, len_szStrContent);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
@@ -159,26 +159,26 @@ namespace Protocol {
                return iRet;
            }
            // Prefix counts the terminator, e.g. content "hi" is stored as 3.
-           int stringofflen72641578 = destBuf.getUsedSize() - refer45771522;
-           iRet = destBuf.writeUInt32(  (uint) stringofflen72641578, refer24289275);
+           int size_szStrContent = destBuf.getUsedSize() - dataPos_szStrContent;
+           iRet = destBuf.writeUInt32(  (uint) size_szStrContent, sizePos_szStrContent);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
            // Omitted fields leave no bytes at all, so the reader must use the same cutVer or field
            // boundaries shift.
            if (VERSION_szTitle <= cutVer) {
-               int refer83535824 = destBuf.getUsedSize();
+               int sizePos_szTitle = destBuf.getUsedSize();
                iRet = destBuf.reserve(4);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               int refer14782525 = destBuf.getUsedSize();
-               int rstrlen63158478=TdrTypeUtil.cstrlen(this.szTitle);
+               int dataPos_szTitle = destBuf.getUsedSize();
+               int len_szTitle=TdrTypeUtil.cstrlen(this.szTitle);
                // Limit 128 covers the terminator, leaving 127 visible title bytes.
-               if (rstrlen63158478 >= 128) {
+               if (len_szTitle >= 128) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                }
-               iRet = destBuf.writeCString(this.szTitle, rstrlen63158478);
+               iRet = destBuf.writeCString(this.szTitle, len_szTitle);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
@@ -186,24 +186,24 @@ namespace Protocol {
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               int stringofflen26545081 = destBuf.getUsedSize() - refer14782525;
-               iRet = destBuf.writeUInt32(  (uint) stringofflen26545081, refer83535824);
+               int size_szTitle = destBuf.getUsedSize() - dataPos_szTitle;
+               iRet = destBuf.writeUInt32(  (uint) size_szTitle, sizePos_szTitle);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
            }
            if (VERSION_szURL <= cutVer) {
-               int refer71346101 = destBuf.getUsedSize();
+               int sizePos_szURL = destBuf.getUsedSize();
                iRet = destBuf.reserve(4);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               int refer14253274 = destBuf.getUsedSize();
-               int rstrlen78757068=TdrTypeUtil.cstrlen(this.szURL);
-               if (rstrlen78757068 >= 2048) {
+               int dataPos_szURL = destBuf.getUsedSize();
+               int len_szURL=TdrTypeUtil.cstrlen(this.szURL);
+               if (len_szURL >= 2048) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                }
-               iRet = destBuf.writeCString(this.szURL, rstrlen78757068);
+               iRet = destBuf.writeCString(this.szURL, len_szURL);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
@@ -211,8 +211,8 @@ namespace Protocol {
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               int stringofflen41867082 = destBuf.getUsedSize() - refer14253274;
-               iRet = destBuf.writeUInt32(  (uint) stringofflen41867082, refer71346101);
+               int size_szURL = destBuf.getUsedSize() - dataPos_szURL;
+               iRet = destBuf.writeUInt32(  (uint) size_szURL, sizePos_szURL);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
@@ -231,89 +231,89 @@ namespace Protocol {
            if ( cutVer < BASEVERSION) {
                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
            }
-           uint rstrlen82647737 = 0;
-           iRet = srcBuf.readUInt32( ref rstrlen82647737);
+           uint size_szStrContent = 0;
+           iRet = srcBuf.readUInt32( ref size_szStrContent);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           if (rstrlen82647737 > srcBuf.getLeftSize()) {
+           if (size_szStrContent > srcBuf.getLeftSize()) {
                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
            }
            // Prefix may not exceed the 2048-byte content array.
-           if (rstrlen82647737 > this.szStrContent.GetLength(0)) {
+           if (size_szStrContent > this.szStrContent.GetLength(0)) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
-           if (rstrlen82647737 < 1) {
+           if (size_szStrContent < 1) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
            }
-           iRet = srcBuf.readCString(ref this.szStrContent, (int)rstrlen82647737);
+           iRet = srcBuf.readCString(ref this.szStrContent, (int)size_szStrContent);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           if (this.szStrContent[rstrlen82647737-1] != 0) {
+           if (this.szStrContent[size_szStrContent-1] != 0) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
            // Prefix and zero-terminated length must agree, or the record is refused.
-           int strlen82647737 = TdrTypeUtil.cstrlen(this.szStrContent) + 1;
-           if (rstrlen82647737 != strlen82647737) {
+           int realSize_szStrContent = TdrTypeUtil.cstrlen(this.szStrContent) + 1;
+           if (size_szStrContent != realSize_szStrContent) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
            // Below version 20 no title bytes are read and szTitle keeps its previous contents.
            if (VERSION_szTitle <= cutVer) {
-               uint rstrlen50033550 = 0;
-               iRet = srcBuf.readUInt32( ref rstrlen50033550);
+               uint size_szTitle = 0;
+               iRet = srcBuf.readUInt32( ref size_szTitle);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               if (rstrlen50033550 > srcBuf.getLeftSize()) {
+               if (size_szTitle > srcBuf.getLeftSize()) {
                    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                }
                // Title prefix is bounded by the 128-byte array, terminator included.
-               if (rstrlen50033550 > this.szTitle.GetLength(0)) {
+               if (size_szTitle > this.szTitle.GetLength(0)) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                }
-               if (rstrlen50033550 < 1) {
+               if (size_szTitle < 1) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
                }
-               iRet = srcBuf.readCString(ref this.szTitle, (int)rstrlen50033550);
+               iRet = srcBuf.readCString(ref this.szTitle, (int)size_szTitle);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               if (this.szTitle[rstrlen50033550-1] != 0) {
+               if (this.szTitle[size_szTitle-1] != 0) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                }
-               int strlen50033550 = TdrTypeUtil.cstrlen(this.szTitle) + 1;
-               if (rstrlen50033550 != strlen50033550) {
+               int realSize_szTitle = TdrTypeUtil.cstrlen(this.szTitle) + 1;
+               if (size_szTitle != realSize_szTitle) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                }
            } else {
            }
            // Below version 27 no link bytes are read and szURL keeps its previous contents.
            if (VERSION_szURL <= cutVer) {
-               uint rstrlen41524576 = 0;
-               iRet = srcBuf.readUInt32( ref rstrlen41524576);
+               uint size_szURL = 0;
+               iRet = srcBuf.readUInt32( ref size_szURL);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
-               if (rstrlen41524576 > srcBuf.getLeftSize()) {
+               if (size_szURL > srcBuf.getLeftSize()) {
                    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                }
-               if (rstrlen41524576 > this.szURL.GetLength(0)) {
+               if (size_szURL > this.szURL.GetLength(0)) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                }
-               if (rstrlen41524576 < 1) {
+               if (size_szURL < 1) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
                }
-               iRet = srcBuf.readCString(ref this.szURL, (int)rstrlen41524576);
+               iRet = srcBuf.readCString(ref this.szURL, (int)size_szURL);
                if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                    return iRet;
                }
                // The final byte of the link must be the terminator pack writes.
-               if (this.szURL[rstrlen41524576-1] != 0) {
+               if (this.szURL[size_szURL-1] != 0) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                }
-               int strlen41524576 = TdrTypeUtil.cstrlen(this.szURL) + 1;
-               if (rstrlen41524576 != strlen41524576) {
+               int realSize_szURL = TdrTypeUtil.cstrlen(this.szURL) + 1;
+               if (size_szURL != realSize_szURL) {
                    return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
                }
            } else {
