@@ -86,16 +86,16 @@ namespace Protocol
             TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
         
             
-             uint packFlag11979 = 0; 
+             uint nMsgSize = 0; 
              // Reads a 32-bit size at the current offset before the head is decoded.
-             iRet = srcBuf.readUInt32(ref packFlag11979, srcBuf.getUsedSize()); 
+             iRet = srcBuf.readUInt32(ref nMsgSize, srcBuf.getUsedSize()); 
              if(iRet != TdrError.ErrorType.TDR_NO_ERROR) 
              { 
                  return iRet; 
              } 
             // Fails early when the buffer holds fewer bytes than the size says, so a partial
             // message is never decoded.
-            if (srcBuf.getLeftSize() < packFlag11979)
+            if (srcBuf.getLeftSize() < nMsgSize)
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
