@@ -31,19 +31,19 @@ namespace Protocol
         /// </summary>
         public TdrError.ErrorType construct(long selector)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if (selector == 0)
             {
                 if (this.stMyData == null)
                 {
                     this.stMyData = new FriendChallengeData();
                 }
-                tdr_NO_ERROR = this.stMyData.construct();
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stMyData.construct();
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 1)
             {
@@ -51,12 +51,12 @@ namespace Protocol
                 {
                     this.stFriendData = new FriendChallengeData();
                 }
-                tdr_NO_ERROR = this.stFriendData.construct();
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stFriendData.construct();
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 2)
             {
@@ -64,13 +64,13 @@ namespace Protocol
                 {
                     this.stResult = new FriendChallengeResultDisplayInfo();
                 }
-                tdr_NO_ERROR = this.stResult.construct();
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stResult.construct();
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -85,13 +85,13 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
-            TdrError.ErrorType type = this.pack(selector, ref destBuf, cutVer);
-            if (type == TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = this.pack(selector, ref destBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if (selector == 0)
             {
                 // Packing a selected member that was never built is an error rather than writing
@@ -117,12 +117,12 @@ namespace Protocol
                 {
                     return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                 }
-                tdr_NO_ERROR = this.stMyData.pack(ref destBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stMyData.pack(ref destBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 1)
             {
@@ -130,12 +130,12 @@ namespace Protocol
                 {
                     return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                 }
-                tdr_NO_ERROR = this.stFriendData.pack(ref destBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stFriendData.pack(ref destBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 2)
             {
@@ -143,13 +143,13 @@ namespace Protocol
                 {
                     return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                 }
-                tdr_NO_ERROR = this.stResult.pack(ref destBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stResult.pack(ref destBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -163,9 +163,9 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.unpack(selector, ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.unpack(selector, ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -182,19 +182,19 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if (selector == 0)
             {
                 if (this.stMyData == null)
                 {
                     this.stMyData = new FriendChallengeData();
                 }
-                tdr_NO_ERROR = this.stMyData.unpack(ref srcBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stMyData.unpack(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 1)
             {
@@ -202,12 +202,12 @@ namespace Protocol
                 {
                     this.stFriendData = new FriendChallengeData();
                 }
-                tdr_NO_ERROR = this.stFriendData.unpack(ref srcBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stFriendData.unpack(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (selector == 2)
             {
@@ -215,13 +215,13 @@ namespace Protocol
                 {
                     this.stResult = new FriendChallengeResultDisplayInfo();
                 }
-                tdr_NO_ERROR = this.stResult.unpack(ref srcBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.stResult.unpack(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
     }
 }
