@@ -65,7 +65,7 @@ namespace Protocol
                 return iRet;
             }
                 
-            // The 4-byte slot is reserved before the string is written and back-filled at 91 with
+            // The 4-byte slot is reserved before the string is written and back-filled below with
             // the byte count; unpack reads this count first, so the reserve and the back-fill must
             // stay paired around exactly the string bytes.
             int iPackageLenPos = destBuf.getUsedSize();
@@ -79,7 +79,7 @@ namespace Protocol
                         int szNameLen1 = TdrTypeUtil.cstrlen(this.szName);
 
                         // The limit is one below the 128-byte array because the terminating zero
-                        // written at 83 needs the last byte.
+                        // written below needs the last byte.
                         if (szNameLen1 >= 128)
                         {
                             return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -123,7 +123,7 @@ namespace Protocol
                 return iRet;
             }
                 int iPackageLenCalcBase2 = destBuf.getUsedSize();
-                        // The limit is 511 characters so the terminator written at 124 still fits
+                        // The limit is 511 characters so the terminator written below still fits
                         // in the 512-byte array.
                         int szPlayerPotraitURLLen1 = TdrTypeUtil.cstrlen(this.szPlayerPotraitURL);
 
@@ -274,7 +274,7 @@ namespace Protocol
 	        return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        // A length of zero is rejected because the terminator check at 260 indexes one before the
+        // A length of zero is rejected because the terminator check below indexes one before the
         // length and would go out of range.
         if (1 > szNameLen1)
         {
