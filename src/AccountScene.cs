@@ -10,8 +10,8 @@ public class CSReqGetPlayerVisibleInfoPara
     /// The accepted version range is BASEVERSION..CURRVERSION; with both at 1 every caller ends up
     /// packing version 1.
     /// </summary>
-    public static readonly uint BASEVERSION = ((uint)(1u));
-    public static readonly uint CURRVERSION = ((uint)(1u));
+    public static readonly uint BASEVERSION = 1u;
+    public static readonly uint CURRVERSION = 1u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -77,12 +77,12 @@ public class CSResGetPlayerVisibleInfoPara
         stInfo = new PlayerVisibleBaseInfo();
     }
 
-    public static readonly uint BASEVERSION = ((uint)(1u));
+    public static readonly uint BASEVERSION = 1u;
     /// <summary>
     /// CURRVERSION 687 against BASEVERSION 1 means cutVer is passed through to the nested
     /// PromptInfo and PlayerVisibleBaseInfo, which decide themselves what each version includes.
     /// </summary>
-    public static readonly uint CURRVERSION = ((uint)(687u));
+    public static readonly uint CURRVERSION = 687u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;

@@ -6,8 +6,8 @@ public class CSReqGetAchievementInfoPara
     {
     }
 
-    public static readonly uint BASEVERSION = ((uint)(1u));
-    public static readonly uint CURRVERSION = ((uint)(1u));
+    public static readonly uint BASEVERSION = 1u;
+    public static readonly uint CURRVERSION = 1u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -69,8 +69,8 @@ public class CSResGetAchievementInfoPara
         stAchievementArray = new AchievementArray();
     }
 
-    public static readonly uint BASEVERSION = ((uint)(1u));
-    public static readonly uint CURRVERSION = ((uint)(1u));
+    public static readonly uint BASEVERSION = 1u;
+    public static readonly uint CURRVERSION = 1u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;

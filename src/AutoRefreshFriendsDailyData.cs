@@ -11,8 +11,8 @@ public class CSReqGetDFModeRacerSkillPara
     /// BASEVERSION 77 means any cutVer from 1 to 76 is rejected as too small instead of being
     /// raised.
     /// </summary>
-    public static readonly uint BASEVERSION = ((uint)(77u));
-    public static readonly uint CURRVERSION = ((uint)(77u));
+    public static readonly uint BASEVERSION = 77u;
+    public static readonly uint CURRVERSION = 77u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -85,8 +85,8 @@ public class CSResGetDFModeRacerSkillPara
     /// Nested types receive the clamped cutVer, anywhere from 77 to 112, so fields they added after
     /// 77 appear only when the peer's version allows.
     /// </summary>
-    public static readonly uint BASEVERSION = ((uint)(77u));
-    public static readonly uint CURRVERSION = ((uint)(112u));
+    public static readonly uint BASEVERSION = 77u;
+    public static readonly uint CURRVERSION = 112u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;

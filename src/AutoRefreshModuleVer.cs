@@ -11,8 +11,8 @@ public class CSReqEnlargeWarehousePara
     /// Base and current are both 180, so the only version that packs is 180; 0 and anything above
     /// clamp to it, and anything below fails.
     /// </summary>
-    public static readonly uint BASEVERSION = ((uint)(180u));
-    public static readonly uint CURRVERSION = ((uint)(180u));
+    public static readonly uint BASEVERSION = 180u;
+    public static readonly uint CURRVERSION = 180u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -80,8 +80,8 @@ public class CSResEnlargeWarehousePara
         stMoneyUseInfoArray = new MoneyUseInfoArray();
     }
 
-    public static readonly uint BASEVERSION = ((uint)(180u));
-    public static readonly uint CURRVERSION = ((uint)(180u));
+    public static readonly uint BASEVERSION = 180u;
+    public static readonly uint CURRVERSION = 180u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;

@@ -9,8 +9,8 @@ public class CSNtyTriggerGetJewelInfoPara
     {
     }
 
-    public static readonly uint BASEVERSION = ((uint)(195u));
-    public static readonly uint CURRVERSION = ((uint)(195u));
+    public static readonly uint BASEVERSION = 195u;
+    public static readonly uint CURRVERSION = 195u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -67,8 +67,8 @@ public class CSReqGetInstanceJewelInfo
     {
     }
 
-    public static readonly uint BASEVERSION = ((uint)(195u));
-    public static readonly uint CURRVERSION = ((uint)(195u));
+    public static readonly uint BASEVERSION = 195u;
+    public static readonly uint CURRVERSION = 195u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
@@ -137,8 +137,8 @@ public class CSResGetInstanceJewelInfo
         }
     }
 
-    public static readonly uint BASEVERSION = ((uint)(195u));
-    public static readonly uint CURRVERSION = ((uint)(195u));
+    public static readonly uint BASEVERSION = 195u;
+    public static readonly uint CURRVERSION = 195u;
     public tsf4g_tdr_csharp.TdrError.ErrorType construct()
     {
         tsf4g_tdr_csharp.TdrError.ErrorType tdr_error = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
