@@ -33,22 +33,22 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwUID));
+			iRet = destBuf.writeUInt32(this.dwUID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwTime));
+			iRet = destBuf.writeUInt32(this.dwTime);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwScore));
+			iRet = destBuf.writeUInt32(this.dwScore);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bLevel));
+			iRet = destBuf.writeUInt8(this.bLevel);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -56,7 +56,7 @@ namespace Protocol
 			// Omitted for cutVer 500, so a 500 reader sees exactly 13 bytes.
 			if(cutVer >= 501)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwSeq));
+				iRet = destBuf.writeUInt32(this.dwSeq);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -64,7 +64,7 @@ namespace Protocol
 			}
 			if(cutVer >= 694)
 			{
-				iRet = destBuf.writeUInt64((ulong)(this.ullScore64));
+				iRet = destBuf.writeUInt64(this.ullScore64);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

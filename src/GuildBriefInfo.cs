@@ -42,12 +42,12 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwGuildID));
+			iRet = destBuf.writeUInt32(this.dwGuildID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bGuildIconID));
+			iRet = destBuf.writeUInt8(this.bGuildIconID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -86,34 +86,34 @@ namespace Protocol
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwCaptainID));
+			iRet = destBuf.writeUInt32(this.dwCaptainID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bLevel));
+			iRet = destBuf.writeUInt8(this.bLevel);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwVitality));
+			iRet = destBuf.writeUInt32(this.dwVitality);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bMemberNum));
+			iRet = destBuf.writeUInt8(this.bMemberNum);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bMemberMax));
+			iRet = destBuf.writeUInt8(this.bMemberMax);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 			if(cutVer >= 535)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwGuildRank));
+				iRet = destBuf.writeUInt32(this.dwGuildRank);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -121,7 +121,7 @@ namespace Protocol
 			}
 			if(cutVer >= 554)
 			{
-				iRet = destBuf.writeUInt8((byte)(this.bJoinFalg));
+				iRet = destBuf.writeUInt8(this.bJoinFalg);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

@@ -47,42 +47,42 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwUID));
+			iRet = destBuf.writeUInt32(this.dwUID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bTitle));
+			iRet = destBuf.writeUInt8(this.bTitle);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bJoinTime));
+			iRet = destBuf.writeUInt8(this.bJoinTime);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwLastLogin));
+			iRet = destBuf.writeUInt32(this.dwLastLogin);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwVitality));
+			iRet = destBuf.writeUInt32(this.dwVitality);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwTotalMilage));
+			iRet = destBuf.writeUInt32(this.dwTotalMilage);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwMaxMilage));
+			iRet = destBuf.writeUInt32(this.dwMaxMilage);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bMsgPushFlag));
+			iRet = destBuf.writeUInt8(this.bMsgPushFlag);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -91,7 +91,7 @@ namespace Protocol
 			// 530 writes the server, raid and 32-bit score fields but not those from 533 onward.
 			if(cutVer >= 502)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwGameSvrID));
+				iRet = destBuf.writeUInt32(this.dwGameSvrID);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -99,7 +99,7 @@ namespace Protocol
 			}
 			if(cutVer >= 521)
 			{
-				iRet = destBuf.writeUInt8((byte)(this.bRaidNum));
+				iRet = destBuf.writeUInt8(this.bRaidNum);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -107,7 +107,7 @@ namespace Protocol
 			}
 			if(cutVer >= 525)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwMaxScore));
+				iRet = destBuf.writeUInt32(this.dwMaxScore);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -115,7 +115,7 @@ namespace Protocol
 			}
 			if(cutVer >= 533)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwVitalityLW));
+				iRet = destBuf.writeUInt32(this.dwVitalityLW);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -123,7 +123,7 @@ namespace Protocol
 			}
 			if(cutVer >= 538)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwJoinTime2));
+				iRet = destBuf.writeUInt32(this.dwJoinTime2);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -133,7 +133,7 @@ namespace Protocol
 			// below 694 still get dwMaxScore.
 			if(cutVer >= 694)
 			{
-				iRet = destBuf.writeUInt64((ulong)(this.ullMaxScore64));
+				iRet = destBuf.writeUInt64(this.ullMaxScore64);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;

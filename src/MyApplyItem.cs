@@ -33,7 +33,7 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwGuildID));
+			iRet = destBuf.writeUInt32(this.dwGuildID);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -71,7 +71,7 @@ namespace Protocol
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeUInt32((uint)(this.dwTime));
+			iRet = destBuf.writeUInt32(this.dwTime);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
