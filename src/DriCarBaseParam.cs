@@ -119,7 +119,7 @@ namespace Protocol
 			// the same way, since it cannot write fields it does not have.
 			if (cutVer == 0 || CURRVERSION < cutVer)
 			{
-				cutVer = (UInt32)CURRVERSION;
+				cutVer = CURRVERSION;
 			}
 
 			// Checked after clamping, so 0 never fails here; only an explicit 1 to 609 does.
@@ -503,7 +503,7 @@ namespace Protocol
 			// version.
 			if (cutVer == 0 || CURRVERSION < cutVer)
 			{
-				cutVer = (UInt32)CURRVERSION;
+				cutVer = CURRVERSION;
 			}
 
 			if (BASEVERSION > cutVer)

@@ -50,7 +50,7 @@ namespace Protocol
 
 			if (cutVer == 0 || CURRVERSION < cutVer)
 			{
-				cutVer = (UInt32)CURRVERSION;
+				cutVer = CURRVERSION;
 			}
 
 			if (BASEVERSION > cutVer)
@@ -120,7 +120,7 @@ namespace Protocol
 
 			if (cutVer == 0 || CURRVERSION < cutVer)
 			{
-				cutVer = (UInt32)CURRVERSION;
+				cutVer = CURRVERSION;
 			}
 
 			if (BASEVERSION > cutVer)

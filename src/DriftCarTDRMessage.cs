@@ -933,7 +933,7 @@ namespace Protocol {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
-            ret = destBuf.writeCString(szOpenID, (int)szOpenId_len);
+            ret = destBuf.writeCString(szOpenID, szOpenId_len);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret) {
                 return ret;
             }

@@ -67,7 +67,7 @@ namespace Protocol
 			}
 			// The count is written before it is range-checked, so a failed pack may leave one
 			// stray byte in destBuf.
-			iRet = destBuf.writeUInt8((byte)(this.bMyCarNum));
+			iRet = destBuf.writeUInt8(this.bMyCarNum);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -86,7 +86,7 @@ namespace Protocol
 					return iRet;
 				}
 			}
-			iRet = destBuf.writeUInt8((byte)(this.bRivalCarNum));
+			iRet = destBuf.writeUInt8(this.bRivalCarNum);
 			if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -108,7 +108,7 @@ namespace Protocol
 			// 675.
 			if(cutVer >= 640)
 			{
-				iRet = destBuf.writeUInt8((byte)(this.bRoundType));
+				iRet = destBuf.writeUInt8(this.bRoundType);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -116,7 +116,7 @@ namespace Protocol
 			}
 			if(cutVer >= 640)
 			{
-				iRet = destBuf.writeUInt8((byte)(this.bSubType));
+				iRet = destBuf.writeUInt8(this.bSubType);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -124,7 +124,7 @@ namespace Protocol
 			}
 			if(cutVer >= 640)
 			{
-				iRet = destBuf.writeUInt16((ushort)(this.wID));
+				iRet = destBuf.writeUInt16(this.wID);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -132,7 +132,7 @@ namespace Protocol
 			}
 			if(cutVer >= 640)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwSeq));
+				iRet = destBuf.writeUInt32(this.dwSeq);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -140,7 +140,7 @@ namespace Protocol
 			}
 			if(cutVer >= 651)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwRacingTrackID));
+				iRet = destBuf.writeUInt32(this.dwRacingTrackID);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -148,7 +148,7 @@ namespace Protocol
 			}
 			if(cutVer >= 651)
 			{
-				iRet = destBuf.writeUInt8((byte)(this.bRoundNum));
+				iRet = destBuf.writeUInt8(this.bRoundNum);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -156,7 +156,7 @@ namespace Protocol
 			}
 			if(cutVer >= 651)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwNPCFormationID));
+				iRet = destBuf.writeUInt32(this.dwNPCFormationID);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -164,7 +164,7 @@ namespace Protocol
 			}
 			if(cutVer >= 675)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwMyCombatValue));
+				iRet = destBuf.writeUInt32(this.dwMyCombatValue);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
@@ -172,7 +172,7 @@ namespace Protocol
 			}
 			if(cutVer >= 675)
 			{
-				iRet = destBuf.writeUInt32((uint)(this.dwRivalCombatValue));
+				iRet = destBuf.writeUInt32(this.dwRivalCombatValue);
 				if( TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
 					return iRet;
