@@ -90,7 +90,7 @@ namespace Protocol
                     {
                         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
                     }
-					iRet = destBuf.writeUInt8((byte)bWeaponNum);
+					iRet = destBuf.writeUInt8(bWeaponNum);
                     if(0 != (int)iRet)
                     {
                         return iRet;
@@ -124,7 +124,7 @@ namespace Protocol
 			}
 		if (VERSION_bMaxHPRecoveryGenNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt8((byte)bMaxHPRecoveryGenNum);
+					iRet = destBuf.writeUInt8(bMaxHPRecoveryGenNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -132,7 +132,7 @@ namespace Protocol
 		}
 		if (VERSION_dwHPRecoveryRatio <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwHPRecoveryRatio);
+					iRet = destBuf.writeUInt32(dwHPRecoveryRatio);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -140,7 +140,7 @@ namespace Protocol
 		}
 		if (VERSION_dwBossNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwBossNum);
+					iRet = destBuf.writeUInt32(dwBossNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -167,7 +167,7 @@ namespace Protocol
 		}
 		if (VERSION_dwCrazyRushDistance <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwCrazyRushDistance);
+					iRet = destBuf.writeUInt32(dwCrazyRushDistance);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -175,7 +175,7 @@ namespace Protocol
 		}
 		if (VERSION_dwNuclearBoomDamage <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwNuclearBoomDamage);
+					iRet = destBuf.writeUInt32(dwNuclearBoomDamage);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -183,7 +183,7 @@ namespace Protocol
 		}
 		if (VERSION_dwDefeatBossHPRecoveryRatio <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwDefeatBossHPRecoveryRatio);
+					iRet = destBuf.writeUInt32(dwDefeatBossHPRecoveryRatio);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -191,7 +191,7 @@ namespace Protocol
 		}
 		if (VERSION_dwBossMechaNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwBossMechaNum);
+					iRet = destBuf.writeUInt32(dwBossMechaNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -215,7 +215,7 @@ namespace Protocol
 		}
 		if (VERSION_dwDropItemNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwDropItemNum);
+					iRet = destBuf.writeUInt32(dwDropItemNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -239,7 +239,7 @@ namespace Protocol
 		}
 		if (VERSION_bMaxMissileGenNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt8((byte)bMaxMissileGenNum);
+					iRet = destBuf.writeUInt8(bMaxMissileGenNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -247,7 +247,7 @@ namespace Protocol
 		}
 		if (VERSION_bOneTimeMaxMissileNum <= cutVer)
 		{
-					iRet = destBuf.writeUInt8((byte)bOneTimeMaxMissileNum);
+					iRet = destBuf.writeUInt8(bOneTimeMaxMissileNum);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -255,7 +255,7 @@ namespace Protocol
 		}
 		if (VERSION_dwOneMissileDamage <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwOneMissileDamage);
+					iRet = destBuf.writeUInt32(dwOneMissileDamage);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -265,7 +265,7 @@ namespace Protocol
 		// constant above this one and a bump of CURRVERSION.
 		if (VERSION_dwNuclearBoomCDFlushTime <= cutVer)
 		{
-					iRet = destBuf.writeUInt32((UInt32)dwNuclearBoomCDFlushTime);
+					iRet = destBuf.writeUInt32(dwNuclearBoomCDFlushTime);
 					if(0 != (int)iRet)
 					{
 					    return iRet;

@@ -57,7 +57,7 @@ public class MatchCondModeCfgArray
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeUInt8( (byte)(bNum) );
+        iRet = destBuf.writeUInt8( bNum );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;

@@ -41,27 +41,27 @@ namespace Protocol
                     }
 					// Fixed order on the wire: gold toll, trophy toll, best score, rate flag, car
 					// count, then car IDs. unpack must read in the same order.
-					iRet = destBuf.writeUInt32((UInt32)dwGoldToll);
+					iRet = destBuf.writeUInt32(dwGoldToll);
                     if(0 != (int)iRet)
                     {
                         return iRet;
                     }
-					iRet = destBuf.writeUInt32((UInt32)dwTrophyToll);
+					iRet = destBuf.writeUInt32(dwTrophyToll);
                     if(0 != (int)iRet)
                     {
                         return iRet;
                     }
-					iRet = destBuf.writeUInt32((UInt32)dwBestScore);
+					iRet = destBuf.writeUInt32(dwBestScore);
                     if(0 != (int)iRet)
                     {
                         return iRet;
                     }
-					iRet = destBuf.writeUInt32((UInt32)dwLimitCarRateFlag);
+					iRet = destBuf.writeUInt32(dwLimitCarRateFlag);
                     if(0 != (int)iRet)
                     {
                         return iRet;
                     }
-					iRet = destBuf.writeUInt8((byte)bLimitCarNum);
+					iRet = destBuf.writeUInt8(bLimitCarNum);
                     if(0 != (int)iRet)
                     {
                         return iRet;
@@ -76,7 +76,7 @@ namespace Protocol
                     // 3×4 = 17 bytes follow the four 4-byte fields.
                     for(int i=0; i < (long)bLimitCarNum; ++i)
 		{
-					iRet = destBuf.writeUInt32((UInt32)LimitCarID[i]);
+					iRet = destBuf.writeUInt32(LimitCarID[i]);
 					if(0 != (int)iRet)
 					{
 					    return iRet;
@@ -173,7 +173,7 @@ namespace Protocol
                     {
                         return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
                     }
-					iRet = destBuf.writeUInt8((byte)bAwardNum);
+					iRet = destBuf.writeUInt8(bAwardNum);
                     if(0 != (int)iRet)
                     {
                         return iRet;
