@@ -79,10 +79,10 @@ public class StationArray
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 		}
-		iRet = destBuf.writeUInt32((uint) dwVersion);
+		iRet = destBuf.writeUInt32(dwVersion);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
-		iRet = destBuf.writeUInt16((ushort) wStationNum);
+		iRet = destBuf.writeUInt16(wStationNum);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 
@@ -109,25 +109,25 @@ public class StationArray
 		}
 		if (VERSION_dwRefreshTime<=cutVer)
 		{
-			iRet = destBuf.writeUInt32((uint) dwRefreshTime);
+			iRet = destBuf.writeUInt32(dwRefreshTime);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_bBoxRatio1<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bBoxRatio1);
+			iRet = destBuf.writeUInt8(bBoxRatio1);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_bBoxRatio2<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bBoxRatio2);
+			iRet = destBuf.writeUInt8(bBoxRatio2);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_bCDNum<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bCDNum);
+			iRet = destBuf.writeUInt8(bCDNum);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
@@ -140,7 +140,7 @@ public class StationArray
 			}
 			for(int i0 = 0; i0 <bCDNum; ++i0)
 			{
-				iRet = destBuf.writeUInt16((ushort) CDTime[i0]);
+				iRet = destBuf.writeUInt16(CDTime[i0]);
 				if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 					return iRet;
 			}
@@ -311,7 +311,7 @@ public class StationArrayHolder
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_CONFILICT;
 		}
-		iRet = destBuf.writeUInt32((uint) dwVersion);
+		iRet = destBuf.writeUInt32(dwVersion);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 		iRet = stData.pack(ref destBuf, cutVer);
@@ -407,27 +407,27 @@ public class OneStationInfo
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 		}
-		iRet = destBuf.writeUInt8((byte) bRateRecord);
+		iRet = destBuf.writeUInt8(bRateRecord);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
-		iRet = destBuf.writeUInt32((uint) dwWinNum);
+		iRet = destBuf.writeUInt32(dwWinNum);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 		if (VERSION_bFreePlayNum<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bFreePlayNum);
+			iRet = destBuf.writeUInt8(bFreePlayNum);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_bExtraPlayNum<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bExtraPlayNum);
+			iRet = destBuf.writeUInt8(bExtraPlayNum);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_dwLastPlayTime<=cutVer)
 		{
-			iRet = destBuf.writeUInt32((uint) dwLastPlayTime);
+			iRet = destBuf.writeUInt32(dwLastPlayTime);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
@@ -435,7 +435,7 @@ public class OneStationInfo
 		// 275 is clamped to 182 here.
 		if (VERSION_bIsUnlocked<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bIsUnlocked);
+			iRet = destBuf.writeUInt8(bIsUnlocked);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
@@ -553,7 +553,7 @@ public class StationInfo
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 		}
-		iRet = destBuf.writeUInt16((ushort) wStationNum);
+		iRet = destBuf.writeUInt16(wStationNum);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 
@@ -572,19 +572,19 @@ public class StationInfo
 
 		if (VERSION_dwLastUptTime<=cutVer)
 		{
-			iRet = destBuf.writeUInt32((uint) dwLastUptTime);
+			iRet = destBuf.writeUInt32(dwLastUptTime);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_dwLastPlayTime<=cutVer)
 		{
-			iRet = destBuf.writeUInt32((uint) dwLastPlayTime);
+			iRet = destBuf.writeUInt32(dwLastPlayTime);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
 		if (VERSION_wPlayNum<=cutVer)
 		{
-			iRet = destBuf.writeUInt16((ushort) wPlayNum);
+			iRet = destBuf.writeUInt16(wPlayNum);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
@@ -696,10 +696,10 @@ public class StationStartParam
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 		}
-		iRet = destBuf.writeUInt16((ushort) wStartStationID);
+		iRet = destBuf.writeUInt16(wStartStationID);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
-		iRet = destBuf.writeUInt8((byte) bStartRateID);
+		iRet = destBuf.writeUInt8(bStartRateID);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 		// The nested config must come before bStationType, because the field order on the wire is
@@ -709,7 +709,7 @@ public class StationStartParam
 			return iRet;
 		if (VERSION_bStationType<=cutVer)
 		{
-			iRet = destBuf.writeUInt8((byte) bStationType);
+			iRet = destBuf.writeUInt8(bStationType);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 		}
@@ -796,7 +796,7 @@ public class StarLevelCfg
 		{
 			return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 		}
-		iRet = destBuf.writeUInt32((uint) dwNeedScore);
+		iRet = destBuf.writeUInt32(dwNeedScore);
 		if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 			return iRet;
 		iRet = stReachAwards.pack(ref destBuf, cutVer);
