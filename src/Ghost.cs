@@ -631,7 +631,7 @@ namespace Protocol
                 }
                 // The declared length must fit in what is left of the buffer before anything is
                 // copied, otherwise the read would run past the data.
-                if ((long)(_sizeInfoOfszRivalName) > (int)(srcBuf.getLeftSize()))
+                if ((long)(_sizeInfoOfszRivalName) > srcBuf.getLeftSize())
                 {
                     return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
