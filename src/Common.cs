@@ -156,12 +156,12 @@ public class CSReqSellJewelMaterialPara
     /// </summary>
     public CSReqSellJewelMaterialPara()
     {
-        astSellJewelInfo = new JewelInfo[(int)(10)];
+        astSellJewelInfo = new JewelInfo[10];
         for( int i = 0; i < astSellJewelInfo.Length; i++)
         {
             astSellJewelInfo[i] = new JewelInfo();
         }
-        astItemArray = new ItemValue[(int)(10)];
+        astItemArray = new ItemValue[10];
         for( int i = 0; i < astItemArray.Length; i++)
         {
             astItemArray[i] = new ItemValue();
@@ -283,12 +283,12 @@ public class CSResSellJewelMaterialPara
     public CSResSellJewelMaterialPara()
     {
         stResultInfo = new PromptInfo();
-        astSelledJewelInfo = new JewelInfo[(int)(10)];
+        astSelledJewelInfo = new JewelInfo[10];
         for( int i = 0; i < astSelledJewelInfo.Length; i++)
         {
             astSelledJewelInfo[i] = new JewelInfo();
         }
-        astItemArray = new ItemValue[(int)(10)];
+        astItemArray = new ItemValue[10];
         for( int i = 0; i < astItemArray.Length; i++)
         {
             astItemArray[i] = new ItemValue();
@@ -654,7 +654,7 @@ public class CSResGetDriftCarDeposePara
     public CSResGetDriftCarDeposePara()
     {
         stResultInfo = new PromptInfo();
-        astAwardInfo = new AwardInfo[(int)(20)];
+        astAwardInfo = new AwardInfo[20];
         for( int i = 0; i < astAwardInfo.Length; i++)
         {
             astAwardInfo[i] = new AwardInfo();

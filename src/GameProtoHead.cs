@@ -1209,7 +1209,7 @@ namespace Protocol
                         }
             else
             {
-            iCurBoxExploreCnt = (int)(0);
+            iCurBoxExploreCnt = 0;
             }
 
             return iRet;

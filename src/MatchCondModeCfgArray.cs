@@ -11,7 +11,7 @@ public class MatchCondModeCfgArray
 
     public MatchCondModeCfgArray() 
     {
-        astCfg = new MatchCondModeCfg[(int)64];
+        astCfg = new MatchCondModeCfg[64];
 
         for ( int i = 0; i < 64; i++ )
         {

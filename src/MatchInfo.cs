@@ -11,19 +11,19 @@ public class MatchInfo
     {
         // Array sizes are the wire limits: a name may hold at most 35 bytes plus its terminating
         // zero, because pack rejects a length of 36 or more.
-        szName = new byte[(int)(36)];
-        szDesc = new byte[(int)(1024)];
+        szName = new byte[36];
+        szDesc = new byte[1024];
         stMatchCondition = new MatchCondition();
         // All 10 award slots are allocated up front so unpack can fill the first bAwardRankNum of
         // them without allocating.
-        astMatchAwardInfo = new MatchAwardInfo[(int)(10)];
-        for (int i = 0; i < (int)(10); ++i)
+        astMatchAwardInfo = new MatchAwardInfo[10];
+        for (int i = 0; i < 10; ++i)
         {
             astMatchAwardInfo[i] = new MatchAwardInfo();
         }
         // Condition text is capped at 511 bytes plus the terminator; it is sent only from version
         // 29.
-        szConditionDesc = new byte[(int)(512)];
+        szConditionDesc = new byte[512];
     }
     public uint dwID;
     public uint dwIconID;

@@ -8,7 +8,7 @@ public class MatchPlayerInfoArray
 {
     public MatchPlayerInfoArray ()
     {
-        astPlayerInfo = new PlayerVisibleBaseInfoForMatch[(int)(100)];
+        astPlayerInfo = new PlayerVisibleBaseInfoForMatch[100];
         for (int i = 0; i < 100; i++)
         {
             astPlayerInfo[i] = new PlayerVisibleBaseInfoForMatch();

@@ -11,8 +11,8 @@ public class MatchResultInfo
     {
         // The same string limits as MatchInfo apply: 35 name bytes and 1023 description bytes,
         // each plus a terminator.
-        szName = new byte[(int)(36)];
-        szDesc = new byte[(int)(1024)];
+        szName = new byte[36];
+        szDesc = new byte[1024];
         stMatchCondition = new MatchCondition();
     }
     public uint dwID;
