@@ -125,8 +125,8 @@ namespace Protocol
         /// </summary>
         public CSReqGetTaskListPara()
         {
-            astClientTaskInfo = new ClientTaskInfo[80];
-            for (int i = 0; i < 80; ++i)
+            astClientTaskInfo = new ClientTaskInfo[MAX_CLIENTTASKINFO];
+            for (int i = 0; i < MAX_CLIENTTASKINFO; ++i)
             {
                 astClientTaskInfo[i] = new ClientTaskInfo();
             }
@@ -380,8 +380,8 @@ namespace Protocol
         public CSResGetTaskListPara()
         {
             stResultInfo = new PromptInfo();
-            astTaskInfoForClient = new TaskInfoForClient[80];
-            for (int i = 0; i < 80; ++i)
+            astTaskInfoForClient = new TaskInfoForClient[MAX_TASKINFOFORCLIENT];
+            for (int i = 0; i < MAX_TASKINFOFORCLIENT; ++i)
             {
                 astTaskInfoForClient[i] = new TaskInfoForClient();
             }
@@ -598,13 +598,13 @@ namespace Protocol
         public CSResGetTaskAwardPara()
         {
             stResultInfo = new PromptInfo();
-            astAwardInfo = new AwardInfo[5];
-            for (int i = 0; i < 5; ++i)
+            astAwardInfo = new AwardInfo[MAX_AWARDINFO_CNT];
+            for (int i = 0; i < MAX_AWARDINFO_CNT; ++i)
             {
                 astAwardInfo[i] = new AwardInfo();
             }
-            astTaskInfoForClient = new TaskInfoForClient[80];
-            for (int i = 0; i < 80; ++i)
+            astTaskInfoForClient = new TaskInfoForClient[MAX_TASKINFOFORCLIENT];
+            for (int i = 0; i < MAX_TASKINFOFORCLIENT; ++i)
             {
                 astTaskInfoForClient[i] = new TaskInfoForClient();
             }
@@ -919,7 +919,7 @@ namespace Protocol
         /// </summary>
         public STAccLoginTaskInfo()
         {
-            DayAwardGold = new UInt32[7];
+            DayAwardGold = new UInt32[MAX_ACCLOGINDAY];
         }
 
         public TdrError.ErrorType construct()
@@ -1100,7 +1100,7 @@ namespace Protocol
 
         public AccLoginTaskInfo()
         {
-            DayAwardGold = new UInt32[7];
+            DayAwardGold = new UInt32[MAX_ACCLOGINDAY];
         }
 
         public TdrError.ErrorType construct()
