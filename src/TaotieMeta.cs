@@ -125,19 +125,19 @@ namespace Protocol {
            }
            // Remember where the length prefix goes; its value is only known after the string is
            // written.
-           int refer17326408 = destBuf.getUsedSize();
+           int sizePos_szURL = destBuf.getUsedSize();
            iRet = destBuf.reserve(4);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
-           int refer28281746 = destBuf.getUsedSize();
-           int rstrlen37815646=TdrTypeUtil.cstrlen(this.szURL);
+           int beginPos_szURL = destBuf.getUsedSize();
+           int len_szURL=TdrTypeUtil.cstrlen(this.szURL);
            // Length 1024 would leave no room for the terminator on the reading side, whose limit
            // is the same array size.
-           if (rstrlen37815646 >= 1024) {
+           if (len_szURL >= 1024) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
-           iRet = destBuf.writeCString(this.szURL, rstrlen37815646);
+           iRet = destBuf.writeCString(this.szURL, len_szURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
@@ -146,9 +146,9 @@ namespace Protocol {
                return iRet;
            }
            // The stored length counts the terminator: "abc" gives 3 + 1 = 4.
-           int stringofflen48274165 = destBuf.getUsedSize() - refer28281746;
+           int size_szURL = destBuf.getUsedSize() - beginPos_szURL;
            // Back-patch the length into the 4 bytes reserved before the string.
-           iRet = destBuf.writeUInt32(  (uint) stringofflen48274165, refer17326408);
+           iRet = destBuf.writeUInt32(  (uint) size_szURL, sizePos_szURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
@@ -168,36 +168,36 @@ namespace Protocol {
            if ( cutVer < BASEVERSION) {
                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
            }
-           uint rstrlen20533036 = 0;
-           iRet = srcBuf.readUInt32( ref rstrlen20533036);
+           uint size_szURL = 0;
+           iRet = srcBuf.readUInt32( ref size_szURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
            // Check against the bytes actually left before reading, so a corrupt prefix cannot run
            // past the buffer.
-           if (rstrlen20533036 > srcBuf.getLeftSize()) {
+           if (size_szURL > srcBuf.getLeftSize()) {
                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
            }
-           if (rstrlen20533036 > this.szURL.GetLength(0)) {
+           if (size_szURL > this.szURL.GetLength(0)) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
            }
            // A length of 0 is refused because even an empty string carries its terminator, giving
            // 1.
-           if (rstrlen20533036 < 1) {
+           if (size_szURL < 1) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
            }
-           iRet = srcBuf.readCString(ref this.szURL, (int)rstrlen20533036);
+           iRet = srcBuf.readCString(ref this.szURL, (int)size_szURL);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
            // The last byte read must be the terminator that pack appends.
-           if (this.szURL[rstrlen20533036-1] != 0) {
+           if (this.szURL[size_szURL-1] != 0) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
            // An embedded zero earlier in the bytes makes this count smaller than the prefix, and
            // the record is refused; "ab\0c\0" with prefix 5 gives 3.
-           int strlen20533036 = TdrTypeUtil.cstrlen(this.szURL) + 1;
-           if (rstrlen20533036 != strlen20533036) {
+           int realSize_szURL = TdrTypeUtil.cstrlen(this.szURL) + 1;
+           if (size_szURL != realSize_szURL) {
                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
            }
            iRet = srcBuf.readUInt16( ref this.wPort);
@@ -486,7 +486,7 @@ namespace Protocol {
                return TdrError.ErrorType.TDR_ERR_CUTVER_CONFILICT;
            }
            // Offset of the first field, later overwritten with the effective cut version.
-           int refer35437201 = destBuf.getUsedSize();
+           int versionPos = destBuf.getUsedSize();
            iRet = destBuf.writeUInt32( this.dwVersion);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
@@ -497,7 +497,7 @@ namespace Protocol {
            }
            // Overwrites the dwVersion just written with cutVer, so the receiver learns which
            // version shaped the body.
-           iRet = destBuf.writeUInt32( cutVer, refer35437201);
+           iRet = destBuf.writeUInt32( cutVer, versionPos);
            if (TdrError.ErrorType.TDR_NO_ERROR != iRet) {
                return iRet;
            }
