@@ -169,14 +169,14 @@ namespace Protocol
                 return iRet;
             }
             // The four bytes just reserved at iRefPos11 are the length slot for szName. Its value
-            // is only known after the string is written, so it is filled in at line 165. iRefPos10
+            // is only known after the string is written, so it is filled in below. iRefPos10
             // marks where the counted bytes begin, which is after the slot, so the slot does not
             // count itself.
             int iRefPos10 = destBuf.getUsedSize();
             // The name is measured up to its first zero byte, not by the array length of 128.
             // Bytes after the first zero are never sent.
             int iStrLen8 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName);
-            // This allows at most 127 characters, because the terminator written at line 158 must
+            // This allows at most 127 characters, because the terminator written below must
             // also fit in the 128 bytes that unpack will accept. Note the >=: a string of exactly
             // 128 characters, with no zero byte, is rejected.
             if (iStrLen8 >= 128)
@@ -309,7 +309,7 @@ namespace Protocol
             }
             
             // szPrivacyFlag holds only 2 bytes, so a larger count is refused before the loop
-            // indexes past the array. The count has already been written at line 259, so on this
+            // indexes past the array. The count has already been written above, so on this
             // error the buffer holds a partial record and should be discarded.
             if (2 < bPrivacyFlagLen)
             {
@@ -760,7 +760,7 @@ namespace Protocol
             }
 
             // A length of zero is refused, because even an empty name carries its terminator and
-            // must be at least 1. This check also keeps the index at line 710 from becoming -1.
+            // must be at least 1. This check also keeps the terminator index below from becoming -1.
             if ((uint)1 > (uint)iRefNum13)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
@@ -829,7 +829,7 @@ namespace Protocol
             }
 
             // A URL length of at least 1 is required for the terminator. This check also keeps the
-            // index at line 767 non-negative.
+            // terminator index below non-negative.
             if ((uint)1 > (uint)iRefNum67)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
