@@ -162,28 +162,28 @@ namespace Protocol
             }
 
             /*pack refer element start*/
-            int iRefPos11 = destBuf.getUsedSize();
+            int sizePos_szName = destBuf.getUsedSize();
             iRet = destBuf.reserve(sizeof(System.UInt32));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            // The four bytes just reserved at iRefPos11 are the length slot for szName. Its value
-            // is only known after the string is written, so it is filled in below. iRefPos10
+            // The four bytes just reserved at sizePos_szName are the length slot for szName. Its value
+            // is only known after the string is written, so it is filled in below. beginPos_szName
             // marks where the counted bytes begin, which is after the slot, so the slot does not
             // count itself.
-            int iRefPos10 = destBuf.getUsedSize();
+            int beginPos_szName = destBuf.getUsedSize();
             // The name is measured up to its first zero byte, not by the array length of 128.
             // Bytes after the first zero are never sent.
-            int iStrLen8 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName);
+            int len_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName);
             // This allows at most 127 characters, because the terminator written below must
             // also fit in the 128 bytes that unpack will accept. Note the >=: a string of exactly
             // 128 characters, with no zero byte, is rejected.
-            if (iStrLen8 >= 128)
+            if (len_szName >= 128)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szName, iStrLen8);
+            iRet = destBuf.writeCString(szName, len_szName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -197,12 +197,12 @@ namespace Protocol
                 return iRet;
             }
             /*calc size of custom indicator*/
-            int iSizeInfo62 = destBuf.getUsedSize() - iRefPos10;
+            int size_szName = destBuf.getUsedSize() - beginPos_szName;
             // This back-fills the reserved slot with the byte count of the string plus its
             // terminating zero. For a name of "Bob" the value is 3 + 1 = 4. unpack rejects the
             // record unless this value equals the position of the first zero byte plus one, so the
             // two writes before this line must stay exactly as they are.
-            iRet = destBuf.writeUInt32((System.UInt32)(iSizeInfo62), iRefPos11);
+            iRet = destBuf.writeUInt32((System.UInt32)(size_szName), sizePos_szName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -228,24 +228,24 @@ namespace Protocol
             }
 
             /*pack refer element start*/
-            int iRefPos65 = destBuf.getUsedSize();
+            int sizePos_szPlayerPotraitURL = destBuf.getUsedSize();
             iRet = destBuf.reserve(sizeof(System.UInt32));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            // This is the same reserve-then-back-fill layout as szName. The slot at iRefPos65
-            // receives the byte count measured from iRefPos64, covering the URL and its
+            // This is the same reserve-then-back-fill layout as szName. The slot at sizePos_szPlayerPotraitURL
+            // receives the byte count measured from beginPos_szPlayerPotraitURL, covering the URL and its
             // terminator.
-            int iRefPos64 = destBuf.getUsedSize();
-            int iStrLen66 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szPlayerPotraitURL);
+            int beginPos_szPlayerPotraitURL = destBuf.getUsedSize();
+            int len_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szPlayerPotraitURL);
             // This allows at most 511 characters, leaving room for the terminator inside the
             // 512-byte array that unpack fills.
-            if (iStrLen66 >= 512)
+            if (len_szPlayerPotraitURL >= 512)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szPlayerPotraitURL, iStrLen66);
+            iRet = destBuf.writeCString(szPlayerPotraitURL, len_szPlayerPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -257,9 +257,9 @@ namespace Protocol
                 return iRet;
             }
             /*calc size of custom indicator*/
-            int iSizeInfo115 = destBuf.getUsedSize() - iRefPos64;
+            int size_szPlayerPotraitURL = destBuf.getUsedSize() - beginPos_szPlayerPotraitURL;
             // This back-fills the URL length slot. A 20-character URL produces 21 here.
-            iRet = destBuf.writeUInt32((System.UInt32)(iSizeInfo115), iRefPos65);
+            iRet = destBuf.writeUInt32((System.UInt32)(size_szPlayerPotraitURL), sizePos_szPlayerPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -737,8 +737,8 @@ namespace Protocol
             }
 
             /*unpack refer element start*/
-            uint iRefNum13 = (uint)0;
-            iRet = srcBuf.readUInt32(ref iRefNum13);
+            uint size_szName = (uint)0;
+            iRet = srcBuf.readUInt32(ref size_szName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -746,7 +746,7 @@ namespace Protocol
             // The length prefix comes from the wire, so it is checked against the bytes actually
             // left in the buffer before anything is copied. A corrupt prefix then fails with a
             // short-buffer error instead of reading past the end.
-            if ((uint)(iRefNum13) > (uint)srcBuf.getLeftSize())
+            if ((uint)(size_szName) > (uint)srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -754,19 +754,19 @@ namespace Protocol
             // The prefix must also fit into szName as it was allocated (128 bytes in the
             // constructor). If szName is ever replaced with a smaller array, this limit shrinks
             // with it.
-            if ((uint)(iRefNum13) > (uint)(szName.GetLength(0)))
+            if ((uint)(size_szName) > (uint)(szName.GetLength(0)))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
             // A length of zero is refused, because even an empty name carries its terminator and
             // must be at least 1. This check also keeps the terminator index below from becoming -1.
-            if ((uint)1 > (uint)iRefNum13)
+            if ((uint)1 > (uint)size_szName)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
 
-            iRet = srcBuf.readCString(ref szName, (int)(iRefNum13));
+            iRet = srcBuf.readCString(ref szName, (int)(size_szName));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -775,15 +775,15 @@ namespace Protocol
             // The last counted byte must be the terminator. Without this check, a string that is
             // not terminated would be accepted and a later cstrlen could run into stale bytes from
             // an earlier unpack.
-            if (0 != szName[(int)(iRefNum13) - 1])
+            if (0 != szName[(int)(size_szName) - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // This rejects zero bytes embedded inside the counted range. For a prefix of 6 holding
             // "Bo\0b\0\0", cstrlen gives 2, plus 1 is 3, which is not 6, so the record fails. Only
             // a single trailing zero is valid.
-            int iStrLen14 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName) + 1;
-            if ((uint)(iRefNum13) != (uint)(iStrLen14))
+            int realSize_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName) + 1;
+            if ((uint)(size_szName) != (uint)(realSize_szName))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -808,48 +808,48 @@ namespace Protocol
             }
 
             /*unpack refer element start*/
-            uint iRefNum67 = (uint)0;
-            iRet = srcBuf.readUInt32(ref iRefNum67);
+            uint size_szPlayerPotraitURL = (uint)0;
+            iRet = srcBuf.readUInt32(ref size_szPlayerPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // This is the remaining-buffer check for the URL length prefix, applied before any
             // copy, as for szName.
-            if ((uint)(iRefNum67) > (uint)srcBuf.getLeftSize())
+            if ((uint)(size_szPlayerPotraitURL) > (uint)srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
             // The URL prefix is capped by the capacity of szPlayerPotraitURL, which is 512 bytes
             // as allocated in the constructor.
-            if ((uint)(iRefNum67) > (uint)(szPlayerPotraitURL.GetLength(0)))
+            if ((uint)(size_szPlayerPotraitURL) > (uint)(szPlayerPotraitURL.GetLength(0)))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
             // A URL length of at least 1 is required for the terminator. This check also keeps the
             // terminator index below non-negative.
-            if ((uint)1 > (uint)iRefNum67)
+            if ((uint)1 > (uint)size_szPlayerPotraitURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
 
-            iRet = srcBuf.readCString(ref szPlayerPotraitURL, (int)(iRefNum67));
+            iRet = srcBuf.readCString(ref szPlayerPotraitURL, (int)(size_szPlayerPotraitURL));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
             // The final counted byte of the URL must be zero, as with the name.
-            if (0 != szPlayerPotraitURL[(int)(iRefNum67) - 1])
+            if (0 != szPlayerPotraitURL[(int)(size_szPlayerPotraitURL) - 1])
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // The terminator must be the first zero byte, so that the prefix and the C-string
             // length agree exactly.
-            int iStrLen68 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szPlayerPotraitURL) + 1;
-            if ((uint)(iRefNum67) != (uint)(iStrLen68))
+            int realSize_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szPlayerPotraitURL) + 1;
+            if ((uint)(size_szPlayerPotraitURL) != (uint)(realSize_szPlayerPotraitURL))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
