@@ -41,20 +41,20 @@ namespace Protocol
             }
             // Remembers where the length prefix goes; four bytes are reserved now and back-filled
             // once the string length is known.
-            int usedSize = destBuf.getUsedSize();
+            int sizePos_szName = destBuf.getUsedSize();
             tdr_NO_ERROR = destBuf.reserve(4);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            int num2 = destBuf.getUsedSize();
-            int count = TdrTypeUtil.cstrlen(this.szName);
+            int beginPos_szName = destBuf.getUsedSize();
+            int len_szName = TdrTypeUtil.cstrlen(this.szName);
             // At most 127 characters, leaving room for the terminator inside the 128-byte array.
-            if (count >= 0x80)
+            if (len_szName >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szName, count);
+            tdr_NO_ERROR = destBuf.writeCString(this.szName, len_szName);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -65,27 +65,27 @@ namespace Protocol
                 return tdr_NO_ERROR;
             }
             // The stored length counts the terminator: a 5-character name stores 6.
-            int num4 = destBuf.getUsedSize() - num2;
+            int size_szName = destBuf.getUsedSize() - beginPos_szName;
             // Writes the length into the reserved slot at its saved offset without moving the
             // write position.
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szName, sizePos_szName);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            int num5 = destBuf.getUsedSize();
+            int sizePos_szPortrait = destBuf.getUsedSize();
             tdr_NO_ERROR = destBuf.reserve(4);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            int num6 = destBuf.getUsedSize();
-            int num7 = TdrTypeUtil.cstrlen(this.szPortrait);
-            if (num7 >= 0x80)
+            int beginPos_szPortrait = destBuf.getUsedSize();
+            int len_szPortrait = TdrTypeUtil.cstrlen(this.szPortrait);
+            if (len_szPortrait >= 0x80)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szPortrait, num7);
+            tdr_NO_ERROR = destBuf.writeCString(this.szPortrait, len_szPortrait);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -95,8 +95,8 @@ namespace Protocol
             {
                 return tdr_NO_ERROR;
             }
-            int num8 = destBuf.getUsedSize() - num6;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num8, num5);
+            int size_szPortrait = destBuf.getUsedSize() - beginPos_szPortrait;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szPortrait, sizePos_szPortrait);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -120,72 +120,72 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            uint num = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            uint size_szName = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szName);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // The length is checked against the remaining input and the array size before reading,
             // so a bad prefix cannot overrun either.
-            if (num > srcBuf.getLeftSize())
+            if (size_szName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num > this.szName.GetLength(0))
+            if (size_szName > this.szName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A length of 0 cannot hold even the terminator.
-            if (1 > num)
+            if (1 > size_szName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) num);
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) size_szName);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // The last byte read must be the terminator, and no earlier NUL may appear: length 6
             // with "ab\0de\0" fails because cstrlen gives 2, not 5.
-            if (this.szName[((int) num) - 1] != 0)
+            if (this.szName[((int) size_szName) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num2 = TdrTypeUtil.cstrlen(this.szName) + 1;
-            if (num != num2)
+            int realSize_szName = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (size_szName != realSize_szName)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num3 = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num3);
+            uint size_szPortrait = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szPortrait);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            if (num3 > srcBuf.getLeftSize())
+            if (size_szPortrait > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num3 > this.szPortrait.GetLength(0))
+            if (size_szPortrait > this.szPortrait.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num3)
+            if (1 > size_szPortrait)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szPortrait, (int) num3);
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szPortrait, (int) size_szPortrait);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            if (this.szPortrait[((int) num3) - 1] != 0)
+            if (this.szPortrait[((int) size_szPortrait) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num4 = TdrTypeUtil.cstrlen(this.szPortrait) + 1;
-            if (num3 != num4)
+            int realSize_szPortrait = TdrTypeUtil.cstrlen(this.szPortrait) + 1;
+            if (size_szPortrait != realSize_szPortrait)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
