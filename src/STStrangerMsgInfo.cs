@@ -44,19 +44,19 @@ namespace Protocol
             }
             // The length prefix offset is taken after the sender info, so it lands right before
             // the text.
-            int usedSize = destBuf.getUsedSize();
+            int sizePos_szContent = destBuf.getUsedSize();
             tdr_NO_ERROR = destBuf.reserve(4);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            int num2 = destBuf.getUsedSize();
-            int count = TdrTypeUtil.cstrlen(this.szContent);
-            if (count >= 0x400)
+            int beginPos_szContent = destBuf.getUsedSize();
+            int len_szContent = TdrTypeUtil.cstrlen(this.szContent);
+            if (len_szContent >= 0x400)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szContent, count);
+            tdr_NO_ERROR = destBuf.writeCString(this.szContent, len_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -67,8 +67,8 @@ namespace Protocol
                 return tdr_NO_ERROR;
             }
             // Length stored counts the terminator: 20 characters store 21.
-            int num4 = destBuf.getUsedSize() - num2;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            int size_szContent = destBuf.getUsedSize() - beginPos_szContent;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -93,39 +93,39 @@ namespace Protocol
             {
                 return tdr_NO_ERROR;
             }
-            uint num = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            uint size_szContent = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // The declared length is bounded by remaining input and the 1024-byte array before
             // reading.
-            if (((long) num) > srcBuf.getLeftSize())
+            if (((long) size_szContent) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num) > this.szContent.GetLength(0))
+            if (((int) size_szContent) > this.szContent.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num)
+            if (1 > size_szContent)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) num);
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) size_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // The text must end with its only NUL at the declared length, otherwise the record is
             // rejected.
-            if (this.szContent[((int) num) - 1] != 0)
+            if (this.szContent[((int) size_szContent) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num2 = TdrTypeUtil.cstrlen(this.szContent) + 1;
-            if (num != num2)
+            int realSize_szContent = TdrTypeUtil.cstrlen(this.szContent) + 1;
+            if (size_szContent != realSize_szContent)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }

@@ -35,20 +35,20 @@ namespace Protocol
             }
             // The prefix is reserved first and filled after the string is written, since its
             // length includes the terminator.
-            int usedSize = destBuf.getUsedSize();
+            int sizePos_szContent = destBuf.getUsedSize();
             tdr_NO_ERROR = destBuf.reserve(4);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
-            int num2 = destBuf.getUsedSize();
-            int count = TdrTypeUtil.cstrlen(this.szContent);
+            int beginPos_szContent = destBuf.getUsedSize();
+            int len_szContent = TdrTypeUtil.cstrlen(this.szContent);
             // 1023 characters is the limit so the terminator still fits in 1024 bytes.
-            if (count >= 0x400)
+            if (len_szContent >= 0x400)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szContent, count);
+            tdr_NO_ERROR = destBuf.writeCString(this.szContent, len_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -60,8 +60,8 @@ namespace Protocol
             }
             // Bytes written after the prefix: text plus one terminator, e.g. 10 characters give
             // 11.
-            int num4 = destBuf.getUsedSize() - num2;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            int size_szContent = destBuf.getUsedSize() - beginPos_szContent;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
@@ -80,39 +80,39 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            uint num = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num);
+            uint size_szContent = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // Rejects prefixes longer than the remaining input or the 1024-byte array before any
             // copy.
-            if (((long) num) > srcBuf.getLeftSize())
+            if (((long) size_szContent) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num) > this.szContent.GetLength(0))
+            if (((int) size_szContent) > this.szContent.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num)
+            if (1 > size_szContent)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) num);
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) size_szContent);
             if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return tdr_NO_ERROR;
             }
             // The declared length must end exactly at the first NUL; both a missing terminator and
             // an embedded NUL are rejected.
-            if (this.szContent[((int) num) - 1] != 0)
+            if (this.szContent[((int) size_szContent) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num2 = TdrTypeUtil.cstrlen(this.szContent) + 1;
-            if (num != num2)
+            int realSize_szContent = TdrTypeUtil.cstrlen(this.szContent) + 1;
+            if (size_szContent != realSize_szContent)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
