@@ -47,7 +47,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -56,39 +56,39 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwCarID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwCarID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwRacerID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwRacerID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwScore);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwScore);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bRacerLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(this.bRacerLevel);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = this.stRivalInfo.pack(ref destBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stRivalInfo.pack(ref destBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The award count and awards are both from version 0x34; the count precedes them so
             // the reader knows how many follow.
             if (VERSION_bWinAwardNum <= cutVer)
             {
-                tdr_NO_ERROR = destBuf.writeUInt8(this.bWinAwardNum);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = destBuf.writeUInt8(this.bWinAwardNum);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             if (VERSION_astWinAward <= cutVer)
@@ -102,36 +102,36 @@ namespace Protocol
                 // Only the first bWinAwardNum awards are sent; unused slots are not on the wire.
                 for (int i = 0; i < this.bWinAwardNum; i++)
                 {
-                    tdr_NO_ERROR = this.astWinAward[i].pack(ref destBuf, cutVer);
-                    if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                    iRet = this.astWinAward[i].pack(ref destBuf, cutVer);
+                    if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                     {
-                        return tdr_NO_ERROR;
+                        return iRet;
                     }
                 }
             }
             if (VERSION_dwGameID <= cutVer)
             {
-                tdr_NO_ERROR = destBuf.writeUInt32(this.dwGameID);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = destBuf.writeUInt32(this.dwGameID);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             // The widest field is last because it is the newest: older readers stop before it.
             if (VERSION_ullEnlareScore <= cutVer)
             {
-                tdr_NO_ERROR = destBuf.writeUInt64(this.ullEnlareScore);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = destBuf.writeUInt64(this.ullEnlareScore);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -140,39 +140,39 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwCarID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwCarID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwRacerID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwRacerID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwScore);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwScore);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bRacerLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt8(ref this.bRacerLevel);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = this.stRivalInfo.unpack(ref srcBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stRivalInfo.unpack(ref srcBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // When the stream predates a field, it is reset to 0 rather than left from an earlier
             // read.
             if (VERSION_bWinAwardNum <= cutVer)
             {
-                tdr_NO_ERROR = srcBuf.readUInt8(ref this.bWinAwardNum);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = srcBuf.readUInt8(ref this.bWinAwardNum);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             else
@@ -189,10 +189,10 @@ namespace Protocol
                 }
                 for (int i = 0; i < this.bWinAwardNum; i++)
                 {
-                    tdr_NO_ERROR = this.astWinAward[i].unpack(ref srcBuf, cutVer);
-                    if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                    iRet = this.astWinAward[i].unpack(ref srcBuf, cutVer);
+                    if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                     {
-                        return tdr_NO_ERROR;
+                        return iRet;
                     }
                 }
             }
@@ -204,19 +204,19 @@ namespace Protocol
                 }
                 for (int i = 0; i < this.bWinAwardNum; i++)
                 {
-                    tdr_NO_ERROR = this.astWinAward[i].construct();
-                    if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                    iRet = this.astWinAward[i].construct();
+                    if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                     {
-                        return tdr_NO_ERROR;
+                        return iRet;
                     }
                 }
             }
             if (VERSION_dwGameID <= cutVer)
             {
-                tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwGameID);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = srcBuf.readUInt32(ref this.dwGameID);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             else
@@ -225,17 +225,17 @@ namespace Protocol
             }
             if (VERSION_ullEnlareScore <= cutVer)
             {
-                tdr_NO_ERROR = srcBuf.readUInt64(ref this.ullEnlareScore);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = srcBuf.readUInt64(ref this.ullEnlareScore);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             else
             {
                 this.ullEnlareScore = 0;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 
@@ -267,7 +267,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -278,46 +278,46 @@ namespace Protocol
             }
             // Rival info comes first here, unlike the own-side record where it follows the car and
             // racer fields.
-            tdr_NO_ERROR = this.stPlayerInfo.pack(ref destBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stPlayerInfo.pack(ref destBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwScore);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwScore);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwMyCarID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwMyCarID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwMyRacerID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwMyRacerID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bMyRacerLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(this.bMyRacerLevel);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // Skipped for cutVer below 0x2ac, so older peers receive 8 bytes fewer.
             if (VERSION_ullEnlareScore <= cutVer)
             {
-                tdr_NO_ERROR = destBuf.writeUInt64(this.ullEnlareScore);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = destBuf.writeUInt64(this.ullEnlareScore);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -326,44 +326,44 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = this.stPlayerInfo.unpack(ref srcBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stPlayerInfo.unpack(ref srcBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwScore);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwScore);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwMyCarID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwMyCarID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwMyRacerID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwMyRacerID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bMyRacerLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt8(ref this.bMyRacerLevel);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             if (VERSION_ullEnlareScore <= cutVer)
             {
-                tdr_NO_ERROR = srcBuf.readUInt64(ref this.ullEnlareScore);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                iRet = srcBuf.readUInt64(ref this.ullEnlareScore);
+                if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return iRet;
                 }
             }
             else
             {
                 this.ullEnlareScore = 0;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 }

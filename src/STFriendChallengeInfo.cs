@@ -27,7 +27,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -36,37 +36,37 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwFriendUID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwFriendUID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwTime);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwTime);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // bInfoType goes on the wire before the payload so the reader can choose the same
             // union member; it must be written in this order.
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bInfoType);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(this.bInfoType);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // Widened to long because the union takes a long selector; an info type outside 0..2
             // packs no payload.
             long bInfoType = this.bInfoType;
-            tdr_NO_ERROR = this.stData.pack(bInfoType, ref destBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stData.pack(bInfoType, ref destBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -75,29 +75,29 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwFriendUID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwFriendUID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwTime);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwTime);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The info type read here picks which member of stData the following bytes fill.
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bInfoType);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt8(ref this.bInfoType);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             long bInfoType = this.bInfoType;
-            tdr_NO_ERROR = this.stData.unpack(bInfoType, ref srcBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stData.unpack(bInfoType, ref srcBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -37,18 +37,18 @@ namespace Protocol
             }
             // The sender info is packed first; the reader expects it before the text prefix, so
             // the order must not change.
-            tdr_NO_ERROR = this.stPlayerVisibleBaseInfoForLbsList.pack(ref destBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stPlayerVisibleBaseInfoForLbsList.pack(ref destBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The length prefix offset is taken after the sender info, so it lands right before
             // the text.
             int sizePos_szContent = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.reserve(4);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int beginPos_szContent = destBuf.getUsedSize();
             int len_szContent = TdrTypeUtil.cstrlen(this.szContent);
@@ -56,29 +56,29 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szContent, len_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeCString(this.szContent, len_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(0);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // Length stored counts the terminator: 20 characters store 21.
             int size_szContent = destBuf.getUsedSize() - beginPos_szContent;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -88,16 +88,16 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             // Reads the sender info first, matching the pack order.
-            tdr_NO_ERROR = this.stPlayerVisibleBaseInfoForLbsList.unpack(ref srcBuf, cutVer);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = this.stPlayerVisibleBaseInfoForLbsList.unpack(ref srcBuf, cutVer);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             uint size_szContent = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref size_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The declared length is bounded by remaining input and the 1024-byte array before
             // reading.
@@ -113,10 +113,10 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) size_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readCString(ref this.szContent, (int) size_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The text must end with its only NUL at the declared length, otherwise the record is
             // rejected.
@@ -129,7 +129,7 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 }

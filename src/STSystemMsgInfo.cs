@@ -24,7 +24,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -36,10 +36,10 @@ namespace Protocol
             // The prefix is reserved first and filled after the string is written, since its
             // length includes the terminator.
             int sizePos_szContent = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.reserve(4);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int beginPos_szContent = destBuf.getUsedSize();
             int len_szContent = TdrTypeUtil.cstrlen(this.szContent);
@@ -48,30 +48,30 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szContent, len_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeCString(this.szContent, len_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(0);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // Bytes written after the prefix: text plus one terminator, e.g. 10 characters give
             // 11.
             int size_szContent = destBuf.getUsedSize() - beginPos_szContent;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32((uint) size_szContent, sizePos_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -81,10 +81,10 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             uint size_szContent = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref size_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // Rejects prefixes longer than the remaining input or the 1024-byte array before any
             // copy.
@@ -100,10 +100,10 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szContent, (int) size_szContent);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readCString(ref this.szContent, (int) size_szContent);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The declared length must end exactly at the first NUL; both a missing terminator and
             // an embedded NUL are rejected.
@@ -116,7 +116,7 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 }

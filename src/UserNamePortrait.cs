@@ -30,7 +30,7 @@ namespace Protocol
 
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -42,10 +42,10 @@ namespace Protocol
             // Remembers where the length prefix goes; four bytes are reserved now and back-filled
             // once the string length is known.
             int sizePos_szName = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.reserve(4);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int beginPos_szName = destBuf.getUsedSize();
             int len_szName = TdrTypeUtil.cstrlen(this.szName);
@@ -54,30 +54,30 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szName, len_szName);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeCString(this.szName, len_szName);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(0);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The stored length counts the terminator: a 5-character name stores 6.
             int size_szName = destBuf.getUsedSize() - beginPos_szName;
             // Writes the length into the reserved slot at its saved offset without moving the
             // write position.
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szName, sizePos_szName);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32((uint) size_szName, sizePos_szName);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int sizePos_szPortrait = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.reserve(4);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int beginPos_szPortrait = destBuf.getUsedSize();
             int len_szPortrait = TdrTypeUtil.cstrlen(this.szPortrait);
@@ -85,33 +85,33 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szPortrait, len_szPortrait);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeCString(this.szPortrait, len_szPortrait);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt8(0);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             int size_szPortrait = destBuf.getUsedSize() - beginPos_szPortrait;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) size_szPortrait, sizePos_szPortrait);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32((uint) size_szPortrait, sizePos_szPortrait);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwUID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = destBuf.writeUInt32(this.dwUID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
 
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -121,10 +121,10 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             uint size_szName = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szName);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref size_szName);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The length is checked against the remaining input and the array size before reading,
             // so a bad prefix cannot overrun either.
@@ -141,10 +141,10 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) size_szName);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readCString(ref this.szName, (int) size_szName);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             // The last byte read must be the terminator, and no earlier NUL may appear: length 6
             // with "ab\0de\0" fails because cstrlen gives 2, not 5.
@@ -158,10 +158,10 @@ namespace Protocol
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             uint size_szPortrait = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref size_szPortrait);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref size_szPortrait);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             if (size_szPortrait > srcBuf.getLeftSize())
             {
@@ -175,10 +175,10 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szPortrait, (int) size_szPortrait);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readCString(ref this.szPortrait, (int) size_szPortrait);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
             if (this.szPortrait[((int) size_szPortrait) - 1] != 0)
             {
@@ -189,12 +189,12 @@ namespace Protocol
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            iRet = srcBuf.readUInt32(ref this.dwUID);
+            if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return iRet;
             }
-            return tdr_NO_ERROR;
+            return iRet;
         }
     }
 }
