@@ -157,21 +157,21 @@ namespace Protocol
 
             // Each string is sent as a 4-byte length and then the bytes with a terminating zero.
             // The length slot is reserved first and patched once the string has been written.
-            int iVisualPOS1 = destBuf.getUsedSize();
+            int sizePos_szDiscountType = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS2 = destBuf.getUsedSize();
+            int beginPos_szDiscountType = destBuf.getUsedSize();
             // cstrlen counts bytes up to the first zero. A string with no zero within the 128
             // bytes comes out at 128 or more and is refused.
-            int iVisualLen16 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountType);
-            if (128 <= iVisualLen16)
+            int len_szDiscountType = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountType);
+            if (128 <= len_szDiscountType)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szDiscountType, iVisualLen16);
+            iRet = destBuf.writeCString(this.szDiscountType, len_szDiscountType);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -183,30 +183,30 @@ namespace Protocol
             }
             // The patched length includes the terminator: "abc" writes 4, and an empty string
             // writes 1.
-            int iVisualPOS0 = destBuf.getUsedSize() - iVisualPOS2;
-            // Writes at offset iVisualPOS1 back into the reserved slot, so the used size does not
+            int size_szDiscountType = destBuf.getUsedSize() - beginPos_szDiscountType;
+            // Writes at offset sizePos_szDiscountType back into the reserved slot, so the used size does not
             // grow here.
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS0), iVisualPOS1);
+            iRet = destBuf.writeUInt32((uint)(size_szDiscountType), sizePos_szDiscountType);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             
-            int iVisualPOS4 = destBuf.getUsedSize();
+            int sizePos_szDiscountURL = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS5 = destBuf.getUsedSize();
-            int iVisualLen19 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountURL);
+            int beginPos_szDiscountURL = destBuf.getUsedSize();
+            int len_szDiscountURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountURL);
             // The URL and Contend arrays allow up to 2047 visible bytes; the other strings allow
             // 127.
-            if (2048 <= iVisualLen19)
+            if (2048 <= len_szDiscountURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szDiscountURL, iVisualLen19);
+            iRet = destBuf.writeCString(this.szDiscountURL, len_szDiscountURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -216,26 +216,26 @@ namespace Protocol
             {
                 return iRet;
             }
-            int iVisualPOS3 = destBuf.getUsedSize() - iVisualPOS5;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS3), iVisualPOS4);
+            int size_szDiscountURL = destBuf.getUsedSize() - beginPos_szDiscountURL;
+            iRet = destBuf.writeUInt32((uint)(size_szDiscountURL), sizePos_szDiscountURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             
-            int iVisualPOS7 = destBuf.getUsedSize();
+            int sizePos_szQualifiedInfo = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS8 = destBuf.getUsedSize();
-            int iVisualLen22 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szQualifiedInfo);
-            if (128 <= iVisualLen22)
+            int beginPos_szQualifiedInfo = destBuf.getUsedSize();
+            int len_szQualifiedInfo = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szQualifiedInfo);
+            if (128 <= len_szQualifiedInfo)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szQualifiedInfo, iVisualLen22);
+            iRet = destBuf.writeCString(this.szQualifiedInfo, len_szQualifiedInfo);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -245,8 +245,8 @@ namespace Protocol
             {
                 return iRet;
             }
-            int iVisualPOS6 = destBuf.getUsedSize() - iVisualPOS8;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS6), iVisualPOS7);
+            int size_szQualifiedInfo = destBuf.getUsedSize() - beginPos_szQualifiedInfo;
+            iRet = destBuf.writeUInt32((uint)(size_szQualifiedInfo), sizePos_szQualifiedInfo);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -261,19 +261,19 @@ namespace Protocol
             }
             
 
-            int iVisualPOS10 = destBuf.getUsedSize();
+            int sizePos_szTitle = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS11 = destBuf.getUsedSize();
-            int iVisualLen24 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle);
-            if (128 <= iVisualLen24)
+            int beginPos_szTitle = destBuf.getUsedSize();
+            int len_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle);
+            if (128 <= len_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szTitle, iVisualLen24);
+            iRet = destBuf.writeCString(this.szTitle, len_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -283,26 +283,26 @@ namespace Protocol
             {
                 return iRet;
             }
-            int iVisualPOS9 = destBuf.getUsedSize() - iVisualPOS11;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS9), iVisualPOS10);
+            int size_szTitle = destBuf.getUsedSize() - beginPos_szTitle;
+            iRet = destBuf.writeUInt32((uint)(size_szTitle), sizePos_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             
-            int iVisualPOS13 = destBuf.getUsedSize();
+            int sizePos_szContend = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS14 = destBuf.getUsedSize();
-            int iVisualLen26 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szContend);
-            if (2048 <= iVisualLen26)
+            int beginPos_szContend = destBuf.getUsedSize();
+            int len_szContend = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szContend);
+            if (2048 <= len_szContend)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szContend, iVisualLen26);
+            iRet = destBuf.writeCString(this.szContend, len_szContend);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -312,8 +312,8 @@ namespace Protocol
             {
                 return iRet;
             }
-            int iVisualPOS12 = destBuf.getUsedSize() - iVisualPOS14;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS12), iVisualPOS13);
+            int size_szContend = destBuf.getUsedSize() - beginPos_szContend;
+            iRet = destBuf.writeUInt32((uint)(size_szContend), sizePos_szContend);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -352,114 +352,114 @@ namespace Protocol
             
             // Each string is read as a 4-byte length (terminator included) followed by that many
             // bytes.
-            uint iLen34 = 0;
-            iRet = srcBuf.readUInt32(ref iLen34);
+            uint size_szDiscountType = 0;
+            iRet = srcBuf.readUInt32(ref size_szDiscountType);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // Refuses a length longer than the bytes left, so a damaged or truncated length cannot
             // read past the end of the buffer.
-            if (iLen34 > srcBuf.getLeftSize())
+            if (size_szDiscountType > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // The length may equal the array size, 128 here, because it already counts the
             // terminator; this matches pack, which allows at most 127 visible bytes.
-            if (iLen34 > this.szDiscountType.GetLength(0))
+            if (size_szDiscountType > this.szDiscountType.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
             // A length of 0 is refused: even an empty string must carry its terminator, so 1 is
             // the smallest valid length.
-            if (1 > iLen34)
+            if (1 > size_szDiscountType)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szDiscountType, (int)iLen34);
+            iRet = srcBuf.readCString(ref this.szDiscountType, (int)size_szDiscountType);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The last byte that was read must be the terminator; otherwise the stored length and
             // the content disagree.
-            if (0 != this.szDiscountType[iLen34-1])
+            if (0 != this.szDiscountType[size_szDiscountType-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // A zero earlier in the data would make cstrlen + 1 smaller than the stored length, so
             // embedded zeros are rejected. For "ab\0", 3 == 2 + 1.
-            int iVisualLen38 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountType) + 1;
-            if (iLen34 != iVisualLen38)
+            int realSize_szDiscountType = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountType) + 1;
+            if (size_szDiscountType != realSize_szDiscountType)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint iLen37 = 0;
-            iRet = srcBuf.readUInt32(ref iLen37);
+            uint size_szDiscountURL = 0;
+            iRet = srcBuf.readUInt32(ref size_szDiscountURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen37 > srcBuf.getLeftSize())
+            if (size_szDiscountURL > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen37 > this.szDiscountURL.GetLength(0))
+            if (size_szDiscountURL > this.szDiscountURL.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen37)
+            if (1 > size_szDiscountURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            // readCString overwrites only the first iLen37 bytes; any bytes past that in the
+            // readCString overwrites only the first size_szDiscountURL bytes; any bytes past that in the
             // 2048-byte array keep older content, but cstrlen stops at the new terminator.
-            iRet = srcBuf.readCString(ref this.szDiscountURL, (int)iLen37);
+            iRet = srcBuf.readCString(ref this.szDiscountURL, (int)size_szDiscountURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szDiscountURL[iLen37-1])
+            if (0 != this.szDiscountURL[size_szDiscountURL-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen39 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountURL) + 1;
-            if (iLen37 != iVisualLen39)
+            int realSize_szDiscountURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szDiscountURL) + 1;
+            if (size_szDiscountURL != realSize_szDiscountURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint iLen42 = 0;
-            iRet = srcBuf.readUInt32(ref iLen42);
+            uint size_szQualifiedInfo = 0;
+            iRet = srcBuf.readUInt32(ref size_szQualifiedInfo);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen42 > srcBuf.getLeftSize())
+            if (size_szQualifiedInfo > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen42 > this.szQualifiedInfo.GetLength(0))
+            if (size_szQualifiedInfo > this.szQualifiedInfo.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen42)
+            if (1 > size_szQualifiedInfo)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szQualifiedInfo, (int)iLen42);
+            iRet = srcBuf.readCString(ref this.szQualifiedInfo, (int)size_szQualifiedInfo);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szQualifiedInfo[iLen42-1])
+            if (0 != this.szQualifiedInfo[size_szQualifiedInfo-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen47 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szQualifiedInfo) + 1;
-            if (iLen42 != iVisualLen47)
+            int realSize_szQualifiedInfo = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szQualifiedInfo) + 1;
+            if (size_szQualifiedInfo != realSize_szQualifiedInfo)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -470,69 +470,69 @@ namespace Protocol
                 return iRet;
             }
             
-            uint iLen48 = 0;
-            iRet = srcBuf.readUInt32(ref iLen48);
+            uint size_szTitle = 0;
+            iRet = srcBuf.readUInt32(ref size_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen48 > srcBuf.getLeftSize())
+            if (size_szTitle > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen48 > this.szTitle.GetLength(0))
+            if (size_szTitle > this.szTitle.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen48)
+            if (1 > size_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szTitle, (int)iLen48);
+            iRet = srcBuf.readCString(ref this.szTitle, (int)size_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szTitle[iLen48-1])
+            if (0 != this.szTitle[size_szTitle-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen49 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle) + 1;
-            if (iLen48 != iVisualLen49)
+            int realSize_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle) + 1;
+            if (size_szTitle != realSize_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint iLen52 = 0;
-            iRet = srcBuf.readUInt32(ref iLen52);
+            uint size_szContend = 0;
+            iRet = srcBuf.readUInt32(ref size_szContend);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen52 > srcBuf.getLeftSize())
+            if (size_szContend > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen52 > this.szContend.GetLength(0))
+            if (size_szContend > this.szContend.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen52)
+            if (1 > size_szContend)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szContend, (int)iLen52);
+            iRet = srcBuf.readCString(ref this.szContend, (int)size_szContend);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szContend[iLen52-1])
+            if (0 != this.szContend[size_szContend-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen53 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szContend) + 1;
-            if (iLen52 != iVisualLen53)
+            int realSize_szContend = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szContend) + 1;
+            if (size_szContend != realSize_szContend)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -601,19 +601,19 @@ namespace Protocol
             }
             
 
-            int iVisualPOS1 = destBuf.getUsedSize();
+            int sizePos_szNickName = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS2 = destBuf.getUsedSize();
-            int iVisualLen4 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szNickName);
-            if (128 <= iVisualLen4)
+            int beginPos_szNickName = destBuf.getUsedSize();
+            int len_szNickName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szNickName);
+            if (128 <= len_szNickName)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szNickName, iVisualLen4);
+            iRet = destBuf.writeCString(this.szNickName, len_szNickName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -623,28 +623,28 @@ namespace Protocol
             {
                 return iRet;
             }
-            int iVisualPOS0 = destBuf.getUsedSize() - iVisualPOS2;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS0), iVisualPOS1);
+            int size_szNickName = destBuf.getUsedSize() - beginPos_szNickName;
+            iRet = destBuf.writeUInt32((uint)(size_szNickName), sizePos_szNickName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             
-            int iVisualPOS4 = destBuf.getUsedSize();
+            int sizePos_szPotraitURL = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int iVisualPOS5 = destBuf.getUsedSize();
-            int iVisualLen7 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szPotraitURL);
+            int beginPos_szPotraitURL = destBuf.getUsedSize();
+            int len_szPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szPotraitURL);
             // The portrait limit of 512 matches szPotraitURL's allocation in the constructor;
             // changing one without the other breaks the unpack bound check.
-            if (512 <= iVisualLen7)
+            if (512 <= len_szPotraitURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(this.szPotraitURL, iVisualLen7);
+            iRet = destBuf.writeCString(this.szPotraitURL, len_szPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -656,8 +656,8 @@ namespace Protocol
             }
             // Size counted from just after the reserved slot, so the 4 length bytes are left out;
             // a 10-byte URL records 11.
-            int iVisualPOS3 = destBuf.getUsedSize() - iVisualPOS5;
-            iRet = destBuf.writeUInt32((uint)(iVisualPOS3), iVisualPOS4);
+            int size_szPotraitURL = destBuf.getUsedSize() - beginPos_szPotraitURL;
+            iRet = destBuf.writeUInt32((uint)(size_szPotraitURL), sizePos_szPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -736,69 +736,69 @@ namespace Protocol
                 return iRet;
             }
             
-            uint iLen13 = 0;
-            iRet = srcBuf.readUInt32(ref iLen13);
+            uint size_szNickName = 0;
+            iRet = srcBuf.readUInt32(ref size_szNickName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen13 > srcBuf.getLeftSize())
+            if (size_szNickName > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen13 > this.szNickName.GetLength(0))
+            if (size_szNickName > this.szNickName.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen13)
+            if (1 > size_szNickName)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szNickName, (int)iLen13);
+            iRet = srcBuf.readCString(ref this.szNickName, (int)size_szNickName);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szNickName[iLen13-1])
+            if (0 != this.szNickName[size_szNickName-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen17 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szNickName) + 1;
-            if (iLen13 != iVisualLen17)
+            int realSize_szNickName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szNickName) + 1;
+            if (size_szNickName != realSize_szNickName)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint iLen16 = 0;
-            iRet = srcBuf.readUInt32(ref iLen16);
+            uint size_szPotraitURL = 0;
+            iRet = srcBuf.readUInt32(ref size_szPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (iLen16 > srcBuf.getLeftSize())
+            if (size_szPotraitURL > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (iLen16 > this.szPotraitURL.GetLength(0))
+            if (size_szPotraitURL > this.szPotraitURL.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
         
-            if (1 > iLen16)
+            if (1 > size_szPotraitURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref this.szPotraitURL, (int)iLen16);
+            iRet = srcBuf.readCString(ref this.szPotraitURL, (int)size_szPotraitURL);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (0 != this.szPotraitURL[iLen16-1])
+            if (0 != this.szPotraitURL[size_szPotraitURL-1])
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int iVisualLen18 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szPotraitURL) + 1;
-            if (iLen16 != iVisualLen18)
+            int realSize_szPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szPotraitURL) + 1;
+            if (size_szPotraitURL != realSize_szPotraitURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
