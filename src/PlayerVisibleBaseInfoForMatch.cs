@@ -66,23 +66,23 @@ public class PlayerVisibleBaseInfoForMatch
 
         // A 4-byte slot is reserved here and back-filled once the string has been written, because
         // its length is only known afterwards.
-        int nSubMarkPos0 = destBuf.getUsedSize();
+        int sizePos_szName = destBuf.getUsedSize();
         iRet = destBuf.reserve( 4 );
         if ( iRet != 0 )
         {
             return iRet;
         }
 
-        int nSubUsedFirst0 = destBuf.getUsedSize();
+        int beginPos_szName = destBuf.getUsedSize();
         // cstrlen counts bytes up to the first zero, so anything after an embedded zero in the
         // array is never sent.
-        int nStrLen1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName );
-        if ( nStrLen1 >= 128 )
+        int len_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName );
+        if ( len_szName >= 128 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        iRet = destBuf.writeCString( szName, nStrLen1 );
+        iRet = destBuf.writeCString( szName, len_szName );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -92,10 +92,10 @@ public class PlayerVisibleBaseInfoForMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubUsedSecond0 = destBuf.getUsedSize() - nSubUsedFirst0;
+        int size_szName = destBuf.getUsedSize() - beginPos_szName;
         // The prefix holds the string bytes plus the terminator, not the 4 bytes of the slot
         // itself.
-        iRet = destBuf.writeUInt32( (uint)nSubUsedSecond0, nSubMarkPos0 );
+        iRet = destBuf.writeUInt32( (uint)size_szName, sizePos_szName );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -104,21 +104,21 @@ public class PlayerVisibleBaseInfoForMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubMarkPos1 = destBuf.getUsedSize();
+        int sizePos_szPlayerPotraitURL = destBuf.getUsedSize();
         iRet = destBuf.reserve( 4 );
         if ( iRet != 0 )
         {
             return iRet;
         }
 
-        int nSubUsedFirst1 = destBuf.getUsedSize();
-        int nStrLen2 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL );
-        if ( nStrLen2 >= 512 )
+        int beginPos_szPlayerPotraitURL = destBuf.getUsedSize();
+        int len_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL );
+        if ( len_szPlayerPotraitURL >= 512 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        iRet = destBuf.writeCString( szPlayerPotraitURL, nStrLen2 );
+        iRet = destBuf.writeCString( szPlayerPotraitURL, len_szPlayerPotraitURL );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -126,8 +126,8 @@ public class PlayerVisibleBaseInfoForMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubUsedSecond1 = destBuf.getUsedSize() - nSubUsedFirst1;
-        iRet = destBuf.writeUInt32( (uint)nSubUsedSecond1, nSubMarkPos1 );
+        int size_szPlayerPotraitURL = destBuf.getUsedSize() - beginPos_szPlayerPotraitURL;
+        iRet = destBuf.writeUInt32( (uint)size_szPlayerPotraitURL, sizePos_szPlayerPotraitURL );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -200,8 +200,8 @@ public class PlayerVisibleBaseInfoForMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        uint nCount0 = 0;
-        iRet = srcBuf.readUInt32( ref nCount0);
+        uint size_szName = 0;
+        iRet = srcBuf.readUInt32( ref size_szName);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
@@ -209,22 +209,22 @@ public class PlayerVisibleBaseInfoForMatch
 
         // The prefix is checked against the unread bytes and the array capacity before any copy is
         // made. A prefix of 0 is rejected, because even an empty string carries its terminator.
-        if ( (long)nCount0 > srcBuf.getLeftSize() )
+        if ( (long)size_szName > srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
-        if ( (int)nCount0 > szName.GetLength(0) )
+        if ( (int)size_szName > szName.GetLength(0) )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        if( 1 > nCount0 )
+        if( 1 > size_szName )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }
 
-        iRet = srcBuf.readCString( ref szName, (int)nCount0);
+        iRet = srcBuf.readCString( ref szName, (int)size_szName);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
@@ -232,13 +232,13 @@ public class PlayerVisibleBaseInfoForMatch
 
         // The last counted byte must be the terminator, and no earlier zero may appear. For
         // example, a prefix of 5 over "Ab\0\0\0" fails, because cstrlen+1 gives 3.
-        if( szName[ nCount0 - 1 ] != 0 )
+        if( szName[ size_szName - 1 ] != 0 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
 
-        int nStrLen0 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName ) + 1;
-        if (nCount0 != (uint)nStrLen0)
+        int realSize_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName ) + 1;
+        if (size_szName != (uint)realSize_szName)
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
@@ -247,41 +247,41 @@ public class PlayerVisibleBaseInfoForMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        uint nCount1 = 0;
-        iRet = srcBuf.readUInt32( ref nCount1);
+        uint size_szPlayerPotraitURL = 0;
+        iRet = srcBuf.readUInt32( ref size_szPlayerPotraitURL);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
         }
 
-        if ( (long)nCount1 > srcBuf.getLeftSize() )
+        if ( (long)size_szPlayerPotraitURL > srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
-        if ( (int)nCount1 > szPlayerPotraitURL.GetLength(0) )
+        if ( (int)size_szPlayerPotraitURL > szPlayerPotraitURL.GetLength(0) )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        if( 1 > nCount1 )
+        if( 1 > size_szPlayerPotraitURL )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }
 
-        iRet = srcBuf.readCString( ref szPlayerPotraitURL, (int)nCount1);
+        iRet = srcBuf.readCString( ref szPlayerPotraitURL, (int)size_szPlayerPotraitURL);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
         }
 
-        if( szPlayerPotraitURL[ nCount1 - 1 ] != 0 )
+        if( szPlayerPotraitURL[ size_szPlayerPotraitURL - 1 ] != 0 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
 
-        int nStrLen1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL ) + 1;
-        if (nCount1 != (uint)nStrLen1)
+        int realSize_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL ) + 1;
+        if (size_szPlayerPotraitURL != (uint)realSize_szPlayerPotraitURL)
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }

@@ -61,23 +61,23 @@ public class PlayerVisibleBaseInfoForPVPMatch
 
         // Reserve-then-backfill: the position is captured before reserve, so the prefix is written
         // into the reserved slot rather than after the string.
-        int nSubMarkPos0 = destBuf.getUsedSize();
+        int sizePos_szName = destBuf.getUsedSize();
         iRet = destBuf.reserve( 4 );
         if ( iRet != 0 )
         {
             return iRet;
         }
 
-        int nSubUsedFirst0 = destBuf.getUsedSize();
-        int nStrLen1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName );
+        int beginPos_szName = destBuf.getUsedSize();
+        int len_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName );
         // The limit is one below the capacity so that the appended terminator still fits what
         // unpack accepts.
-        if ( nStrLen1 >= 128 )
+        if ( len_szName >= 128 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        iRet = destBuf.writeCString( szName, nStrLen1 );
+        iRet = destBuf.writeCString( szName, len_szName );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -85,8 +85,8 @@ public class PlayerVisibleBaseInfoForPVPMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubUsedSecond0 = destBuf.getUsedSize() - nSubUsedFirst0;
-        iRet = destBuf.writeUInt32( (uint)nSubUsedSecond0, nSubMarkPos0 );
+        int size_szName = destBuf.getUsedSize() - beginPos_szName;
+        iRet = destBuf.writeUInt32( (uint)size_szName, sizePos_szName );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -95,21 +95,21 @@ public class PlayerVisibleBaseInfoForPVPMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubMarkPos1 = destBuf.getUsedSize();
+        int sizePos_szPlayerPotraitURL = destBuf.getUsedSize();
         iRet = destBuf.reserve( 4 );
         if ( iRet != 0 )
         {
             return iRet;
         }
 
-        int nSubUsedFirst1 = destBuf.getUsedSize();
-        int nStrLen2 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL );
-        if ( nStrLen2 >= 512 )
+        int beginPos_szPlayerPotraitURL = destBuf.getUsedSize();
+        int len_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL );
+        if ( len_szPlayerPotraitURL >= 512 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        iRet = destBuf.writeCString( szPlayerPotraitURL, nStrLen2 );
+        iRet = destBuf.writeCString( szPlayerPotraitURL, len_szPlayerPotraitURL );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -117,8 +117,8 @@ public class PlayerVisibleBaseInfoForPVPMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        int nSubUsedSecond1 = destBuf.getUsedSize() - nSubUsedFirst1;
-        iRet = destBuf.writeUInt32( (uint)nSubUsedSecond1, nSubMarkPos1 );
+        int size_szPlayerPotraitURL = destBuf.getUsedSize() - beginPos_szPlayerPotraitURL;
+        iRet = destBuf.writeUInt32( (uint)size_szPlayerPotraitURL, sizePos_szPlayerPotraitURL );
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
@@ -144,21 +144,21 @@ public class PlayerVisibleBaseInfoForPVPMatch
         // record to end after bRacerLevel.
         if (VERSION_szOpenID <= cutVer)
         {
-            int nSubMarkPos2 = destBuf.getUsedSize();
+            int sizePos_szOpenID = destBuf.getUsedSize();
             iRet = destBuf.reserve( 4 );
             if ( iRet != 0 )
             {
                 return iRet;
             }
 
-            int nSubUsedFirst2 = destBuf.getUsedSize();
-            int nStrLen3 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szOpenID );
-            if ( nStrLen3 >= 64 )
+            int beginPos_szOpenID = destBuf.getUsedSize();
+            int len_szOpenID = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szOpenID );
+            if ( len_szOpenID >= 64 )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
-            iRet = destBuf.writeCString( szOpenID, nStrLen3 );
+            iRet = destBuf.writeCString( szOpenID, len_szOpenID );
             if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
                 return iRet;
 
@@ -166,8 +166,8 @@ public class PlayerVisibleBaseInfoForPVPMatch
             if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
                 return iRet;
 
-            int nSubUsedSecond2 = destBuf.getUsedSize() - nSubUsedFirst2;
-            iRet = destBuf.writeUInt32( (uint)nSubUsedSecond2, nSubMarkPos2 );
+            int size_szOpenID = destBuf.getUsedSize() - beginPos_szOpenID;
+            iRet = destBuf.writeUInt32( (uint)size_szOpenID, sizePos_szOpenID );
             if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
                 return iRet;
 
@@ -197,8 +197,8 @@ public class PlayerVisibleBaseInfoForPVPMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        uint nCount0 = 0;
-        iRet = srcBuf.readUInt32( ref nCount0);
+        uint size_szName = 0;
+        iRet = srcBuf.readUInt32( ref size_szName);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
@@ -206,34 +206,34 @@ public class PlayerVisibleBaseInfoForPVPMatch
 
         // The prefix is compared with the remaining bytes and with the array
         // capacity. A prefix of 0 is refused after these two checks.
-        if ( nCount0 > (uint)srcBuf.getLeftSize() )
+        if ( size_szName > (uint)srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
-        if ( (int)nCount0 > szName.GetLength(0) )
+        if ( (int)size_szName > szName.GetLength(0) )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        if( 1 > nCount0 )
+        if( 1 > size_szName )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }
 
-        iRet = srcBuf.readCString( ref szName, (int)nCount0);
+        iRet = srcBuf.readCString( ref szName, (int)size_szName);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
         }
 
-        if( szName[ nCount0 - 1 ] != 0 )
+        if( szName[ size_szName - 1 ] != 0 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
 
-        int nStrLen0 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName ) + 1;
-        if (nCount0 != (uint)nStrLen0)
+        int realSize_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szName ) + 1;
+        if (size_szName != (uint)realSize_szName)
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
@@ -242,41 +242,41 @@ public class PlayerVisibleBaseInfoForPVPMatch
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             return iRet;
 
-        uint nCount1 = 0;
-        iRet = srcBuf.readUInt32( ref nCount1);
+        uint size_szPlayerPotraitURL = 0;
+        iRet = srcBuf.readUInt32( ref size_szPlayerPotraitURL);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
         }
 
-        if ( nCount1 > (uint)srcBuf.getLeftSize() )
+        if ( size_szPlayerPotraitURL > (uint)srcBuf.getLeftSize() )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
 
-        if ( (int)nCount1 > szPlayerPotraitURL.GetLength(0) )
+        if ( (int)size_szPlayerPotraitURL > szPlayerPotraitURL.GetLength(0) )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        if( 1 > nCount1 )
+        if( 1 > size_szPlayerPotraitURL )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
         }
 
-        iRet = srcBuf.readCString( ref szPlayerPotraitURL, (int)nCount1);
+        iRet = srcBuf.readCString( ref szPlayerPotraitURL, (int)size_szPlayerPotraitURL);
         if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
         {
             return iRet;
         }
 
-        if( szPlayerPotraitURL[ nCount1 - 1 ] != 0 )
+        if( szPlayerPotraitURL[ size_szPlayerPotraitURL - 1 ] != 0 )
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
 
-        int nStrLen1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL ) + 1;
-        if (nCount1 != (uint)nStrLen1)
+        int realSize_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szPlayerPotraitURL ) + 1;
+        if (size_szPlayerPotraitURL != (uint)realSize_szPlayerPotraitURL)
         {
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
         }
@@ -302,8 +302,8 @@ public class PlayerVisibleBaseInfoForPVPMatch
         // before. Unlike the ranked record's optional fields, it is not reset.
         if (VERSION_szOpenID <= cutVer)
         {
-            uint nCount2 = 0;
-            iRet = srcBuf.readUInt32( ref nCount2);
+            uint size_szOpenID = 0;
+            iRet = srcBuf.readUInt32( ref size_szOpenID);
             if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             {
                 return iRet;
@@ -311,34 +311,34 @@ public class PlayerVisibleBaseInfoForPVPMatch
 
             // These are the same checks as for the name: the prefix must fit the buffer and the
             // 64-byte array, be at least 1, end in zero, and match cstrlen+1.
-            if ( nCount2 > (uint)srcBuf.getLeftSize() )
+            if ( size_szOpenID > (uint)srcBuf.getLeftSize() )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
-            if ( (int)nCount2 > szOpenID.GetLength(0) )
+            if ( (int)size_szOpenID > szOpenID.GetLength(0) )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
-            if( 1 > nCount2 )
+            if( 1 > size_szOpenID )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
 
-            iRet = srcBuf.readCString( ref szOpenID, (int)nCount2);
+            iRet = srcBuf.readCString( ref szOpenID, (int)size_szOpenID);
             if( tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet )
             {
                 return iRet;
             }
 
-            if( szOpenID[ nCount2 - 1 ] != 0 )
+            if( szOpenID[ size_szOpenID - 1 ] != 0 )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
-            int nStrLen2 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szOpenID ) + 1;
-            if (nCount2 != (uint)nStrLen2)
+            int realSize_szOpenID = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen( szOpenID ) + 1;
+            if (size_szOpenID != (uint)realSize_szOpenID)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
