@@ -67,7 +67,7 @@ namespace Protocol
                 return iRet;
             }
 
-            int iStrUsedSize1 = destBuf.getUsedSize();
+            int iStrBeginPos = destBuf.getUsedSize();
 
             // The length counts only up to the first zero byte, so anything after an embedded
             // terminator is never sent.
@@ -95,9 +95,9 @@ namespace Protocol
 
             // The count includes the terminator. For example, content of 5 bytes gives a prefix of
             // 6.
-            UInt32 szStrCount1 = (UInt32)(destBuf.getUsedSize() - iStrUsedSize1);
+            UInt32 iStrSize = (UInt32)(destBuf.getUsedSize() - iStrBeginPos);
 
-            iRet = destBuf.writeUInt32(szStrCount1, iCurUsedSize);
+            iRet = destBuf.writeUInt32(iStrSize, iCurUsedSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -137,32 +137,32 @@ namespace Protocol
                 return iRet;
             }
 
-            UInt32 szStrCount1 = 0;
-            iRet = srcBuf.readUInt32(ref szStrCount1);
+            UInt32 iStrSize = 0;
+            iRet = srcBuf.readUInt32(ref iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The declared length is checked against the unread bytes before anything is copied,
             // so a corrupt prefix cannot read past the message.
-            if ((long)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)iStrSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
             // A count larger than the 128-byte field is rejected. A count of 0 is rejected next,
             // because a valid string always carries at least its terminator.
-            if ((int)szStrCount1 > this.szFirstLotteryContent.GetLength(0))
+            if ((int)iStrSize > this.szFirstLotteryContent.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > szStrCount1)
+            if (1 > iStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             
 
-            iRet = srcBuf.readCString(ref this.szFirstLotteryContent, (int)szStrCount1);
+            iRet = srcBuf.readCString(ref this.szFirstLotteryContent, (int)iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -170,15 +170,15 @@ namespace Protocol
 
             // The last byte received must be the terminator. Otherwise the buffer would hold an
             // unterminated string.
-            if (0 != this.szFirstLotteryContent[szStrCount1 - 1] )
+            if (0 != this.szFirstLotteryContent[iStrSize - 1] )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             // The count must equal cstrlen + 1, so an embedded zero is rejected. For example,
             // "ab\0c\0" has count 5 but gives cstrlen + 1 = 3.
-            int iStrSize1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szFirstLotteryContent) + 1;
-            if (szStrCount1 != iStrSize1)
+            int iRealStrSize = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szFirstLotteryContent) + 1;
+            if (iStrSize != iRealStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -286,7 +286,7 @@ namespace Protocol
                 return iRet;
             }
 
-            int iStrUsedSize1 = destBuf.getUsedSize();
+            int iStrBeginPos = destBuf.getUsedSize();
 
             int iStrLen = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle);
             // The title field is 64 bytes, so at most 63 characters plus the terminator are
@@ -308,9 +308,9 @@ namespace Protocol
                 return iRet;
             }
 
-            UInt32 szStrCount1 = (UInt32)(destBuf.getUsedSize() - iStrUsedSize1);
+            UInt32 iStrSize = (UInt32)(destBuf.getUsedSize() - iStrBeginPos);
 
-            iRet = destBuf.writeUInt32(szStrCount1, iCurUsedSize);
+            iRet = destBuf.writeUInt32(iStrSize, iCurUsedSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -477,44 +477,44 @@ namespace Protocol
                 return iRet;
             }
 
-            UInt32 szStrCount1 = 0;
-            iRet = srcBuf.readUInt32(ref szStrCount1);
+            UInt32 iStrSize = 0;
+            iRet = srcBuf.readUInt32(ref iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The length prefix is checked against the bytes left before the copy. It must then be
             // between 1 and 64.
-            if ((long)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)iStrSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
-            if ((int)szStrCount1 > this.szTitle.GetLength(0))
+            if ((int)iStrSize > this.szTitle.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > szStrCount1)
+            if (1 > iStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             
 
-            iRet = srcBuf.readCString(ref this.szTitle, (int)szStrCount1);
+            iRet = srcBuf.readCString(ref this.szTitle, (int)iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            if (0 != this.szTitle[szStrCount1 - 1] )
+            if (0 != this.szTitle[iStrSize - 1] )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             // The terminator and the length must agree. A title containing a zero before its last
             // byte fails here.
-            int iStrSize1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle) + 1;
-            if (szStrCount1 != iStrSize1)
+            int iRealStrSize = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szTitle) + 1;
+            if (iStrSize != iRealStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -1080,7 +1080,7 @@ namespace Protocol
                 return iRet;
             }
 
-            int iStrUsedSize1 = destBuf.getUsedSize();
+            int iStrBeginPos = destBuf.getUsedSize();
 
             int iStrLen = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szName);
             // The name field is 64 bytes, so at most 63 characters are allowed before the
@@ -1102,9 +1102,9 @@ namespace Protocol
                 return iRet;
             }
 
-            UInt32 szStrCount1 = (UInt32)(destBuf.getUsedSize() - iStrUsedSize1);
+            UInt32 iStrSize = (UInt32)(destBuf.getUsedSize() - iStrBeginPos);
 
-            iRet = destBuf.writeUInt32(szStrCount1, iCurUsedSize);
+            iRet = destBuf.writeUInt32(iStrSize, iCurUsedSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -1147,44 +1147,44 @@ namespace Protocol
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
 
-            UInt32 szStrCount1 = 0;
-            iRet = srcBuf.readUInt32(ref szStrCount1);
+            UInt32 iStrSize = 0;
+            iRet = srcBuf.readUInt32(ref iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The prefix must fit in the bytes left and in the 64-byte field, and must be at least
             // 1.
-            if ((long)szStrCount1 > srcBuf.getLeftSize())
+            if ((long)iStrSize > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
-            if ((int)szStrCount1 > this.szName.GetLength(0))
+            if ((int)iStrSize > this.szName.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > szStrCount1)
+            if (1 > iStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             
 
-            iRet = srcBuf.readCString(ref this.szName, (int)szStrCount1);
+            iRet = srcBuf.readCString(ref this.szName, (int)iStrSize);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            if (0 != this.szName[szStrCount1 - 1] )
+            if (0 != this.szName[iStrSize - 1] )
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
 
             // A name with an embedded zero fails here, because its cstrlen + 1 is shorter than the
             // count received.
-            int iStrSize1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szName) + 1;
-            if (szStrCount1 != iStrSize1)
+            int iRealStrSize = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (iStrSize != iRealStrSize)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
