@@ -51,21 +51,21 @@ namespace Protocol
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
 
-            int var_ref_pos_0=destBuf.getUsedSize();
+            int sizePos_szContent=destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            UInt32 var_origin_pos_0 = (UInt32)destBuf.getUsedSize();
-            int var_len_0 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent);
+            UInt32 beginPos_szContent = (UInt32)destBuf.getUsedSize();
+            int len_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent);
             // Rejects text of 2048 or more characters because no byte would remain for the
             // terminator.
-            if (var_len_0 >= 2048)
+            if (len_szContent >= 2048)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szContent,var_len_0);
+            iRet = destBuf.writeCString(szContent,len_szContent);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -75,8 +75,8 @@ namespace Protocol
             {
                 return iRet;
             }
-            UInt32 var_len_0_cal = (UInt32)(destBuf.getUsedSize() - var_origin_pos_0);
-            iRet = destBuf.writeUInt32(var_len_0_cal, var_ref_pos_0);
+            UInt32 size_szContent = (UInt32)(destBuf.getUsedSize() - beginPos_szContent);
+            iRet = destBuf.writeUInt32(size_szContent, sizePos_szContent);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -118,39 +118,39 @@ namespace Protocol
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
 
-            UInt32 var_length_0 = 0;
-            iRet = srcBuf.readUInt32(ref var_length_0);
+            UInt32 size_szContent = 0;
+            iRet = srcBuf.readUInt32(ref size_szContent);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if ((long)var_length_0 > srcBuf.getLeftSize())
+            if ((long)size_szContent > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // A prefix beyond 2048 would overrun szContent, so it is rejected before readCString
             // copies anything.
-            if ((int)var_length_0 > szContent.GetLength(0))
+            if ((int)size_szContent > szContent.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > var_length_0)
+            if (1 > size_szContent)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szContent,(int)(var_length_0));
+            iRet = srcBuf.readCString(ref szContent,(int)(size_szContent));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // Requires the final counted byte to be zero and the first zero to sit exactly there,
             // so the prefix and text length always agree.
-            if (szContent[var_length_0-1] != 0)
+            if (szContent[size_szContent-1] != 0)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int var_length_0_cal = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent) + 1;
-            if (var_length_0 != var_length_0_cal)
+            int realSize_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent) + 1;
+            if (size_szContent != realSize_szContent)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }

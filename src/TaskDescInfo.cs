@@ -99,21 +99,21 @@ namespace Protocol
             }
             // Remembers where the 4-byte length prefix goes; the length is only known after the
             // string is written, so the slot is reserved now and patched afterwards.
-            int var_ref_pos_0=destBuf.getUsedSize();
+            int sizePos_szTitle=destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            UInt32 var_origin_pos_0 = (UInt32)destBuf.getUsedSize();
-            int var_len_0 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle);
+            UInt32 beginPos_szTitle = (UInt32)destBuf.getUsedSize();
+            int len_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle);
             // The limit is 63 characters, not 64, because one byte must stay free for the
             // terminating zero written below.
-            if (var_len_0 >= 64)
+            if (len_szTitle >= 64)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szTitle,var_len_0);
+            iRet = destBuf.writeCString(szTitle,len_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -127,27 +127,27 @@ namespace Protocol
             }
             // Length covers the bytes after the prefix slot only, i.e. text plus terminator; the
             // prefix itself is excluded.
-            UInt32 var_len_0_cal = (UInt32)(destBuf.getUsedSize() - var_origin_pos_0);
-            // Overwrites the reserved slot at var_ref_pos_0 rather than appending, so the stream
+            UInt32 size_szTitle = (UInt32)(destBuf.getUsedSize() - beginPos_szTitle);
+            // Overwrites the reserved slot at sizePos_szTitle rather than appending, so the stream
             // stays prefix-then-string.
-            iRet = destBuf.writeUInt32(var_len_0_cal, var_ref_pos_0);
+            iRet = destBuf.writeUInt32(size_szTitle, sizePos_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            int var_ref_pos_1 = destBuf.getUsedSize();
+            int sizePos_szDesc = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            UInt32 var_origin_pos_1 = (UInt32)destBuf.getUsedSize();
-            int var_len_1 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc);
-            if (var_len_1 >= 1024)
+            UInt32 beginPos_szDesc = (UInt32)destBuf.getUsedSize();
+            int len_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc);
+            if (len_szDesc >= 1024)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szDesc,var_len_1);
+            iRet = destBuf.writeCString(szDesc,len_szDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -157,8 +157,8 @@ namespace Protocol
             {
                 return iRet;
             }
-            UInt32 var_len_1_cal = (UInt32)(destBuf.getUsedSize() - var_origin_pos_1);
-            iRet = destBuf.writeUInt32(var_len_1_cal, var_ref_pos_1);
+            UInt32 size_szDesc = (UInt32)(destBuf.getUsedSize() - beginPos_szDesc);
+            iRet = destBuf.writeUInt32(size_szDesc, sizePos_szDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -189,19 +189,19 @@ namespace Protocol
                     return iRet;
                 }
             }
-            int var_ref_pos_2 = destBuf.getUsedSize();
+            int sizePos_szBriefDesc = destBuf.getUsedSize();
             iRet = destBuf.reserve(4);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            UInt32 var_origin_pos_2 = (UInt32)destBuf.getUsedSize();
-            int var_len_2 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc);
-            if (var_len_2 >= 1024)
+            UInt32 beginPos_szBriefDesc = (UInt32)destBuf.getUsedSize();
+            int len_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc);
+            if (len_szBriefDesc >= 1024)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            iRet = destBuf.writeCString(szBriefDesc,var_len_2);
+            iRet = destBuf.writeCString(szBriefDesc,len_szBriefDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -211,8 +211,8 @@ namespace Protocol
             {
                 return iRet;
             }
-            UInt32 var_len_2_cal = (UInt32)(destBuf.getUsedSize() - var_origin_pos_2);
-            iRet = destBuf.writeUInt32(var_len_2_cal, var_ref_pos_2);
+            UInt32 size_szBriefDesc = (UInt32)(destBuf.getUsedSize() - beginPos_szBriefDesc);
+            iRet = destBuf.writeUInt32(size_szBriefDesc, sizePos_szBriefDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -292,76 +292,76 @@ namespace Protocol
             {
                 return iRet;
             }
-            UInt32 var_length_0 = 0;
-            iRet = srcBuf.readUInt32(ref var_length_0);
+            UInt32 size_szTitle = 0;
+            iRet = srcBuf.readUInt32(ref size_szTitle);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // Rejects a prefix larger than what remains in the buffer before any bytes are copied,
             // so a truncated message fails cleanly.
-            if ((long)var_length_0 > srcBuf.getLeftSize())
+            if ((long)size_szTitle > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // Prefix counts the terminator, so a 64-byte title buffer accepts at most 63
             // characters plus zero.
-            if ((int)var_length_0 > szTitle.GetLength(0))
+            if ((int)size_szTitle > szTitle.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A zero prefix is invalid: even an empty string is sent as one zero byte.
-            if (1 > var_length_0)
+            if (1 > size_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szTitle,(int)(var_length_0));
+            iRet = srcBuf.readCString(ref szTitle,(int)(size_szTitle));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
             // The last byte covered by the prefix must be the terminator, otherwise the string
             // would run into the next field.
-            if (szTitle[var_length_0-1] != 0)
+            if (szTitle[size_szTitle-1] != 0)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             // An embedded zero earlier in the data makes cstrlen shorter than the prefix; such a
             // mismatch is rejected rather than silently truncating.
-            int var_length_0_cal = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle) + 1;
-            if (var_length_0 != var_length_0_cal)
+            int realSize_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle) + 1;
+            if (size_szTitle != realSize_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            UInt32 var_length_1 = 0;
-            iRet = srcBuf.readUInt32(ref var_length_1);
+            UInt32 size_szDesc = 0;
+            iRet = srcBuf.readUInt32(ref size_szDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if ((long)var_length_1 > srcBuf.getLeftSize())
+            if ((long)size_szDesc > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if ((int)var_length_1 > szDesc.GetLength(0))
+            if ((int)size_szDesc > szDesc.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > var_length_1)
+            if (1 > size_szDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szDesc,(int)(var_length_1));
+            iRet = srcBuf.readCString(ref szDesc,(int)(size_szDesc));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szDesc[var_length_1-1] != 0)
+            if (szDesc[size_szDesc-1] != 0)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int var_length_1_cal = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc) + 1;
-            if (var_length_1 != var_length_1_cal)
+            int realSize_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc) + 1;
+            if (size_szDesc != realSize_szDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -389,35 +389,35 @@ namespace Protocol
                     return iRet;
                 }
             }
-            UInt32 var_length_2 = 0;
-            iRet = srcBuf.readUInt32(ref var_length_2);
+            UInt32 size_szBriefDesc = 0;
+            iRet = srcBuf.readUInt32(ref size_szBriefDesc);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if ((long)var_length_2 > srcBuf.getLeftSize())
+            if ((long)size_szBriefDesc > srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if ((int)var_length_2 > szBriefDesc.GetLength(0))
+            if ((int)size_szBriefDesc > szBriefDesc.GetLength(0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > var_length_2)
+            if (1 > size_szBriefDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            iRet = srcBuf.readCString(ref szBriefDesc,(int)(var_length_2));
+            iRet = srcBuf.readCString(ref szBriefDesc,(int)(size_szBriefDesc));
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
-            if (szBriefDesc[var_length_2-1] != 0)
+            if (szBriefDesc[size_szBriefDesc-1] != 0)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int var_length_2_cal = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc) + 1;
-            if (var_length_2 != var_length_2_cal)
+            int realSize_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc) + 1;
+            if (size_szBriefDesc != realSize_szBriefDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
