@@ -88,7 +88,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
         }
 
-        _error = destBuf.writeCString((byte[])(this.szName), iLength_szName);
+        _error = destBuf.writeCString(this.szName, iLength_szName);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -169,7 +169,7 @@ namespace Protocol
                 return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
-            _error = destBuf.writeCString((byte[])(this.szCategory), iLength_szCategory);
+            _error = destBuf.writeCString(this.szCategory, iLength_szCategory);
             if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;

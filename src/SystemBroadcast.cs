@@ -58,7 +58,7 @@ namespace Protocol
                 return iRet;
             }
             UInt32 beginPos_szContent = (UInt32)destBuf.getUsedSize();
-            int len_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent);
+            int len_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szContent);
             // Rejects text of 2048 or more characters because no byte would remain for the
             // terminator.
             if (len_szContent >= 2048)
@@ -149,7 +149,7 @@ namespace Protocol
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int realSize_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szContent) + 1;
+            int realSize_szContent = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szContent) + 1;
             if (size_szContent != realSize_szContent)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;

@@ -106,7 +106,7 @@ namespace Protocol
                 return iRet;
             }
             UInt32 beginPos_szTitle = (UInt32)destBuf.getUsedSize();
-            int len_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle);
+            int len_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szTitle);
             // The limit is 63 characters, not 64, because one byte must stay free for the
             // terminating zero written below.
             if (len_szTitle >= 64)
@@ -142,7 +142,7 @@ namespace Protocol
                 return iRet;
             }
             UInt32 beginPos_szDesc = (UInt32)destBuf.getUsedSize();
-            int len_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc);
+            int len_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szDesc);
             if (len_szDesc >= 1024)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -196,7 +196,7 @@ namespace Protocol
                 return iRet;
             }
             UInt32 beginPos_szBriefDesc = (UInt32)destBuf.getUsedSize();
-            int len_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc);
+            int len_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szBriefDesc);
             if (len_szBriefDesc >= 1024)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -328,7 +328,7 @@ namespace Protocol
             }
             // An embedded zero earlier in the data makes cstrlen shorter than the prefix; such a
             // mismatch is rejected rather than silently truncating.
-            int realSize_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szTitle) + 1;
+            int realSize_szTitle = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szTitle) + 1;
             if (size_szTitle != realSize_szTitle)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
@@ -360,7 +360,7 @@ namespace Protocol
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int realSize_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szDesc) + 1;
+            int realSize_szDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szDesc) + 1;
             if (size_szDesc != realSize_szDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
@@ -416,7 +416,7 @@ namespace Protocol
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int realSize_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen((byte[])szBriefDesc) + 1;
+            int realSize_szBriefDesc = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szBriefDesc) + 1;
             if (size_szBriefDesc != realSize_szBriefDesc)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
