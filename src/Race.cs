@@ -51,19 +51,19 @@ public class CSNtyMulOtherPickPropPara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwUID);
+        ret = destBuf.writeUInt32(dwUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bPropID);
+        ret = destBuf.writeUInt8(bPropID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bIndex);
+        ret = destBuf.writeUInt8(bIndex);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -147,19 +147,19 @@ public class CSReqMulUsePlayerSkillPara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwDstUID);
+        ret = destBuf.writeUInt32(dwDstUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt16((ushort)wSkillID);
+        ret = destBuf.writeUInt16(wSkillID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -263,19 +263,19 @@ public class CSResMulUsePlayerSkillPara
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwDstUID);
+        ret = destBuf.writeUInt32(dwDstUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt16((ushort)wSkillID);
+        ret = destBuf.writeUInt16(wSkillID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -285,7 +285,7 @@ public class CSResMulUsePlayerSkillPara
         // the byte is left out entirely, so older peers read the same layout they expect.
         if (VERSION_bPropID <= cutVer)
         {
-            ret = destBuf.writeUInt8((byte)bPropID);
+            ret = destBuf.writeUInt8(bPropID);
             if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
             {
                 return ret;
@@ -399,19 +399,19 @@ public class CSNtyMulUsePlayerSkillPara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwDstUID);
+        ret = destBuf.writeUInt32(dwDstUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt16((ushort)wSkillID);
+        ret = destBuf.writeUInt16(wSkillID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -516,25 +516,25 @@ public class CSNtyMulPlayerSkillEffectPara
         }
 
 
-        ret = destBuf.writeUInt16((ushort)wSkillID);
+        ret = destBuf.writeUInt16(wSkillID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwUID);
+        ret = destBuf.writeUInt32(dwUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bResult);
+        ret = destBuf.writeUInt8(bResult);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -643,25 +643,25 @@ public class CSNtyMulOtherPlayerSkillEffectPara
         }
 
 
-        ret = destBuf.writeUInt16((ushort)wSkillID);
+        ret = destBuf.writeUInt16(wSkillID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwUID);
+        ret = destBuf.writeUInt32(dwUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bResult);
+        ret = destBuf.writeUInt8(bResult);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -758,13 +758,13 @@ public class CSNtyMulRacerStartRatePara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwUID);
+        ret = destBuf.writeUInt32(dwUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bRate);
+        ret = destBuf.writeUInt8(bRate);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -837,13 +837,13 @@ public class CSNtyMulOtherRacerStartRatePara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwSrcUID);
+        ret = destBuf.writeUInt32(dwSrcUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
         }
 
-        ret = destBuf.writeUInt8((byte)bRate);
+        ret = destBuf.writeUInt8(bRate);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -990,7 +990,7 @@ public class CSNtyMulPlayerLoseConnectedPara
         }
 
 
-        ret = destBuf.writeUInt32((uint)dwLoseConnectedUID);
+        ret = destBuf.writeUInt32(dwLoseConnectedUID);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
@@ -1058,7 +1058,7 @@ public class CSReqMulTestPara
 
         // The single byte is written even though nothing reads meaning from it, so the message
         // always has a fixed 1-byte body.
-        ret = destBuf.writeUInt8((byte)bDummyData);
+        ret = destBuf.writeUInt8(bDummyData);
         if ((int)TdrError.ErrorType.TDR_NO_ERROR != ret)
         {
             return ret;
