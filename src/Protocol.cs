@@ -65,7 +65,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt32((uint)(this.dwID));
+        _error = destBuf.writeUInt32(this.dwID);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -112,24 +112,24 @@ namespace Protocol
         {
             return _error;
         }
-        _error = destBuf.writeUInt8((byte)(this.bGamePlay));
+        _error = destBuf.writeUInt8(this.bGamePlay);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwGoldToll));
+        _error = destBuf.writeUInt32(this.dwGoldToll);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwTrophyToll));
+        _error = destBuf.writeUInt32(this.dwTrophyToll);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
         // The count is written before it is range-checked. If it is over 5, an error is returned
         // but the buffer already holds this byte.
-        _error = destBuf.writeUInt8((byte)(this.bAwardNum));
+        _error = destBuf.writeUInt8(this.bAwardNum);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -375,7 +375,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bDumb));
+        _error = destBuf.writeUInt8(this.bDumb);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -447,12 +447,12 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt32((uint)(this.dwFastRatio));
+        _error = destBuf.writeUInt32(this.dwFastRatio);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwRefuelRatio));
+        _error = destBuf.writeUInt32(this.dwRefuelRatio);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -528,7 +528,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bGhostTime));
+        _error = destBuf.writeUInt8(this.bGhostTime);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -602,7 +602,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bCPNum));
+        _error = destBuf.writeUInt8(this.bCPNum);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -616,13 +616,13 @@ namespace Protocol
 
     for (int i=0; i<this.bCPNum; i++)
     {
-        _error = destBuf.writeUInt32((uint)(this.CPPos[i]));
+        _error = destBuf.writeUInt32(this.CPPos[i]);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
     }
-        _error = destBuf.writeUInt32((uint)(this.dwTipPos));
+        _error = destBuf.writeUInt32(this.dwTipPos);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -730,12 +730,12 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt32((uint)(this.dwNitroSpeedUp));
+        _error = destBuf.writeUInt32(this.dwNitroSpeedUp);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwCollisionLose));
+        _error = destBuf.writeUInt32(this.dwCollisionLose);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -744,7 +744,7 @@ namespace Protocol
         // message is 8 bytes; at 119 it is 12.
         if (LogicNitro.VERSION_wMaxSpeed <= cutVer)
         {
-            _error = destBuf.writeUInt16((ushort)(this.wMaxSpeed));
+            _error = destBuf.writeUInt16(this.wMaxSpeed);
             if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
@@ -752,7 +752,7 @@ namespace Protocol
         }
         if (LogicNitro.VERSION_wCollisionLoseSpeed <= cutVer)
         {
-            _error = destBuf.writeUInt16((ushort)(this.wCollisionLoseSpeed));
+            _error = destBuf.writeUInt16(this.wCollisionLoseSpeed);
             if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;
@@ -853,7 +853,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt32((uint)(this.dwCollisionLose));
+        _error = destBuf.writeUInt32(this.dwCollisionLose);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -929,27 +929,27 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bParamType));
+        _error = destBuf.writeUInt8(this.bParamType);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt8((byte)(this.bParamOp));
+        _error = destBuf.writeUInt8(this.bParamOp);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwParamValue));
+        _error = destBuf.writeUInt32(this.dwParamValue);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwParamHint));
+        _error = destBuf.writeUInt32(this.dwParamHint);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
-        _error = destBuf.writeUInt32((uint)(this.dwParamExtra));
+        _error = destBuf.writeUInt32(this.dwParamExtra);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -1045,14 +1045,14 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bJoinType));
+        _error = destBuf.writeUInt8(this.bJoinType);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
         }
         // The count goes out before its range check, so an oversized count leaves a partial
         // message in the buffer when the error returns.
-        _error = destBuf.writeUInt8((byte)(this.bCondNum));
+        _error = destBuf.writeUInt8(this.bCondNum);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -1161,7 +1161,7 @@ namespace Protocol
             return global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
         
-        _error = destBuf.writeUInt8((byte)(this.bAwardNum));
+        _error = destBuf.writeUInt8(this.bAwardNum);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
