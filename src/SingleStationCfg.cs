@@ -38,18 +38,18 @@ public class SingleStationCfg
     /// </summary>
     public SingleStationCfg() 
     {
-        szTrackName = new byte[(int)32];
-        szTitle = new byte[(int)128];
-        astRateCfgs = new SingleRateCfg[(int)4];
+        szTrackName = new byte[32];
+        szTitle = new byte[128];
+        astRateCfgs = new SingleRateCfg[4];
 
         for ( int i = 0; i < 4; i++ )
         {
             astRateCfgs[i] = new SingleRateCfg(); 
         }
 
-        szDesc = new byte[(int)128];
-        szFailTips = new byte[(int)128];
-        szExtraCost = new byte[(int)15];
+        szDesc = new byte[128];
+        szFailTips = new byte[128];
+        szExtraCost = new byte[15];
     }
 
 
@@ -125,7 +125,7 @@ public class SingleStationCfg
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwStationID) );
+        iRet = destBuf.writeUInt32( (dwStationID) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
@@ -207,25 +207,25 @@ public class SingleStationCfg
         iRet = destBuf.writeUInt32( (uint)sizeSztitle, oldPosSztitle );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR) return iRet;
 
-        iRet = destBuf.writeUInt32( (uint)(dwBossID) );
+        iRet = destBuf.writeUInt32( (dwBossID) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt8( (byte)(bIsDFMode) );
+        iRet = destBuf.writeUInt8( (bIsDFMode) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwVehicleID) );
+        iRet = destBuf.writeUInt32( (dwVehicleID) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwEnableOpts) );
+        iRet = destBuf.writeUInt32( (dwEnableOpts) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
@@ -237,7 +237,7 @@ public class SingleStationCfg
             return iRet;
         }
 
-        iRet = destBuf.writeUInt8( (byte)(bRateNum) );
+        iRet = destBuf.writeUInt8( (bRateNum) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
@@ -304,7 +304,7 @@ public class SingleStationCfg
         }
         if (VERSION_bFailButton <= cutVer)
         {
-            iRet = destBuf.writeUInt8( (byte)(bFailButton) );
+            iRet = destBuf.writeUInt8( (bFailButton) );
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -328,7 +328,7 @@ public class SingleStationCfg
         }
         if (VERSION_bFreePlayNum <= cutVer)
         {
-            iRet = destBuf.writeUInt8( (byte)(bFreePlayNum) );
+            iRet = destBuf.writeUInt8( (bFreePlayNum) );
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -336,7 +336,7 @@ public class SingleStationCfg
         }
         if (VERSION_bExtraPlayNum <= cutVer)
         {
-            iRet = destBuf.writeUInt8( (byte)(bExtraPlayNum) );
+            iRet = destBuf.writeUInt8( (bExtraPlayNum) );
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -355,7 +355,7 @@ public class SingleStationCfg
             for (int i = 0; i < bExtraPlayNum; i++)
             {
                 
-                iRet = destBuf.writeUInt8( (byte)(szExtraCost[(int)(i)]) );
+                iRet = destBuf.writeUInt8( (szExtraCost[i]) );
                 if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return iRet;
@@ -364,7 +364,7 @@ public class SingleStationCfg
         }
         if (VERSION_dwUnlockValue <= cutVer)
         {
-            iRet = destBuf.writeUInt32( (uint)(dwUnlockValue) );
+            iRet = destBuf.writeUInt32( (dwUnlockValue) );
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
@@ -649,7 +649,7 @@ public class SingleStationCfg
             {
 
                 
-                iRet = srcBuf.readUInt8( ref szExtraCost[(int)(i)] );
+                iRet = srcBuf.readUInt8( ref szExtraCost[i] );
                 if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return iRet;

@@ -65,25 +65,25 @@ public class SingleStationGameCfg
             return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwStationID) );
+        iRet = destBuf.writeUInt32( (dwStationID) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwBossID) );
+        iRet = destBuf.writeUInt32( (dwBossID) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt8( (byte)(bIsDFMode) );
+        iRet = destBuf.writeUInt8( (bIsDFMode) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
         }
 
-        iRet = destBuf.writeUInt32( (uint)(dwEnableOpts) );
+        iRet = destBuf.writeUInt32( (dwEnableOpts) );
         if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return iRet;
@@ -100,7 +100,7 @@ public class SingleStationGameCfg
         // cutVer to stay aligned.
         if (VERSION_dwScoreType <= cutVer)
         {
-            iRet = destBuf.writeUInt32( (uint)(dwScoreType) );
+            iRet = destBuf.writeUInt32( (dwScoreType) );
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return iRet;
