@@ -73,7 +73,7 @@ namespace Protocol
         int iBeginPos1_szName = destBuf.getUsedSize();
         // Reserves a 4-byte slot for the string's length. The slot is filled in only after the
         // string is written, because the size is not known until then.
-        _error = destBuf.reserve((int)4);
+        _error = destBuf.reserve(4);
         if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
         {
             return _error;
@@ -156,7 +156,7 @@ namespace Protocol
         if (PVPMatchInfo.VERSION_szCategory <= cutVer)
         {
             int iBeginPos1_szCategory = destBuf.getUsedSize();
-            _error = destBuf.reserve((int)4);
+            _error = destBuf.reserve(4);
             if (_error != global::tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return _error;

@@ -863,7 +863,7 @@ namespace Protocol
             // excludes the 4-byte prefix itself because it is measured from the position after the
             // reservation.
             UInt32 szName_Len = (UInt32)(destBuf.getUsedSize() - szName_Len_NewPos);
-            ret = destBuf.writeUInt32((UInt32)(szName_Len), szName_Len_OldPos);
+            ret = destBuf.writeUInt32(szName_Len, szName_Len_OldPos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -903,7 +903,7 @@ namespace Protocol
 
 
                 UInt32 szPlayerPotraitURL_Len = (UInt32)(destBuf.getUsedSize() - szPlayerPotraitURL_Len_NewPos);
-                ret = destBuf.writeUInt32((UInt32)(szPlayerPotraitURL_Len), szPlayerPotraitURL_Len_OldPos);
+                ret = destBuf.writeUInt32(szPlayerPotraitURL_Len, szPlayerPotraitURL_Len_OldPos);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return ret;
