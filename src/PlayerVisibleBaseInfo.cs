@@ -746,7 +746,7 @@ namespace Protocol
             // The length prefix comes from the wire, so it is checked against the bytes actually
             // left in the buffer before anything is copied. A corrupt prefix then fails with a
             // short-buffer error instead of reading past the end.
-            if ((uint)(size_szName) > (uint)srcBuf.getLeftSize())
+            if (size_szName > (uint)srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -754,14 +754,14 @@ namespace Protocol
             // The prefix must also fit into szName as it was allocated (128 bytes in the
             // constructor). If szName is ever replaced with a smaller array, this limit shrinks
             // with it.
-            if ((uint)(size_szName) > (uint)(szName.GetLength(0)))
+            if (size_szName > (uint)(szName.GetLength(0)))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
             // A length of zero is refused, because even an empty name carries its terminator and
             // must be at least 1. This check also keeps the terminator index below from becoming -1.
-            if ((uint)1 > (uint)size_szName)
+            if ((uint)1 > size_szName)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
@@ -783,7 +783,7 @@ namespace Protocol
             // "Bo\0b\0\0", cstrlen gives 2, plus 1 is 3, which is not 6, so the record fails. Only
             // a single trailing zero is valid.
             int realSize_szName = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName) + 1;
-            if ((uint)(size_szName) != (uint)(realSize_szName))
+            if (size_szName != (uint)(realSize_szName))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -816,21 +816,21 @@ namespace Protocol
             }
             // This is the remaining-buffer check for the URL length prefix, applied before any
             // copy, as for szName.
-            if ((uint)(size_szPlayerPotraitURL) > (uint)srcBuf.getLeftSize())
+            if (size_szPlayerPotraitURL > (uint)srcBuf.getLeftSize())
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
 
             // The URL prefix is capped by the capacity of szPlayerPotraitURL, which is 512 bytes
             // as allocated in the constructor.
-            if ((uint)(size_szPlayerPotraitURL) > (uint)(szPlayerPotraitURL.GetLength(0)))
+            if (size_szPlayerPotraitURL > (uint)(szPlayerPotraitURL.GetLength(0)))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
             // A URL length of at least 1 is required for the terminator. This check also keeps the
             // terminator index below non-negative.
-            if ((uint)1 > (uint)size_szPlayerPotraitURL)
+            if ((uint)1 > size_szPlayerPotraitURL)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
@@ -849,7 +849,7 @@ namespace Protocol
             // The terminator must be the first zero byte, so that the prefix and the C-string
             // length agree exactly.
             int realSize_szPlayerPotraitURL = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szPlayerPotraitURL) + 1;
-            if ((uint)(size_szPlayerPotraitURL) != (uint)(realSize_szPlayerPotraitURL))
+            if (size_szPlayerPotraitURL != (uint)(realSize_szPlayerPotraitURL))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
