@@ -165,13 +165,13 @@ namespace Protocol
 
 			// A 4-byte length prefix is reserved first and filled in once the string's size is
 			// known.
-			int szGoalDescUsedSize1 = 0;
-			ret = destBuf.reserve(Marshal.SizeOf(szGoalDescUsedSize1));
+			int szGoalDescSize = 0;
+			ret = destBuf.reserve(Marshal.SizeOf(szGoalDescSize));
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			int szGoalDescUsedSize2 = destBuf.getUsedSize();
+			int szGoalDescBeginPos = destBuf.getUsedSize();
 
 			int szGoalDescLen = TdrTypeUtil.cstrlen(this.szGoalDesc);
 			// The string needs room for its terminator in 128 bytes, so 128 or more characters
@@ -191,10 +191,10 @@ namespace Protocol
 				return ret;
 			}
 			// The stored length counts the string plus its zero byte, e.g. "abc" gives 4.
-			szGoalDescUsedSize1 = destBuf.getUsedSize() - szGoalDescUsedSize2;
+			szGoalDescSize = destBuf.getUsedSize() - szGoalDescBeginPos;
 			// Writes at an offset back into the reserved prefix without moving the end of the
 			// buffer.
-			ret = destBuf.writeUInt32((uint)szGoalDescUsedSize1,szGoalDescUsedSize2-Marshal.SizeOf(szGoalDescUsedSize1));
+			ret = destBuf.writeUInt32((uint)szGoalDescSize,szGoalDescBeginPos-Marshal.SizeOf(szGoalDescSize));
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				 return ret;
