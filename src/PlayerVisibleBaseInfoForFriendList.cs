@@ -357,7 +357,7 @@ public class PlayerVisibleBaseInfoForFriendList {
 		}
 		// The length prefix counts the terminating zero byte, so it must fit the fixed 128-byte
 		// array; a name of 127 characters gives a prefix of 128, the largest accepted.
-		if((int)iCutOffSize_szName > (int)szName.GetLength(0)) {
+		if((int)iCutOffSize_szName > szName.GetLength(0)) {
 			return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		}
 		if(1 > iCutOffSize_szName)	{
@@ -386,7 +386,7 @@ public class PlayerVisibleBaseInfoForFriendList {
 		if((long)iCutOffSize_szPlayerPotraitURL > srcBuf.getLeftSize())	{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
-		if((int)iCutOffSize_szPlayerPotraitURL > (int)szPlayerPotraitURL.GetLength(0)) {
+		if((int)iCutOffSize_szPlayerPotraitURL > szPlayerPotraitURL.GetLength(0)) {
 			return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 		}
 		if(1 > iCutOffSize_szPlayerPotraitURL)	{

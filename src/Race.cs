@@ -1196,7 +1196,7 @@ public class CSResMulTestPara
             // The length counts the string bytes plus the trailing zero, but not the 4-byte prefix
             // itself, because sizeInfoBegin was taken after the reserve. For "abc" the value is 4,
             // and it is written back at itemBufCount, the offset where the reserve began.
-            UInt32 refVal = (UInt32)((int)destBuf.getUsedSize() - sizeInfoBegin);
+            UInt32 refVal = (UInt32)(destBuf.getUsedSize() - sizeInfoBegin);
             ret = destBuf.writeUInt32(refVal, itemBufCount);
                 if((TdrError.ErrorType.TDR_NO_ERROR != ret))
                 {

@@ -57,7 +57,7 @@ namespace Protocol
 				return iRet;
 			}
 			int begin_szName =destBuf.getUsedSize();
-			int iStrLen_szName =(int)TdrTypeUtil.cstrlen(szName);
+			int iStrLen_szName =TdrTypeUtil.cstrlen(szName);
 			// Refuse text that leaves no room for the terminator in a 64-byte field. That keeps
 			// pack output within the limits unpack enforces.
 			if (iStrLen_szName >= 64)
@@ -90,7 +90,7 @@ namespace Protocol
 				return iRet;
 			}
 			int begin_szPotraitURL =destBuf.getUsedSize();
-			int iStrLen_szPotraitURL =(int)TdrTypeUtil.cstrlen(szPotraitURL);
+			int iStrLen_szPotraitURL =TdrTypeUtil.cstrlen(szPotraitURL);
 			if (iStrLen_szPotraitURL >= 512)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -118,7 +118,7 @@ namespace Protocol
 				return iRet;
 			}
 			int begin_szSlogan =destBuf.getUsedSize();
-			int iStrLen_szSlogan =(int)TdrTypeUtil.cstrlen(szSlogan);
+			int iStrLen_szSlogan =TdrTypeUtil.cstrlen(szSlogan);
 			if (iStrLen_szSlogan >= 256)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
@@ -201,7 +201,7 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int iStrLen_szName = (int)TdrTypeUtil.cstrlen(szName) + 1;
+			int iStrLen_szName = TdrTypeUtil.cstrlen(szName) + 1;
 			if ((Int64)(count_szName) != iStrLen_szName)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
@@ -233,7 +233,7 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int iStrLen_szPotraitURL = (int)TdrTypeUtil.cstrlen(szPotraitURL) + 1;
+			int iStrLen_szPotraitURL = TdrTypeUtil.cstrlen(szPotraitURL) + 1;
 			if ((Int64)(count_szPotraitURL) != iStrLen_szPotraitURL)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
@@ -265,7 +265,7 @@ namespace Protocol
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
 			}
-			int iStrLen_szSlogan = (int)TdrTypeUtil.cstrlen(szSlogan) + 1;
+			int iStrLen_szSlogan = TdrTypeUtil.cstrlen(szSlogan) + 1;
 			if ((Int64)(count_szSlogan) != iStrLen_szSlogan)
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
